@@ -1,0 +1,38 @@
+using Microsoft.Xna.Framework;
+
+namespace ValtaRa
+{
+    /// <summary>
+    /// The main menu, over the title's background: it leads to the game's other screens, and
+    /// exits the game through a confirm box.
+    /// </summary>
+    class MainMenuScreen : MenuScreen
+    {
+        public MainMenuScreen()
+            : base("")
+        {
+            MenuEntry exitMenuEntry = new MenuEntry("EXIT");
+            exitMenuEntry.Selected += OnCancel;
+            MenuEntries.Add(exitMenuEntry);
+        }
+
+        /// <summary>
+        /// Backing out of the main menu asks to quit.
+        /// </summary>
+        protected override void OnCancel(PlayerIndex playerIndex)
+        {
+            string message = "Are you sure you want to exit?";
+            if (Global.HIZBOLLIAMODE)
+                message = "Quit Escape From Hizbollia?";
+
+            MessageBoxScreen confirmExitMessageBox = new MessageBoxScreen(message);
+            confirmExitMessageBox.Accepted += ConfirmExitMessageBoxAccepted;
+            ScreenManager.AddScreen(confirmExitMessageBox, playerIndex);
+        }
+
+        void ConfirmExitMessageBoxAccepted(object sender, PlayerIndexEventArgs e)
+        {
+            ScreenManager.QuitGame();
+        }
+    }
+}

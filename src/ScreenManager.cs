@@ -1,0 +1,359 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using EasyStorage;
+
+namespace ValtaRa
+{
+    /// <summary>
+    /// The screen manager is a component which manages one or more GameScreen instances. It keeps
+    /// the stack of screens, calls their Update and Draw methods at the appropriate times, and
+    /// routes input to the topmost active screen. It also holds what all screens share: the
+    /// SpriteBatch, fonts, sprite sheets, button images, sounds and music with their volumes.
+    /// </summary>
+    class ScreenManager : DrawableGameComponent
+    {
+        List<GameScreen> screens = new List<GameScreen>();
+        List<GameScreen> screensToUpdate = new List<GameScreen>();
+
+        InputState input = new InputState();
+
+        bool isInitialized;
+
+        public SpriteBatch SpriteBatch { get; private set; }
+        public SpriteFont Font { get; private set; }
+        public SpriteFont SmallFont { get; private set; }
+
+        public Texture2D PixelSheet;
+        public Texture2D CutSceneSheet;
+        public Texture2D AButtonImage;
+        public Texture2D BButtonImage;
+        public Texture2D XButtonImage;
+        public Texture2D YButtonImage;
+        public Texture2D LTButtonImage;
+        public Texture2D RTButtonImage;
+        public Texture2D PlusImage;
+        public Texture2D CommaImage;
+        public Texture2D HizbolliaLevelCompleteBackGround;
+
+        /// <summary>
+        /// One sheet a character, indexed by ValtaRaMember.
+        /// </summary>
+        public Texture2D[] CharacterSpriteSheets = new Texture2D[PlayerGlobals.Characters];
+
+        public SoundEffect[] hitsounds;
+        public SoundEffect screamsound;
+        public SoundEffect blip1;
+
+        /// <summary>
+        /// True while the pause menu is open over a fight.
+        /// </summary>
+        public bool PauseMenuShowing = false;
+
+        /// <summary>
+        /// The music level (0 to 1) that the player chose; the fades work below it.
+        /// </summary>
+        public float musicvolume = 1.0f;
+        float mastervolume = 1.0f;
+        float audiofade = 1.0f;
+        float audiofadestep = 0f;
+
+        SoundEffect[] music;
+        SoundEffectInstance currentmusic;
+
+        public ScreenManager(Game game)
+            : base(game)
+        {
+            Global.ScreenManager = this;
+        }
+
+        public override void Initialize()
+        {
+            base.Initialize();
+            isInitialized = true;
+        }
+
+        protected override void LoadContent()
+        {
+            ContentManager content = Game.Content;
+
+            SpriteBatch = new SpriteBatch(GraphicsDevice);
+            Font = content.Load<SpriteFont>("Fonts/SpriteFont1");
+            SmallFont = content.Load<SpriteFont>("Fonts/HudFont");
+
+            PixelSheet = content.Load<Texture2D>("Graphics/HUD/whitesquare");
+            CutSceneSheet = content.Load<Texture2D>("Graphics/Sheets/cutscenesheet");
+            AButtonImage = content.Load<Texture2D>("Graphics/Buttons/abutton");
+            BButtonImage = content.Load<Texture2D>("Graphics/Buttons/bbutton");
+            XButtonImage = content.Load<Texture2D>("Graphics/Buttons/xbutton");
+            YButtonImage = content.Load<Texture2D>("Graphics/Buttons/ybutton");
+            LTButtonImage = content.Load<Texture2D>("Graphics/Buttons/ltbutton");
+            RTButtonImage = content.Load<Texture2D>("Graphics/Buttons/rtbutton");
+            PlusImage = content.Load<Texture2D>("Graphics/Buttons/plus");
+            CommaImage = content.Load<Texture2D>("Graphics/Buttons/comma");
+            HizbolliaLevelCompleteBackGround = content.Load<Texture2D>("Graphics/Titles/hizbollialevelcomplete");
+            for (int i = 0; i < CharacterSpriteSheets.Length; i++)
+                CharacterSpriteSheets[i] = content.Load<Texture2D>("Graphics/Characters/character" + i);
+
+            hitsounds = LoadSounds(content, "Audio2/Hits/hit", 5);
+            screamsound = content.Load<SoundEffect>("Audio2/Misc/scream");
+            blip1 = content.Load<SoundEffect>("Audio2/Chimes/blip1");
+            music = LoadSounds(content, "Audio2/Music/music", 2);
+
+            foreach (GameScreen screen in screens)
+                screen.LoadContent();
+        }
+
+        static SoundEffect[] LoadSounds(ContentManager content, string name, int count)
+        {
+            SoundEffect[] sounds = new SoundEffect[count];
+            for (int i = 0; i < count; i++)
+                sounds[i] = content.Load<SoundEffect>(name + i);
+            return sounds;
+        }
+
+        protected override void UnloadContent()
+        {
+            foreach (GameScreen screen in screens)
+                screen.UnloadContent();
+        }
+
+        /// <summary>
+        /// Lets each screen run logic. Only the topmost screen that is active and not covered gets
+        /// input, and popups do not cover the screens below them.
+        /// </summary>
+        public override void Update(GameTime gameTime)
+        {
+            input.Update();
+            UpdateAudioFade();
+
+            screensToUpdate.Clear();
+            screensToUpdate.AddRange(screens);
+
+            bool otherScreenHasFocus = !Game.IsActive;
+            bool coveredByOtherScreen = false;
+
+            while (screensToUpdate.Count > 0)
+            {
+                GameScreen screen = screensToUpdate[screensToUpdate.Count - 1];
+                screensToUpdate.RemoveAt(screensToUpdate.Count - 1);
+
+                screen.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
+
+                if (screen.ScreenState == ScreenState.TransitionOn || screen.ScreenState == ScreenState.Active)
+                {
+                    if (!otherScreenHasFocus)
+                    {
+                        screen.HandleInput(input);
+                        otherScreenHasFocus = true;
+                    }
+                    if (!screen.IsPopup)
+                        coveredByOtherScreen = true;
+                }
+            }
+        }
+
+        public override void Draw(GameTime gameTime)
+        {
+            foreach (GameScreen screen in screens.ToArray())
+            {
+                if (screen.ScreenState == ScreenState.Hidden)
+                    continue;
+                screen.Draw(gameTime);
+            }
+        }
+
+        public void AddScreen(GameScreen screen, PlayerIndex? controllingPlayer)
+        {
+            screen.ControllingPlayer = controllingPlayer;
+            screen.ScreenManager = this;
+            screen.IsExiting = false;
+
+            if (isInitialized)
+                screen.LoadContent();
+
+            screens.Add(screen);
+        }
+
+        /// <summary>
+        /// Removes a screen at once; ExitScreen is the usual way, as it lets the screen transition off.
+        /// </summary>
+        public void RemoveScreen(GameScreen screen)
+        {
+            if (isInitialized)
+                screen.UnloadContent();
+
+            screens.Remove(screen);
+            screensToUpdate.Remove(screen);
+        }
+
+        public GameScreen[] GetScreens()
+        {
+            return screens.ToArray();
+        }
+
+        /// <summary>
+        /// Transitions off every screen on the stack.
+        /// </summary>
+        public void ExitScreens()
+        {
+            foreach (GameScreen screen in GetScreens())
+                screen.ExitScreen();
+        }
+
+        /// <summary>
+        /// Draws a translucent black sprite over the whole screen, to fade it out or to dim what
+        /// lies behind a popup.
+        /// </summary>
+        public void FadeBackBufferToBlack(float alpha)
+        {
+            Viewport viewport = GraphicsDevice.Viewport;
+            SpriteBatch.Begin();
+            SpriteBatch.Draw(PixelSheet, new Rectangle(0, 0, viewport.Width, viewport.Height), new Rectangle(0, 0, 1, 1), Color.Black * alpha);
+            SpriteBatch.End();
+        }
+
+        public void QuitGame()
+        {
+            Game.Exit();
+        }
+
+        #region Sound and music
+
+        /// <summary>
+        /// Plays a sound once. The volume passed in already holds the effects level; the master
+        /// volume applies on top. The flags name the kind of sound the caller plays and change
+        /// nothing in how it is played.
+        /// </summary>
+        public void PlaySound(SoundEffect sound, float volume, float pitch = 0f, float pan = 0f, bool buzz = false, bool impact = false, bool hit = false, bool swoosh = false)
+        {
+            if (sound == null)
+                return;
+            sound.Play(MathHelper.Clamp(volume * mastervolume, 0f, 1f), MathHelper.Clamp(pitch, -1f, 1f), MathHelper.Clamp(pan, -1f, 1f));
+        }
+
+        public void PlayBlip1()
+        {
+            PlaySound(blip1, 0.5f * Global.SoundEffectsVolume);
+        }
+
+        public void SetGlobalMusicVolume(float volume)
+        {
+            Global.MusicVolume = volume;
+            musicvolume = volume;
+            ApplyMusicVolume();
+        }
+
+        public void SetGlobalSoundVolume(float volume)
+        {
+            Global.SoundEffectsVolume = volume;
+        }
+
+        public void SetMasterSoundVolume(float volume)
+        {
+            mastervolume = volume;
+            ApplyMusicVolume();
+        }
+
+        /// <summary>
+        /// Loops the numbered music track, replacing the one playing.
+        /// </summary>
+        public void PlayFightSceneMediaPlayerMusic(int number)
+        {
+            if (currentmusic != null)
+                currentmusic.Stop();
+            StopAllAudioFades();
+            currentmusic = music[number % music.Length].CreateInstance();
+            currentmusic.IsLooped = true;
+            ApplyMusicVolume();
+            currentmusic.Play();
+        }
+
+        /// <summary>
+        /// Fades the music out by the given step each frame.
+        /// </summary>
+        public void StartAudioFadeOut(float step)
+        {
+            audiofadestep = step;
+        }
+
+        /// <summary>
+        /// Ends any fade and stops the music that faded.
+        /// </summary>
+        public void StopAllAudioFades()
+        {
+            if (audiofadestep > 0 && currentmusic != null)
+                currentmusic.Stop();
+            audiofadestep = 0;
+            audiofade = 1.0f;
+            ApplyMusicVolume();
+        }
+
+        void UpdateAudioFade()
+        {
+            if (audiofadestep <= 0)
+                return;
+            audiofade = Math.Max(0, audiofade - audiofadestep);
+            ApplyMusicVolume();
+        }
+
+        void ApplyMusicVolume()
+        {
+            if (currentmusic != null)
+                currentmusic.Volume = MathHelper.Clamp(musicvolume * mastervolume * audiofade, 0f, 1f);
+        }
+
+        #endregion
+
+        #region Options and key bindings
+
+        /// <summary>
+        /// Opens the save device and applies the options and key bindings saved there, in the
+        /// line order that the options and bindings screens write.
+        /// </summary>
+        public void LoadUserOptionsAndKeyBindings()
+        {
+            if (Global.SaveDevice == null)
+                Global.SaveDevice = new SaveDevice();
+
+            if (Global.SaveDevice.FileExists(Global.containerName, Global.fileName_keybindings))
+                Global.SaveDevice.Load(Global.containerName, Global.fileName_keybindings, stream =>
+                {
+                    using (StreamReader reader = new StreamReader(stream))
+                        Global.KeyBindings.Load(reader);
+                });
+
+            if (Global.SaveDevice.FileExists(Global.containerName, Global.fileName_options))
+                Global.SaveDevice.Load(Global.containerName, Global.fileName_options, stream =>
+                {
+                    using (StreamReader reader = new StreamReader(stream))
+                    {
+                        reader.ReadLine(); // language
+                        Global.friendlyfireon = bool.Parse(reader.ReadLine());
+                        Global.DebugMode = bool.Parse(reader.ReadLine()) && Global.DEBUGALLOWED;
+                        SetGlobalMusicVolume(int.Parse(reader.ReadLine()) * 0.5f);
+                        SetGlobalSoundVolume(int.Parse(reader.ReadLine()) * 0.5f);
+                        if (!reader.EndOfStream)
+                            Global.VibrationOn = bool.Parse(reader.ReadLine());
+                        if (!reader.EndOfStream)
+                            Global.UpdateFullScreenRequired = Global.FullScreenOn = bool.Parse(reader.ReadLine());
+                        if (!reader.EndOfStream)
+                            Global.SIMPLEKEYBOARD = bool.Parse(reader.ReadLine());
+                        if (!reader.EndOfStream)
+                            Global.Difficulty = int.Parse(reader.ReadLine());
+                        if (!reader.EndOfStream)
+                            Global.KeyboardAndController1Unique = bool.Parse(reader.ReadLine());
+                        if (!reader.EndOfStream)
+                            Global.Keyboard4P = bool.Parse(reader.ReadLine());
+                    }
+                });
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,31 @@
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace ValtaRa.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void TheGameGoesThroughItsSplashScreensToTheMainMenuAndQuitsThroughTheConfirmBox()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                Assert.IsType<ControllerRecommendedScreen>(game.Top);
+                game.RunUntil<LanriVikScreen>(5);
+                game.RunUntil<EducationalSotfwareSplashScreen>(10);
+                game.RunUntil<BackgroundScreen>(5);
+                game.RunUntil<PressStartScreen>(15);
+
+                game.Press(Keys.Enter);
+                game.RunUntil<MainMenuScreen>(1);
+
+                game.Press(Keys.Escape);
+                MessageBoxScreen confirm = game.RunUntil<MessageBoxScreen>(1);
+                bool accepted = false;
+                confirm.Accepted += (sender, e) => accepted = true;
+                game.Press(Keys.Enter);
+                Assert.True(accepted);
+            }
+        }
+    }
+}

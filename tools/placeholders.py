@@ -1,0 +1,50 @@
+#!/usr/bin/env python3
+"""Writes blank placeholder content (.xnb for MonoGame DesktopGL) for the art and sound the game
+loads and the first commit does not hold: a 1x1 texture (white for the pixel sheets the code tints,
+else clear) and a tenth of a second of silence. An existing file is left as it is.
+
+    python3 tools/placeholders.py Graphics/HUD/whitesquare Audio2/Hits/hit0 ...
+
+The fonts are real: tools/*.spritefont, built from DejaVu Sans Bold with MonoGame's content builder:
+    mgcb /platform:DesktopGL /outputDir:Content/Fonts /importer:FontDescriptionImporter
+         /processor:FontDescriptionProcessor /build:tools/SpriteFont1.spritefont /build:tools/HudFont.spritefont
+"""
+import os, struct, sys
+
+SOUNDS = ("Audio", "Audio2")
+WHITE = ("whitesquare",)
+
+
+def string(text):
+    data = text.encode()
+    return bytes([len(data)]) + data
+
+
+def xnb(reader, body):
+    head = bytes([1]) + string("Microsoft.Xna.Framework.Content." + reader) + struct.pack("<i", 0) + bytes([0, 1])
+    content = head + body
+    return b"XNBd" + bytes([5, 0]) + struct.pack("<I", 10 + len(content)) + content
+
+
+def texture(white):
+    pixel = b"\xff\xff\xff\xff" if white else b"\0\0\0\0"
+    return xnb("Texture2DReader", struct.pack("<iIIII", 0, 1, 1, 1, 4) + pixel)
+
+
+def sound():
+    rate, samples = 22050, 2205
+    fmt = struct.pack("<HHIIHHH", 1, 1, rate, rate * 2, 2, 16, 0)
+    data = bytes(samples * 2)
+    return xnb("SoundEffectReader", struct.pack("<I", len(fmt)) + fmt + struct.pack("<I", len(data)) + data
+               + struct.pack("<iii", 0, samples, 100))
+
+
+root = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "Content")
+for name in sys.argv[1:]:
+    path = os.path.join(root, name + ".xnb")
+    if os.path.exists(path):
+        continue
+    os.makedirs(os.path.dirname(path), exist_ok=True)
+    blob = sound() if name.split("/")[0] in SOUNDS else texture(os.path.basename(name) in WHITE)
+    with open(path, "wb") as f:
+        f.write(blob)
