@@ -16,6 +16,10 @@ namespace ValtaRa.Tests
                 game.RunUntil<BackgroundScreen>(5);
                 game.RunUntil<PressStartScreen>(15);
 
+                // Left idle, the title plays its attract animation and comes back.
+                game.RunUntil<AnimationScreen2>(11);
+                game.RunUntil<PressStartScreen>(10);
+
                 game.Press(Keys.Enter);
                 game.RunUntil<MainMenuScreen>(1);
 
