@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Content;
 
 using Microsoft.Xna.Framework.Input;
 
-using FistPuncher;
 using EasyStorage;
 
 namespace ValtaRa

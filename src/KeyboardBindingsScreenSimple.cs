@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework;
 using EasyStorage;
-using FistPuncher;
 
 
 namespace ValtaRa
