@@ -127,7 +127,7 @@ namespace ValtaRa
                         stream =>
                         {
                             // Line order is the file format. Whatever reads options back depends
-                            // on this exact order of eleven lines. The volume enums are written as
+                            // on this exact order of fourteen lines. The volume levels are written as
                             // integers and the flags as True/False text.
                             using (StreamWriter writer = new StreamWriter(stream))
                             {
@@ -135,14 +135,17 @@ namespace ValtaRa
                                 writer.WriteLine(currentLanguage);
                                 writer.WriteLine(Global.friendlyfireon);
                                 writer.WriteLine(Global.DebugMode);
-                                writer.WriteLine((int)currentMusicVolume);
-                                writer.WriteLine((int)currentSoundEffectsVolume);
+                                writer.WriteLine((int)(Global.MusicVolume * 2));
+                                writer.WriteLine((int)(Global.SoundEffectsVolume * 2));
                                 writer.WriteLine(Global.VibrationOn);
                                 writer.WriteLine(Global.FullScreenOn);
                                 writer.WriteLine(Global.SIMPLEKEYBOARD);
                                 writer.WriteLine(Global.Difficulty);
                                 writer.WriteLine(Global.KeyboardAndController1Unique);
                                 writer.WriteLine(Global.Keyboard4P);
+                                writer.WriteLine(Global.DISPLAY_HITBURST);
+                                writer.WriteLine(Global.ShowEnemyLifeBars);
+                                writer.WriteLine(Global.DISPLAY_ADDSPECIAL);
 
                             }
                         });

@@ -41,6 +41,24 @@ namespace ValtaRa
         public static float MusicVolume = 1.0f;
         public static float SoundEffectsVolume = 1.0f;
 
+        // Display options.
+        public static bool DISPLAY_HITBURST = true;
+        public static bool DISPLAY_ADDSPECIAL = true;
+        public static bool ShowEnemyLifeBars = true;
+        public static bool SHOWFRAMERATE = false;
+
+        /// <summary>
+        /// Hints shown while a level loads and on the how-to-play screen; ShowHintNumber picks one.
+        /// </summary>
+        public static string[] hinttext =
+        {
+            "When playing in multiplayer, dead players can be revived",
+            "Stand over a dead player and enter the onscreen button combo to revive",
+            "You can replay levels to improve level times",
+            "Unlock cards, beat new levels, or improve level times to increase total score",
+        };
+        public static int ShowHintNumber = 0;
+
         // The pads of the logical players, kept while the keyboard takes player one's place.
         public static PlayerIndex SavedLogicalGamer1ControllerIndex = PlayerIndex.One;
         public static PlayerIndex SavedLogicalGamer2ControllerIndex = PlayerIndex.Two;

@@ -72,10 +72,32 @@ namespace ValtaRa
             {
                 for (int i = player == 1 ? 0 : 16; i < FileOrder.Length && !reader.EndOfStream; i++)
                 {
-                    Keys key = (Keys)int.Parse(reader.ReadLine());
-                    typeof(KeyBindings).GetField(FileOrder[i].Replace("#", player.ToString())).SetValue(this, key);
+                    SetKey(FileOrder[i].Replace("#", player.ToString()), (Keys)int.Parse(reader.ReadLine()));
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes the key bindings file in the order Load reads it.
+        /// </summary>
+        public void Save(StreamWriter writer)
+        {
+            for (int player = 1; player <= 4; player++)
+                for (int i = player == 1 ? 0 : 16; i < FileOrder.Length; i++)
+                    writer.WriteLine((int)GetKey(FileOrder[i].Replace("#", player.ToString())));
+        }
+
+        /// <summary>
+        /// The key of a binding, by its field's name.
+        /// </summary>
+        public Keys GetKey(string binding)
+        {
+            return (Keys)typeof(KeyBindings).GetField(binding).GetValue(this);
+        }
+
+        public void SetKey(string binding, Keys key)
+        {
+            typeof(KeyBindings).GetField(binding).SetValue(this, key);
         }
 
         /// <summary>

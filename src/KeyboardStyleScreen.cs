@@ -177,10 +177,16 @@ namespace ValtaRa
                     writer.WriteLine((int)currentMusicVolume);
                     writer.WriteLine((int)currentSoundEffectsVolume);
                     writer.WriteLine(vibrationon);
-                    // The last two lines are written but df never reads them, so a load leaves
-                    // fullscreen and the control style as they are.
+                    // The lines after vibration are written but df never reads them, so a load
+                    // leaves fullscreen, the control style and the rest as they are.
                     writer.WriteLine(Global.FullScreenOn);
                     writer.WriteLine(Global.SIMPLEKEYBOARD);
+                    writer.WriteLine(Global.Difficulty);
+                    writer.WriteLine(Global.KeyboardAndController1Unique);
+                    writer.WriteLine(Global.Keyboard4P);
+                    writer.WriteLine(Global.DISPLAY_HITBURST);
+                    writer.WriteLine(Global.ShowEnemyLifeBars);
+                    writer.WriteLine(Global.DISPLAY_ADDSPECIAL);
 
                 } });
             }

@@ -11,9 +11,27 @@ namespace ValtaRa
         public MainMenuScreen()
             : base("")
         {
+            MenuEntry optionsMenuEntry = new MenuEntry("OPTIONS");
+            MenuEntry moreMenuEntry = new MenuEntry("MORE");
             MenuEntry exitMenuEntry = new MenuEntry("EXIT");
+
+            optionsMenuEntry.Selected += OptionsMenuEntrySelected;
+            moreMenuEntry.Selected += MoreMenuEntrySelected;
             exitMenuEntry.Selected += OnCancel;
+
+            MenuEntries.Add(optionsMenuEntry);
+            MenuEntries.Add(moreMenuEntry);
             MenuEntries.Add(exitMenuEntry);
+        }
+
+        void OptionsMenuEntrySelected(object sender, PlayerIndexEventArgs e)
+        {
+            ScreenManager.AddScreen(new OptionsMenuScreen(false), e.PlayerIndex);
+        }
+
+        void MoreMenuEntrySelected(object sender, PlayerIndexEventArgs e)
+        {
+            ScreenManager.AddScreen(new MoreMenuScreen(), e.PlayerIndex);
         }
 
         /// <summary>

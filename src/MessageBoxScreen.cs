@@ -36,6 +36,10 @@ namespace ValtaRa
         {
         }
 
+        public MessageBoxScreen(string message, MessageBoxButtons buttons): this(message, (int)buttons)
+        {
+        }
+
         public MessageBoxScreen(string message, int numbuttonstoshow, string button1text, string button2text):this(message, numbuttonstoshow)
         {
             // Runs after the chained constructor, so these replace the defaults. Button2Text is

@@ -155,6 +155,11 @@ namespace ValtaRa
             if (!Global.ScreenManager.PauseMenuShowing)
                 MenuEntries.Add(KeyBoardController1UniqueMenuEntry);
 
+            if (KeyBoardOnly)
+                MenuEntries.Add(keybindingsGameMenuEntry);
+            if (KeyBoardOnly && !Global.ScreenManager.PauseMenuShowing)
+                MenuEntries.Add(Keyboard4PMenuEntry);
+
             MenuEntries.Add(backMenuEntry);
 
             // set the static variables for current volume, and difficulty
@@ -244,8 +249,9 @@ namespace ValtaRa
                 {
                     // The line order is the file format: language, friendly fire, debug, music
                     // level, effects level, vibration, fullscreen, simple keyboard, difficulty,
-                    // keyboard-and-controllers, 4P keyboard. A reader must take the lines in this
-                    // order, and new values go at the end so earlier positions keep their meaning.
+                    // keyboard-and-controllers, 4P keyboard, hit bursts, enemy life bars, add special
+                    // burst. A reader must take the lines in this order, and new values go at the
+                    // end so earlier positions keep their meaning.
                     // Booleans are written as "True"/"False"; levels and difficulty are written as
                     // integers.
                     using (System.IO.StreamWriter outfile = new System.IO.StreamWriter(stream))
@@ -265,6 +271,9 @@ namespace ValtaRa
                         outfile.WriteLine(Global.Difficulty);
                         outfile.WriteLine(Global.KeyboardAndController1Unique);
                         outfile.WriteLine(Global.Keyboard4P);
+                        outfile.WriteLine(Global.DISPLAY_HITBURST);
+                        outfile.WriteLine(Global.ShowEnemyLifeBars);
+                        outfile.WriteLine(Global.DISPLAY_ADDSPECIAL);
                     }
                 });
             }

@@ -19,13 +19,14 @@ namespace ValtaRa
         public const int Perks = 40;
         public const int Moves = 40;
         public const int Attributes = 9;
+        public const int Cards = 100;
 
         public int[] CharactersUnlocked = new int[Characters];
         public int[] LevelsBeaten = new int[Levels];
         public float[] LevelBestTimesSP = new float[Levels];
         public float[] LevelBestTimesMP = new float[Levels];
         public int[] Items = new int[ItemCount];
-        public int[] CardsUnlocked = new int[Levels];
+        public int[] CardsUnlocked = new int[Cards];
         public int[] GameConditions = new int[50];
         public int[] EnemyKillMethod = new int[80];
         public int[] CharacterKills = new int[Characters];

@@ -40,6 +40,11 @@ namespace ValtaRa
         public Texture2D PlusImage;
         public Texture2D CommaImage;
         public Texture2D HizbolliaLevelCompleteBackGround;
+        public Texture2D DynamicTextAlphabet;
+        public Texture2D LootSheet;
+        public Texture2D CardSheet;
+        public Texture2D HUDHeadIcons;
+        public Texture2D[] ObjectSheet = new Texture2D[6];
 
         /// <summary>
         /// One sheet a character, indexed by ValtaRaMember.
@@ -49,6 +54,8 @@ namespace ValtaRa
         public SoundEffect[] hitsounds;
         public SoundEffect screamsound;
         public SoundEffect blip1;
+        public SoundEffect[] exitsounds;
+        public SoundEffect savecomplete;
 
         /// <summary>
         /// True while the pause menu is open over a fight.
@@ -97,12 +104,20 @@ namespace ValtaRa
             PlusImage = content.Load<Texture2D>("Graphics/Buttons/plus");
             CommaImage = content.Load<Texture2D>("Graphics/Buttons/comma");
             HizbolliaLevelCompleteBackGround = content.Load<Texture2D>("Graphics/Titles/hizbollialevelcomplete");
+            DynamicTextAlphabet = content.Load<Texture2D>("Graphics/HUD/dynamictextalphabet");
+            LootSheet = content.Load<Texture2D>("Graphics/Sheets/lootsheet");
+            CardSheet = content.Load<Texture2D>("Graphics/Cards/cardsheet");
+            HUDHeadIcons = content.Load<Texture2D>("Graphics/HUD/hudheadicons");
+            for (int i = 0; i < ObjectSheet.Length; i++)
+                ObjectSheet[i] = content.Load<Texture2D>("Graphics/Sheets/objectsheet" + i);
             for (int i = 0; i < CharacterSpriteSheets.Length; i++)
                 CharacterSpriteSheets[i] = content.Load<Texture2D>("Graphics/Characters/character" + i);
 
             hitsounds = LoadSounds(content, "Audio2/Hits/hit", 5);
             screamsound = content.Load<SoundEffect>("Audio2/Misc/scream");
             blip1 = content.Load<SoundEffect>("Audio2/Chimes/blip1");
+            exitsounds = LoadSounds(content, "Audio2/Chimes/exit", 3);
+            savecomplete = content.Load<SoundEffect>("Audio2/Chimes/savecomplete");
             music = LoadSounds(content, "Audio2/Music/music", 2);
 
             foreach (GameScreen screen in screens)
@@ -242,6 +257,14 @@ namespace ValtaRa
             PlaySound(blip1, 0.5f * Global.SoundEffectsVolume);
         }
 
+        /// <summary>
+        /// Plays the sound of leaving a screen: 1 backing out, 2 going on.
+        /// </summary>
+        public void PlayExit(int number)
+        {
+            PlaySound(exitsounds[number], 0.5f * Global.SoundEffectsVolume);
+        }
+
         public void SetGlobalMusicVolume(float volume)
         {
             Global.MusicVolume = volume;
@@ -350,6 +373,12 @@ namespace ValtaRa
                             Global.KeyboardAndController1Unique = bool.Parse(reader.ReadLine());
                         if (!reader.EndOfStream)
                             Global.Keyboard4P = bool.Parse(reader.ReadLine());
+                        if (!reader.EndOfStream)
+                            Global.DISPLAY_HITBURST = bool.Parse(reader.ReadLine());
+                        if (!reader.EndOfStream)
+                            Global.ShowEnemyLifeBars = bool.Parse(reader.ReadLine());
+                        if (!reader.EndOfStream)
+                            Global.DISPLAY_ADDSPECIAL = bool.Parse(reader.ReadLine());
                     }
                 });
         }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using EasyStorage;
@@ -9,25 +11,58 @@ using Xunit;
 namespace ValtaRa.Tests
 {
     /// <summary>
-    /// Runs the game in this process, its save device in a folder of its own, and steps its
-    /// screens with a fixed clock; keys go to the top screen as the screen manager hands input on.
+    /// Runs the game in this process, once for all the tests (MonoGame's sound does not open a
+    /// second time in one process), and steps its screens with a fixed clock. Keys are pressed on
+    /// MonoGame's keyboard, so the game reads them as it reads a player's. Each test starts the
+    /// game over with saves of its own.
     /// </summary>
-    sealed class GameDriver : IDisposable
+    public sealed class GameDriver : IDisposable
     {
-        public readonly GameStateManagementGame Game;
-        public readonly string SavePath = Path.Combine(Path.GetTempPath(), "valtara-test-" + Guid.NewGuid());
+        static readonly MethodInfo SetKeys = typeof(Keyboard).GetMethod("SetKeys", BindingFlags.Static | BindingFlags.NonPublic);
+
+        internal readonly GameStateManagementGame Game;
+        string savePath;
         TimeSpan total = TimeSpan.Zero;
 
         public GameDriver()
         {
-            Global.SaveDevice = new SaveDevice(SavePath);
+            UseNewSaves();
             Game = new GameStateManagementGame();
             Game.RunOneFrame();
         }
 
-        public ScreenManager Screens { get { return Global.ScreenManager; } }
+        /// <summary>
+        /// Points the save device at a new, empty folder, and returns it.
+        /// </summary>
+        public string UseNewSaves()
+        {
+            DeleteSaves();
+            savePath = Path.Combine(Path.GetTempPath(), "valtara-test-" + Guid.NewGuid());
+            Global.SaveDevice = new SaveDevice(savePath);
+            return savePath;
+        }
 
-        public GameScreen Top { get { return Screens.GetScreens().Last(); } }
+        void DeleteSaves()
+        {
+            if (savePath != null && Directory.Exists(savePath))
+                Directory.Delete(savePath, true);
+        }
+
+        /// <summary>
+        /// Starts the game over as its constructor does: the options and key bindings are loaded
+        /// from the saves, and the first screen opens on an empty stack.
+        /// </summary>
+        internal void Restart()
+        {
+            foreach (GameScreen screen in Screens.GetScreens())
+                Screens.RemoveScreen(screen);
+            Screens.LoadUserOptionsAndKeyBindings();
+            Screens.AddScreen(new ControllerRecommendedScreen(), null);
+        }
+
+        internal ScreenManager Screens { get { return Global.ScreenManager; } }
+
+        internal GameScreen Top { get { return Screens.GetScreens().Last(); } }
 
         /// <summary>
         /// Updates and draws the screens for the given seconds of game time.
@@ -47,7 +82,7 @@ namespace ValtaRa.Tests
         /// <summary>
         /// Runs until a screen of the type is on top, for at most the given seconds.
         /// </summary>
-        public T RunUntil<T>(double seconds) where T : GameScreen
+        internal T RunUntil<T>(double seconds) where T : GameScreen
         {
             for (double t = 0; t < seconds && !(Top is T); t += 0.05)
                 Run(0.05);
@@ -55,21 +90,35 @@ namespace ValtaRa.Tests
         }
 
         /// <summary>
-        /// Presses a key for one frame: the top screen gets it as its input.
+        /// Holds a key down for a frame, lets it go, and lets the screens settle.
         /// </summary>
         public void Press(Keys key)
         {
-            InputState input = new InputState();
-            input.CurrentKeyboardState = new KeyboardState(key);
-            Top.HandleInput(input);
+            SetKeys.Invoke(null, new object[] { new List<Keys> { key } });
             Run(0.05);
+            SetKeys.Invoke(null, new object[] { new List<Keys>() });
+            Run(0.6);
+        }
+
+        /// <summary>
+        /// Goes through the splash screens and the title to the main menu.
+        /// </summary>
+        internal MainMenuScreen StartToMainMenu()
+        {
+            Restart();
+            RunUntil<PressStartScreen>(30);
+            Press(Keys.Enter);
+            return RunUntil<MainMenuScreen>(1);
         }
 
         public void Dispose()
         {
-            Game.Dispose();
-            if (Directory.Exists(SavePath))
-                Directory.Delete(SavePath, true);
+            DeleteSaves();
         }
+    }
+
+    [CollectionDefinition("Game")]
+    public class GameCollection : ICollectionFixture<GameDriver>
+    {
     }
 }

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace ValtaRa.Tests
 {
+    [Collection("Game")]
     public class ProgressTests : IDisposable
     {
         readonly string savePath = Path.Combine(Path.GetTempPath(), "valtara-progress-" + Guid.NewGuid());
