@@ -1,13 +1,9 @@
 using System;
 using System.Linq;
-using SandClockLib;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using SandClockLib.ScreenManagement;
-using FistPuncher;
 using Microsoft.Xna.Framework.Input;
 
-using Avatar3DEngine;
 
 namespace ValtaRa
 {

@@ -6,14 +6,6 @@ namespace ValtaRa
 {
     partial class Person
     {
-        public Level Level
-        {
-            get { return level; }
-        }
-        public FightScene FightScene
-        {
-            get { return fightscene; }
-        }
         public int Type
         {
             get { return type; }

@@ -9,7 +9,6 @@ namespace ValtaRa
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Media;
     using EasyStorage;
-    using FistPuncher;
     #endregion
 
     /// <summary>

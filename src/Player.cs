@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Media;
@@ -630,9 +629,8 @@ namespace ValtaRa
         int RevivePushesNeeded = 6;
         int ReviveButtonProgess = 0;
         /// <summary>
-        /// Revive prompts are single buttons or combinations of x, b and y held together.
+        /// The button a revive prompt asks for.
         /// </summary>
-        enum revivebuttons { x, b, y, xb, xy, by, xby};
         revivebuttons CurrentReviveButton = revivebuttons.x;
 
         float ReviveButtonTimer = 2f;

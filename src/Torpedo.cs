@@ -1,4 +1,3 @@
-using Catapult.UIToolkit;
 using System;
 using Microsoft.Xna
     ;
