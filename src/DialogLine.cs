@@ -86,7 +86,7 @@ namespace ValtaRa
         /// Conditioned line spoken by a Person. The line applies when the numbered global condition
         /// has the given value and the given members are present or playing as player 1.
         /// </summary>
-        public DialogLine(string dialogtext, int globalconditionnumber, bool globalconditionvalue, ValtaRaMember valtaramemberpresent, ValtaRaMember valtaramember1p, Person other, int specialevent)
+        public DialogLine(string dialogtext, int globalconditionnumber = -1, bool globalconditionvalue = false, ValtaRaMember valtaramemberpresent = ValtaRaMember.any, ValtaRaMember valtaramember1p = ValtaRaMember.any, Person other = null, int specialevent = 0)
         {
             this.dialogtext = dialogtext;
             this.globalconditionnumber = globalconditionnumber;
@@ -101,7 +101,7 @@ namespace ValtaRa
         /// Same as the previous constructor, but the speaker is an AICharacter, stored in
         /// aicharacterspeaking.
         /// </summary>
-        public DialogLine(string dialogtext, int globalconditionnumber, bool globalconditionvalue, ValtaRaMember valtaramemberpresent, ValtaRaMember valtaramember1p, AICharacter aicharacter, Person other, int specialevent)
+        public DialogLine(string dialogtext, int globalconditionnumber, bool globalconditionvalue, ValtaRaMember valtaramemberpresent, ValtaRaMember valtaramember1p, AICharacter aicharacter, Person other = null, int specialevent = 0)
         {
             this.dialogtext = dialogtext;
             this.globalconditionnumber = globalconditionnumber;

@@ -8,7 +8,7 @@ namespace ValtaRa
     {
         drkarate, steroid, beekeeper, hella, ogrady, kid, preston, decapitan, steve, ash,
         zotmeister, kodoshin, wolfman, milkman, lastboss, robotunicorn, greenmohamed, redmohamed, goldmohamed, alhazardous,
-        none, any, cornelius, mckenzie, van
+        none, cornelius, any, mckenzie, van
     }
 
     /// <summary>The columns of PlayerGlobals.CharacterAttributes.</summary>

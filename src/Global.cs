@@ -37,7 +37,7 @@ namespace ValtaRa
         public static bool KeyboardAndController1Unique = false;
         public static bool Keyboard4P = false;
         public static int Difficulty = 1;
-        public static float debughitmultiplier = 1;
+        public static int debughitmultiplier = 1;
         public static float MusicVolume = 1.0f;
         public static float SoundEffectsVolume = 1.0f;
 

@@ -161,7 +161,7 @@ namespace ValtaRa
         /// Draws a key cap with its name, its top left corner at position, inside a begun
         /// SpriteBatch.
         /// </summary>
-        public void DisplayAsKeyboardKey(string keyname, SpriteBatch spriteBatch, Vector2 position, float alpha)
+        public void DisplayAsKeyboardKey(string keyname, SpriteBatch spriteBatch, Vector2 position, float alpha = 1f)
         {
             SpriteFont font = Global.ScreenManager.SmallFont;
             Rectangle cap = new Rectangle((int)position.X, (int)position.Y, KeyboardKeyDisplayedLength(keyname), font.LineSpacing + 6);

@@ -16,7 +16,7 @@ namespace ValtaRa
         /// Arguments come in the order points, health, special meter, which differs from the field
         /// declaration order; callers must pass them positionally in that order.
         /// </summary>
-        public LootType(string name, int points, int health, int specialmetervalue)
+        public LootType(string name, int points, int health = 0, int specialmetervalue = 0)
         {
             this.name = name;
             this.pointvalue = points;

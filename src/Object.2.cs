@@ -167,7 +167,7 @@ namespace ValtaRa
         /// pointstolevel as a counter start or a color index instead. startslocked matters only for
         /// door entry. Any type without a case falls to the default sprite.
         /// </summary>
-        public Object(Level level, FightScene fightscene, Vector2 position, int type, Player heldbyplayer, Person heldbyperson, int pointstolevel, int pointstolevelentrypoint, bool startslocked)
+        public Object(Level level, FightScene fightscene, Vector2 position, int type, Player heldbyplayer, Person heldbyperson = null, int pointstolevel = -1, int pointstolevelentrypoint = -1, bool startslocked = false)
         {
             pointsToLevel = pointstolevel;
             pointsToLevelEntryPoint = pointstolevelentrypoint;

@@ -209,12 +209,12 @@ namespace ValtaRa
             Global.ScreenManager.PauseMenuShowing = false;
         }
 
-        void CardAlbumMenuEntrySelected(Object sender, PlayerIndexEventArgs e)
+        void CardAlbumMenuEntrySelected(object sender, PlayerIndexEventArgs e)
         {
             ScreenManager.AddScreen(new CardAlbumScreen(e.PlayerIndex), e.PlayerIndex);
         }
 
-        void VigilanteDiaryMenuEntrySelected(Object sender, PlayerIndexEventArgs e)
+        void VigilanteDiaryMenuEntrySelected(object sender, PlayerIndexEventArgs e)
         {
             // The 0 argument is passed as given; the diary screen decides what it means.
             VigilanteDiaryMenuScreen temp = new VigilanteDiaryMenuScreen(0);

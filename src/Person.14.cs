@@ -457,7 +457,7 @@ namespace ValtaRa
                         else hurtanimationcurrent = hurtanimation2;
 
                         sprite.PlayAnimation(level, this.fightAnimation, hurtanimationcurrent);
-                        hurtTime = this.MaxHurtTime;
+                        hurtTime = MaxHurtTime;
                     }
                 }
 
@@ -906,7 +906,7 @@ namespace ValtaRa
 
 
                 // Play defend animations
-                stateTime = this.MaxHurtTime;
+                stateTime = MaxHurtTime;
 
                 fightscene.AddMissMessage(position - new Vector2(0, sprite.Animation.FrameHeight));
                 return false;

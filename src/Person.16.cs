@@ -32,7 +32,7 @@ namespace ValtaRa
 
             // This is a one-time flag change. When it still holds its -1000 value and the person
             // has risen above Z = -40, it is reset to 0.
-            if (falldepthoffset == -1000 && positionZ < -40)
+            if (falldepthoffset == -1000 && PositionZ < -40)
                 falldepthoffset = 0;
 
             Vector2 oldPosition = this.Position;
@@ -994,7 +994,7 @@ namespace ValtaRa
             else
                 return 1;
         }
-        public float BossRage(int strength)
+        public float BossRage(float strength)
         {
             // Strength is multiplied by MaxStateTime below a tenth of health and by 1.25 below a
             // quarter of health.

@@ -190,6 +190,10 @@ namespace ValtaRa
         /// 9999 acts as a practical no-limit default for pain.
         /// </summary>
         private int MaxPain = 9999;
+        /// <summary>
+        /// An electric hit (Hit) lifts the pain cap back to the no-limit default.
+        /// </summary>
+        private void SetMaxPain() { MaxPain = 9999; }
         private int CounterAttack = 0;
         private bool counterattacknext = false;
         private int wigglestoescape = 20;

@@ -276,6 +276,7 @@ namespace ValtaRa
             get { return positionz; }
             set { positionz = value; }
         }
+        float positionZ { get { return positionz; } set { positionz = value; } }
 
 
         public Vector2 Velocity

@@ -85,7 +85,7 @@ namespace ValtaRa
 			sprite.PlayAnimation(level, fightAnimation,idleanimation);	
 		}
 		
-		public void Hit(int power, bool explosion, Person hitby, Player hitbyplayer, int knockback, bool playsound, bool causesblood, bool forceknockdown)
+		public void Hit(int power, bool explosion, Person hitby, Player hitbyplayer, int knockback, bool playsound, bool causesblood = false, bool forceknockdown = false)
 		{
 			// The guards run in order. Invincibility, being held, being airborne, or carrying a
 			// person overhead or a throwable object each cancel the hit before any damage is
@@ -320,6 +320,14 @@ namespace ValtaRa
 				
 			}
 			
+		}
+		
+		/// <summary>
+		/// A trap's hit, with no attacker; bothfall knocks the player down as well.
+		/// </summary>
+		public void Hit(int power, bool bothfall)
+		{
+			Hit(power, false, null, null, 0, true, false, bothfall);
 		}
 		
 		public void HitByExplosion(int power)

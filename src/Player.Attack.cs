@@ -1040,5 +1040,43 @@ namespace ValtaRa
             sprite.SetHelicopterShadowPosition();
         }
 
+        /// <summary>
+        /// Damage of one strike: 2 for a light strike, 4 for a heavy one, 3 for the rest; plus half
+        /// the character's special attribute for special moves and missiles, or half its
+        /// strength for the others; plus the weight of a thrown object.
+        /// </summary>
+        public int GetCharacterStrikeDamage(StrikeMethod method, int objectweight = 0)
+        {
+            int strikebase = 3;
+            CharacterAttribute attribute = CharacterAttribute.caStrength;
+            switch (method)
+            {
+                case StrikeMethod.punch:
+                    strikebase = 2;
+                    break;
+                case StrikeMethod.jumpkick: case StrikeMethod.backbreaker: case StrikeMethod.liftandthrow: case StrikeMethod.cranekick:
+                case StrikeMethod.throwandpunch: case StrikeMethod.jumpingspinkick: case StrikeMethod.charge:
+                    strikebase = 4;
+                    break;
+                case StrikeMethod.slingshot: case StrikeMethod.bees: case StrikeMethod.hearts: case StrikeMethod.ninjastar:
+                case StrikeMethod.pixie: case StrikeMethod.bullet:
+                    strikebase = 2;
+                    attribute = CharacterAttribute.caSpecial;
+                    break;
+                case StrikeMethod.superstomp: case StrikeMethod.flashkickclosedstance: case StrikeMethod.supermanpunch:
+                case StrikeMethod.flashkickopenstance: case StrikeMethod.flashspinkick: case StrikeMethod.flashsweepkick:
+                case StrikeMethod.flashdive: case StrikeMethod.flashwolfball: case StrikeMethod.bomb: case StrikeMethod.splash:
+                    strikebase = 4;
+                    attribute = CharacterAttribute.caSpecial;
+                    break;
+                case StrikeMethod.stungun: case StrikeMethod.slingshotfireball: case StrikeMethod.slingshotgrenade:
+                case StrikeMethod.kodoshinprojectile: case StrikeMethod.lucitebullet: case StrikeMethod.playerfireball:
+                case StrikeMethod.playerballlightning: case StrikeMethod.psychicpush: case StrikeMethod.laserhand: case StrikeMethod.iceball:
+                    attribute = CharacterAttribute.caSpecial;
+                    break;
+            }
+            return strikebase + Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)attribute] / 2 + objectweight;
+        }
+
     }
 }

@@ -840,7 +840,7 @@ namespace ValtaRa
         {
             if (!Global.DebugMode)
                 return;
-            if (logicalgamerindex != PlayerIndex.One)
+            if (logicalgamerindex != LogicalGamerIndex.One)
                 return;
         }
 

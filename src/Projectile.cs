@@ -1717,9 +1717,9 @@ namespace ValtaRa
             if (this.type == ProjectileType.cat)
             {
                 if (this.flip == SpriteEffects.None)
-                    this.fightscene.reuseObjectFromPool(ObjectType.catoutline, this.Position + new Vector2(0.0f, this.positionZ), false, (Player)null);
+                    this.fightscene.reuseObjectFromPool(ObjectType.catoutline, this.Position + new Vector2(0.0f, this.positionZ), false, (Person)null);
                 else
-                    this.fightscene.reuseObjectFromPool(ObjectType.catoutlineflip, this.Position, false, (Player)null);
+                    this.fightscene.reuseObjectFromPool(ObjectType.catoutlineflip, this.Position, false, (Person)null);
             }
             Global.ScreenManager.PlaySound(Global.ScreenManager.longswoosh, 0.5f * Global.SoundEffectsVolume, 0.0f, 0.0f, false);
         }
@@ -2429,9 +2429,9 @@ namespace ValtaRa
                     if (this.thisprojectilestate == projectilestate.attack)
                     {
                         if(this.flip == SpriteEffects.None)
-                            this.fightscene.reuseObjectFromPool(ObjectType.catoutline, this.Position + new Vector2(0.0f, this.positionZ), false, (Player)null);
+                            this.fightscene.reuseObjectFromPool(ObjectType.catoutline, this.Position + new Vector2(0.0f, this.positionZ), false, (Person)null);
                         else
-                            this.fightscene.reuseObjectFromPool(ObjectType.catoutlineflip, this.Position, false, (Player)null);
+                            this.fightscene.reuseObjectFromPool(ObjectType.catoutlineflip, this.Position, false, (Person)null);
                         this.timer1 = 0.1f;
                         break;
                     }
@@ -2633,7 +2633,7 @@ namespace ValtaRa
                 this.IsAlive = false;
             else
                 Destroy = true;
-            this.fightscene.reuseObjectFromPool(ObjectType.explosion, this.Position + new Vector2(0.0f, 40f), false, (Player)null);
+            this.fightscene.reuseObjectFromPool(ObjectType.explosion, this.Position + new Vector2(0.0f, 40f), false, (Person)null);
             this.fightscene.StartVibrationAllPlayers(1000, 1f, 0.0f);
             this.fightscene.Shake(5);
             this.TestGrenadeExplosionDamage();
@@ -2646,7 +2646,7 @@ namespace ValtaRa
                 this.IsAlive = false;
             else
                 Destroy = true;
-            this.fightscene.reuseObjectFromPool(ObjectType.explosion, this.Position + new Vector2(0.0f, 40f), false, (Player)null);
+            this.fightscene.reuseObjectFromPool(ObjectType.explosion, this.Position + new Vector2(0.0f, 40f), false, (Person)null);
             this.fightscene.StartVibrationAllPlayers(1000, 1f, 0.0f);
             this.fightscene.Shake(5);
             this.TestExplosionDamage();
@@ -2776,7 +2776,7 @@ namespace ValtaRa
                                                 return false;
                                             if (this.ControllingPerson != null)
                                             {
-                                                if (controllingperson.Type == ValtaRaMember.mckenzie || controllingperson.Type == ValtaRaMember.cornelius)
+                                                if (controllingperson.Type == (int)ValtaRaMember.mckenzie || controllingperson.Type == (int)ValtaRaMember.cornelius)
                                                     controllingperson.CoolDownTime = 4;
                                             }
                                             player.Hit(30, false, null, null, 0, true, false, false);
@@ -2900,7 +2900,7 @@ namespace ValtaRa
                             }
                             // Power is rewritten on the projectile itself, so after striking a van
                             // the reduced value also applies to anything it hits later.
-                            if (person.Type == ValtaRaMember.van)
+                            if (person.Type == (int)ValtaRaMember.van)
                                 power = AdjustPowerForVan(power);
 
                             // The follow-up effects run only when HitByProjectile reports a hit,
@@ -2961,7 +2961,7 @@ namespace ValtaRa
                                         this.power = 0;
                                 }
                             }
-                            aiCharacter.Hit(this.power, false, (Vector2?)null, this.controllingplayer, 0, true, false, false);
+                            aiCharacter.Hit(this.power, false, null, this.controllingplayer, 0, true, false, false);
                             if (this.type == ProjectileType.thrownobject && aiCharacter.Type == ValtaRaMember.lastboss)
                                 aiCharacter.Interupt();
                             if (this.type == ProjectileType.slingshotgrenade)
@@ -3018,7 +3018,7 @@ namespace ValtaRa
                             // Allies hit by an ally-colliding projectile take a fixed 99999
                             // damage. Unlike the other branches, this loop does not stop after the
                             // first hit, so every overlapping ally in the same frame is struck.
-                            person.Hit((Player)null, (AICharacter)null, this, 99999, 9f, 9, false, 1);
+                            person.Hit((Player)null, (Person)null, this, 99999, 9f, 9, false, 1);
                             this.fightscene.MilkManKill();
                         }
                     }

@@ -15,8 +15,9 @@ namespace ValtaRa
     /// the stack of screens, calls their Update and Draw methods at the appropriate times, and
     /// routes input to the topmost active screen. It also holds what all screens share: the
     /// SpriteBatch, fonts, sprite sheets, button images, sounds and music with their volumes.
+    /// What leads into the gameplay's screens is in GlobalGameplay.cs.
     /// </summary>
-    class ScreenManager : DrawableGameComponent
+    partial class ScreenManager : DrawableGameComponent
     {
         List<GameScreen> screens = new List<GameScreen>();
         List<GameScreen> screensToUpdate = new List<GameScreen>();
@@ -45,6 +46,39 @@ namespace ValtaRa
         public Texture2D CardSheet;
         public Texture2D HUDHeadIcons;
         public Texture2D[] ObjectSheet = new Texture2D[6];
+        public Texture2D ButtonSheet;
+        public Texture2D LBButtonImage;
+        public Texture2D RBButtonImage;
+        public Texture2D Shadow;
+        public Texture2D CutSceneCharacterSheet;
+        public Texture2D DynamicTextGlowAlphabet;
+        public Texture2D LoadingImage1;
+        public Texture2D titleFrameTexture;
+        public Texture2D mainFrameTexture;
+
+        /// <summary>
+        /// The people's part sheets, by the sheet numbers of their PersonAnimation: heads 0 to 2,
+        /// bodies and flesh 0 to 3, legs 0 and 1.
+        /// </summary>
+        public Texture2D[] HeadSheet = new Texture2D[3];
+        public Texture2D[] BodySheet = new Texture2D[4];
+        public Texture2D[] LegSheet = new Texture2D[2];
+
+        /// <summary>
+        /// The grey look of locked perks. Null: no compiled shader can be loaded on this
+        /// platform, and SpriteBatch.Begin takes null as no effect, so the icons keep their colours.
+        /// </summary>
+        public Effect BlackAndWhiteEffect;
+
+        /// <summary>
+        /// A second SpriteBatch for drawing into render targets while SpriteBatch may be begun.
+        /// </summary>
+        public SpriteBatch SpriteBatchRenderer { get; private set; }
+
+        /// <summary>
+        /// Loads the fights' backgrounds.
+        /// </summary>
+        public ContentManager FightSceneContentManager { get; private set; }
 
         /// <summary>
         /// One sheet a character, indexed by ValtaRaMember.
@@ -57,10 +91,46 @@ namespace ValtaRa
         public SoundEffect[] exitsounds;
         public SoundEffect savecomplete;
 
+        // Sound sets that the callers pick from, sized by the largest index they use.
+        public SoundEffect[] swooshsounds, swordswooshsounds, bikeswooshsounds, flashswooshsounds, jumpsounds, footstepsounds;
+        public SoundEffect[] oncollectsounds, explosionsounds, shootsounds, playeruniquesounds, kisssounds;
+        public SoundEffect[] cowsounds, beesounds, baseballsounds;
+
+        public SoundEffect levelup, specialempty, rageroar, wiggle, ReadySound, ReadySound2, comeon, gong;
+        public SoundEffect blockblow, backbreakersound, tasehitsound, longswoosh, phoenixsound, RUAdash, RUApixie, RUApixiespinkick;
+        public SoundEffect beeswarmsound, beesting, crowsounds, chopchophiyaweak, chopchophiyastrong;
+        public SoundEffect enemystomp, enemydash, enemystab, enemybigfootstep, enemythrowgrenade, drillsound, swamiwarp;
+        public SoundEffect milkbotlaser, milkbotrockets, milkbotskyrockets;
+        public SoundEffect bombexplodesound, bombtimersound, fireballsound, lucitesound, pistolsound, silencedgunsound, cannonsound;
+        public SoundEffect projectilesoundmolotov, projectilesoundmotocycle, sawcontact, spiketrapsound, steamtrapsound;
+        public SoundEffect dooropeningsound, electricdooropeningsound, elevatorsound;
+        public SoundEffect alientransform, shiparrives, shipdeparts, tractorbeamon, tractorbeam;
+
+        /// <summary>
+        /// The ticking of a bomb being armed; the bomber stops it when he explodes.
+        /// </summary>
+        public SoundEffectInstance ArmingBomb;
+        SoundEffect surge;
+
         /// <summary>
         /// True while the pause menu is open over a fight.
         /// </summary>
         public bool PauseMenuShowing = false;
+
+        /// <summary>
+        /// True while the dojo's pause shows; the fight stands still as under the pause menu.
+        /// </summary>
+        public bool DojoPauseShowing = false;
+
+        /// <summary>
+        /// True while a popup message shows over the player screens.
+        /// </summary>
+        public bool popupshowing = false;
+
+        /// <summary>
+        /// Set for a fight that starts with the player asleep: the music starts when he wakes up.
+        /// </summary>
+        public bool StartMusicOnWakeUp = false;
 
         /// <summary>
         /// The music level (0 to 1) that the player chose; the fades work below it.
@@ -70,6 +140,9 @@ namespace ValtaRa
         float audiofade = 1.0f;
         float audiofadestep = 0f;
 
+        // The music tracks: 0 the intro's, then the theme of the menus and fights, the boss
+        // fights' and the continue screen's.
+        const int ThemeMusic = 1, BossMusic = 2, ContinueMusic = 3;
         SoundEffect[] music;
         SoundEffectInstance currentmusic;
 
@@ -90,6 +163,8 @@ namespace ValtaRa
             ContentManager content = Game.Content;
 
             SpriteBatch = new SpriteBatch(GraphicsDevice);
+            SpriteBatchRenderer = new SpriteBatch(GraphicsDevice);
+            FightSceneContentManager = new ContentManager(Game.Services, content.RootDirectory);
             Font = content.Load<SpriteFont>("Fonts/SpriteFont1");
             SmallFont = content.Load<SpriteFont>("Fonts/HudFont");
 
@@ -112,16 +187,106 @@ namespace ValtaRa
                 ObjectSheet[i] = content.Load<Texture2D>("Graphics/Sheets/objectsheet" + i);
             for (int i = 0; i < CharacterSpriteSheets.Length; i++)
                 CharacterSpriteSheets[i] = content.Load<Texture2D>("Graphics/Characters/character" + i);
+            ButtonSheet = content.Load<Texture2D>("Graphics/Buttons/buttonsheet");
+            LBButtonImage = content.Load<Texture2D>("Graphics/Buttons/lbbutton");
+            RBButtonImage = content.Load<Texture2D>("Graphics/Buttons/rbbutton");
+            Shadow = content.Load<Texture2D>("Graphics/Characters/shadow");
+            CutSceneCharacterSheet = content.Load<Texture2D>("Graphics/Sheets/cutscenecharactersheet");
+            DynamicTextGlowAlphabet = content.Load<Texture2D>("Graphics/HUD/dynamictextglowalphabet");
+            LoadingImage1 = content.Load<Texture2D>("Graphics/Titles/loadingimage1");
+            titleFrameTexture = content.Load<Texture2D>("Graphics/HUD/titleframe");
+            mainFrameTexture = content.Load<Texture2D>("Graphics/HUD/mainframe");
+            for (int i = 0; i < HeadSheet.Length; i++)
+                HeadSheet[i] = content.Load<Texture2D>("Graphics/Sheets/headsheet" + i);
+            for (int i = 0; i < BodySheet.Length; i++)
+                BodySheet[i] = content.Load<Texture2D>("Graphics/Sheets/bodysheet" + i);
+            for (int i = 0; i < LegSheet.Length; i++)
+                LegSheet[i] = content.Load<Texture2D>("Graphics/Sheets/legsheet" + i);
 
-            hitsounds = LoadSounds(content, "Audio2/Hits/hit", 5);
+            hitsounds = LoadSounds(content, "Audio2/Hits/hit", 12);
             screamsound = content.Load<SoundEffect>("Audio2/Misc/scream");
             blip1 = content.Load<SoundEffect>("Audio2/Chimes/blip1");
             exitsounds = LoadSounds(content, "Audio2/Chimes/exit", 3);
             savecomplete = content.Load<SoundEffect>("Audio2/Chimes/savecomplete");
-            music = LoadSounds(content, "Audio2/Music/music", 2);
+            music = LoadSounds(content, "Audio2/Music/music", 4);
+            LoadGameplaySounds(content);
 
             foreach (GameScreen screen in screens)
                 screen.LoadContent();
+        }
+
+        void LoadGameplaySounds(ContentManager content)
+        {
+            Func<string, SoundEffect> load = name => content.Load<SoundEffect>("Audio2/" + name);
+
+            swooshsounds = LoadSounds(content, "Audio2/Swooshes/swoosh", 7);
+            swordswooshsounds = LoadSounds(content, "Audio2/Swooshes/swordswoosh", 5);
+            bikeswooshsounds = LoadSounds(content, "Audio2/Swooshes/bikeswoosh", 1);
+            flashswooshsounds = LoadSounds(content, "Audio2/Swooshes/flashswoosh", 1);
+            jumpsounds = LoadSounds(content, "Audio2/Players/jump", 6);
+            footstepsounds = LoadSounds(content, "Audio2/Enemies/footstep", 2);
+            oncollectsounds = LoadSounds(content, "Audio2/Chimes/oncollect", 4);
+            explosionsounds = LoadSounds(content, "Audio2/Weapons/explosion", 1);
+            shootsounds = LoadSounds(content, "Audio2/Weapons/shoot", 2);
+            playeruniquesounds = LoadSounds(content, "Audio2/Players/playerunique", 4);
+            kisssounds = LoadSounds(content, "Audio2/Players/kiss", 1);
+            cowsounds = LoadSounds(content, "Audio2/Animals/cow", 2);
+            beesounds = LoadSounds(content, "Audio2/Animals/bee", 4);
+            baseballsounds = LoadSounds(content, "Audio2/Hits/baseball", 3);
+
+            levelup = load("Chimes/levelup");
+            specialempty = load("Chimes/specialempty");
+            ReadySound = load("Chimes/ready");
+            ReadySound2 = load("Chimes/ready2");
+            gong = load("Chimes/gong");
+            surge = load("Chimes/surge");
+            rageroar = load("Players/rageroar");
+            wiggle = load("Players/wiggle");
+            comeon = load("Players/comeon");
+            tasehitsound = load("Players/tasehit");
+            phoenixsound = load("Players/phoenix");
+            RUAdash = load("Players/RUAdash");
+            RUApixie = load("Players/RUApixie");
+            RUApixiespinkick = load("Players/RUApixiespinkick");
+            blockblow = load("Hits/blockblow");
+            backbreakersound = load("Hits/backbreaker");
+            longswoosh = load("Swooshes/longswoosh");
+            beeswarmsound = load("Animals/beeswarm");
+            beesting = load("Animals/beesting");
+            crowsounds = load("Animals/crow");
+            chopchophiyaweak = load("Enemies/chopchophiyaweak");
+            chopchophiyastrong = load("Enemies/chopchophiyastrong");
+            enemystomp = load("Enemies/enemystomp");
+            enemydash = load("Enemies/enemydash");
+            enemystab = load("Enemies/enemystab");
+            enemybigfootstep = load("Enemies/enemybigfootstep");
+            enemythrowgrenade = load("Enemies/enemythrowgrenade");
+            drillsound = load("Enemies/drill");
+            swamiwarp = load("Enemies/swamiwarp");
+            milkbotlaser = load("Enemies/milkbotlaser");
+            milkbotrockets = load("Enemies/milkbotrockets");
+            milkbotskyrockets = load("Enemies/milkbotskyrockets");
+            bombexplodesound = load("Weapons/bombexplode");
+            bombtimersound = load("Weapons/bombtimer");
+            fireballsound = load("Weapons/fireball");
+            lucitesound = load("Weapons/lucite");
+            pistolsound = load("Weapons/pistol");
+            silencedgunsound = load("Weapons/silencedgun");
+            cannonsound = load("Weapons/cannon");
+            projectilesoundmolotov = load("Weapons/molotov");
+            projectilesoundmotocycle = load("Weapons/motorcycle");
+            sawcontact = load("Objects/sawcontact");
+            spiketrapsound = load("Objects/spiketrap");
+            steamtrapsound = load("Objects/steamtrap");
+            dooropeningsound = load("Objects/dooropening");
+            electricdooropeningsound = load("Objects/electricdooropening");
+            elevatorsound = load("Objects/elevator");
+            alientransform = load("Misc/alientransform");
+            shiparrives = load("Misc/shiparrives");
+            shipdeparts = load("Misc/shipdeparts");
+            tractorbeamon = load("Misc/tractorbeamon");
+            tractorbeam = load("Misc/tractorbeam");
+            ArmingBomb = load("Weapons/armingbomb").CreateInstance();
         }
 
         static SoundEffect[] LoadSounds(ContentManager content, string name, int count)
@@ -238,6 +403,14 @@ namespace ValtaRa
             Game.Exit();
         }
 
+        /// <summary>
+        /// Reads the signed-in gamers' names into Global.playergamertag. No one signs in on this
+        /// platform, so the names stay as they are.
+        /// </summary>
+        public void GetGamers()
+        {
+        }
+
         #region Sound and music
 
         /// <summary>
@@ -295,6 +468,63 @@ namespace ValtaRa
             currentmusic.IsLooped = true;
             ApplyMusicVolume();
             currentmusic.Play();
+        }
+
+        /// <summary>
+        /// Loops a fight's music: the boss track for a boss, else the theme. Every fight type
+        /// shares the tracks.
+        /// </summary>
+        public void PlayFightSceneMusic(bool boss, int type)
+        {
+            PlayFightSceneMediaPlayerMusic(boss ? BossMusic : ThemeMusic);
+        }
+
+        public void PlayContinueScreenMusic()
+        {
+            PlayFightSceneMediaPlayerMusic(ContinueMusic);
+        }
+
+        /// <summary>
+        /// Stops the music at once. The game plays all its music on one channel, so
+        /// StopXactMusic does the same.
+        /// </summary>
+        public void StopMediaPlayerMusic()
+        {
+            if (currentmusic != null)
+                currentmusic.Stop();
+        }
+
+        public void StopXactMusic()
+        {
+            StopMediaPlayerMusic();
+        }
+
+        /// <summary>
+        /// Fades the music out by the given step each frame, leaving the sound effects alone;
+        /// the faded music stops when the next track starts or the fades are stopped.
+        /// </summary>
+        public void StartMusicFadeOutOnly(float step)
+        {
+            StartAudioFadeOut(step);
+        }
+
+        /// <summary>
+        /// Ends the fades and brings the master volume and the music back to the levels chosen
+        /// in the options.
+        /// </summary>
+        public void RestoreMusicAndSoundLevels()
+        {
+            StopAllAudioFades();
+            musicvolume = Global.MusicVolume;
+            SetMasterSoundVolume(1.0f);
+        }
+
+        /// <summary>
+        /// The surge of a sleeper waking up.
+        /// </summary>
+        public void PlaySurge()
+        {
+            PlaySound(surge, 0.5f * Global.SoundEffectsVolume);
         }
 
         /// <summary>
