@@ -44,10 +44,12 @@ namespace ValtaRa
         NakedCivilian = 145, HugeRobotBoss = 177, Hammer = 181, FruitDropper = 240, CustomDropper1 = 241, CustomDropper2 = 242
     }
 
-    /// <summary>Fight scenes (levels), numbered as FightScene.Type and LevelsBeaten.</summary>
+    /// <summary>Fight scenes (levels), numbered as FightScene.Type and LevelsBeaten. ScoreScreen lists the
+    /// hospital's best times under 12 and the final battle's under 82 (the type that gets the pools
+    /// Lady Chop Chop uses).</summary>
     enum FightSceneType
     {
-        None = 0, Wharf = 4, MediationIntro = 43,
+        None = 0, Wharf = 4, Hospital = 12, MediationIntro = 43, FinalBattle = 82,
         survivalnormal = 63, survivalshannon = 64, survivalmilitary = 65,
         cemetery1 = 83, cemetery2 = 84, cemetery3 = 85, cemetery4 = 86, cemetery5 = 87,
         crimecapital1 = 88, crimecapital3 = 90, elevator = 91, underground1 = 92, AIRFIELD = 95

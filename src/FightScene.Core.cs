@@ -17,12 +17,6 @@ namespace ValtaRa
     {
         #region Fields
 
-        // The fight types whose layout Level_Populate builds: ScoreScreen lists the hospital's
-        // best times under 12 and the final battle's under 82 (the type that gets the
-        // ninjastar2, fire trap and extra smoke pools Lady Chop Chop uses).
-        const int HospitalType = 12;
-        const int FinalBattleType = 82;
-
         // Seconds a fade-in at the start and a fade-out take.
         const float FadeInTime = 0.5f;
         const float FadeOutTime = 1.0f;
@@ -572,10 +566,10 @@ namespace ValtaRa
             Level_Populate populate = new Level_Populate(level, this, content);
             switch (type)
             {
-                case HospitalType:
+                case (int)FightSceneType.Hospital:
                     populate.Hospital();
                     break;
-                case FinalBattleType:
+                case (int)FightSceneType.FinalBattle:
                     populate.FinalBattle();
                     break;
             }

@@ -10,7 +10,10 @@ namespace ValtaRa
     /// </summary>
     static partial class Global
     {
-        public static bool[] playerisactive = new bool[4];
+        /// <summary>
+        /// Who plays: player one always does, the others once they join.
+        /// </summary>
+        public static bool[] playerisactive = { true, false, false, false };
         public static int[] playercharacter = { 0, 1, 3, 2 };
         public static string[] playergamertag = { "PLAYER 1", "PLAYER 2", "PLAYER 3", "PLAYER 4" };
         public static string[] playergamertagshort = { "P1", "P2", "P3", "P4" };
@@ -35,7 +38,7 @@ namespace ValtaRa
         /// numberofmovesinmovelist rows stands at index 1.
         /// </summary>
         public static int numberofmovesinmovelist = PlayerGlobals.Moves;
-        public static string[,,] movelist = Fill(new string[PlayerGlobals.Characters, PlayerGlobals.Moves + 1, 2]);
+        public static string[,,] movelist = Fill(new string[PlayerGlobals.Characters, PlayerGlobals.Moves + 1, 7]);
 
         public static string[,] PerkNames = Fill(new string[PlayerGlobals.Characters, PlayerGlobals.Perks]);
         public static string[,] PerkDescriptions = Fill(new string[PlayerGlobals.Characters, PlayerGlobals.Perks]);

@@ -11,17 +11,25 @@ namespace ValtaRa
         public MainMenuScreen()
             : base("")
         {
+            MenuEntry campaignMenuEntry = new MenuEntry("CAMPAIGN");
             MenuEntry optionsMenuEntry = new MenuEntry("OPTIONS");
             MenuEntry moreMenuEntry = new MenuEntry("MORE");
             MenuEntry exitMenuEntry = new MenuEntry("EXIT");
 
+            campaignMenuEntry.Selected += CampaignMenuEntrySelected;
             optionsMenuEntry.Selected += OptionsMenuEntrySelected;
             moreMenuEntry.Selected += MoreMenuEntrySelected;
             exitMenuEntry.Selected += OnCancel;
 
+            MenuEntries.Add(campaignMenuEntry);
             MenuEntries.Add(optionsMenuEntry);
             MenuEntries.Add(moreMenuEntry);
             MenuEntries.Add(exitMenuEntry);
+        }
+
+        void CampaignMenuEntrySelected(object sender, PlayerIndexEventArgs e)
+        {
+            ScreenManager.AddScreen(new CampaignSelectScreen(e.PlayerIndex), e.PlayerIndex);
         }
 
         void OptionsMenuEntrySelected(object sender, PlayerIndexEventArgs e)

@@ -1,7 +1,8 @@
 #!/usr/bin/env python3
-"""Writes blank placeholder content (.xnb for MonoGame DesktopGL) for the art and sound the game
-loads and the first commit does not hold: a 1x1 texture (white for the pixel sheets the code tints,
-else clear) and a tenth of a second of silence. An existing file is left as it is.
+"""Writes blank placeholder content (.xnb for MonoGame DesktopGL) for the art, sound and video the
+game loads and the first commit does not hold: a 1x1 texture (white for the pixel sheets the code
+tints, else clear), a tenth of a second of silence, and a video of two seconds with no picture (for
+the stand-in in stubs/Video). An existing file is left as it is.
 
     python3 tools/placeholders.py Graphics/HUD/whitesquare Audio2/Hits/hit0 ...
 
@@ -13,6 +14,7 @@ import os, struct, sys
 
 SOUNDS = ("Audio", "Audio2")
 WHITE = ("whitesquare",)
+VIDEOS = ("Sequence 01_2",)
 
 
 def string(text):
@@ -21,7 +23,7 @@ def string(text):
 
 
 def xnb(reader, body):
-    head = bytes([1]) + string("Microsoft.Xna.Framework.Content." + reader) + struct.pack("<i", 0) + bytes([0, 1])
+    head = bytes([1]) + string(reader if "," in reader else "Microsoft.Xna.Framework.Content." + reader) + struct.pack("<i", 0) + bytes([0, 1])
     content = head + body
     return b"XNBd" + bytes([5, 0]) + struct.pack("<I", 10 + len(content)) + content
 
@@ -45,6 +47,9 @@ for name in sys.argv[1:]:
     if os.path.exists(path):
         continue
     os.makedirs(os.path.dirname(path), exist_ok=True)
-    blob = sound() if name.split("/")[0] in SOUNDS else texture(os.path.basename(name) in WHITE)
+    if os.path.basename(name) in VIDEOS:
+        blob = xnb("Microsoft.Xna.Framework.Content.VideoReader, ValtaRa", struct.pack("<i", 2000))
+    else:
+        blob = sound() if name.split("/")[0] in SOUNDS else texture(os.path.basename(name) in WHITE)
     with open(path, "wb") as f:
         f.write(blob)

@@ -1,7 +1,9 @@
 // Stand-in: MonoGame 3.8.1 DesktopGL has no Video or VideoPlayer. Only the members CutSceneIntro
-// uses; a "played" video shows no frames and reports Stopped once its Duration has passed.
+// uses; a "played" video shows no frames and reports Stopped once its Duration has passed. A
+// video's .xnb (a placeholder) holds only its length, which VideoReader reads.
 using System;
 using System.Diagnostics;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace Microsoft.Xna.Framework.Media
@@ -53,6 +55,20 @@ namespace Microsoft.Xna.Framework.Media
         public Texture2D GetTexture()
         {
             return null;
+        }
+    }
+}
+
+namespace Microsoft.Xna.Framework.Content
+{
+    /// <summary>
+    /// Reads a video's .xnb: its length in milliseconds.
+    /// </summary>
+    public sealed class VideoReader : ContentTypeReader<Microsoft.Xna.Framework.Media.Video>
+    {
+        protected override Microsoft.Xna.Framework.Media.Video Read(ContentReader input, Microsoft.Xna.Framework.Media.Video existingInstance)
+        {
+            return new Microsoft.Xna.Framework.Media.Video { Duration = TimeSpan.FromMilliseconds(input.ReadInt32()) };
         }
     }
 }

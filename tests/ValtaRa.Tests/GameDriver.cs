@@ -90,14 +90,42 @@ namespace ValtaRa.Tests
         }
 
         /// <summary>
+        /// The fight that the gameplay screen's level runs, or null.
+        /// </summary>
+        internal FightScene Fight
+        {
+            get
+            {
+                GameplayScreen gameplay = Screens.GetScreens().OfType<GameplayScreen>().FirstOrDefault();
+                if (gameplay == null)
+                    return null;
+                object level = typeof(GameplayScreen).GetField("level", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gameplay);
+                return (FightScene)typeof(Level).GetField("fightscene", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(level);
+            }
+        }
+
+        /// <summary>
         /// Holds a key down for a frame, lets it go, and lets the screens settle.
         /// </summary>
         public void Press(Keys key)
         {
-            SetKeys.Invoke(null, new object[] { new List<Keys> { key } });
+            Hold(key);
             Run(0.05);
-            SetKeys.Invoke(null, new object[] { new List<Keys>() });
+            Release();
             Run(0.6);
+        }
+
+        /// <summary>
+        /// Holds a key down until Release.
+        /// </summary>
+        internal void Hold(Keys key)
+        {
+            SetKeys.Invoke(null, new object[] { new List<Keys> { key } });
+        }
+
+        internal void Release()
+        {
+            SetKeys.Invoke(null, new object[] { new List<Keys>() });
         }
 
         /// <summary>

@@ -21,6 +21,7 @@ namespace ValtaRa.Tests
             try
             {
                 game.StartToMainMenu();
+                game.Press(Keys.Down);
                 game.Press(Keys.Enter);
                 game.RunUntil<OptionsMenuScreen>(1);
                 game.Press(Keys.Down);
@@ -54,6 +55,7 @@ namespace ValtaRa.Tests
             {
                 game.StartToMainMenu();
                 game.Press(Keys.Down);
+                game.Press(Keys.Down);
                 game.Press(Keys.Enter);
                 game.RunUntil<MoreMenuScreen>(1);
                 game.Press(Keys.Enter);
@@ -71,7 +73,7 @@ namespace ValtaRa.Tests
                 game.StartToMainMenu();
                 game.Press(Keys.J);
                 game.Press(Keys.Enter);
-                game.RunUntil<MoreMenuScreen>(1);
+                game.RunUntil<OptionsMenuScreen>(1);
             }
             finally
             {
@@ -83,6 +85,7 @@ namespace ValtaRa.Tests
         public void EachEntryOfTheMoreMenuOpensItsScreenAndBackReturns()
         {
             game.StartToMainMenu();
+            game.Press(Keys.Down);
             game.Press(Keys.Down);
             game.Press(Keys.Enter);
             game.RunUntil<MoreMenuScreen>(1);
@@ -105,6 +108,7 @@ namespace ValtaRa.Tests
         public void EachHowToPlayPageOpensAndBackReturns()
         {
             game.StartToMainMenu();
+            game.Press(Keys.Down);
             game.Press(Keys.Down);
             game.Press(Keys.Enter);
             game.RunUntil<MoreMenuScreen>(1);
@@ -135,6 +139,7 @@ namespace ValtaRa.Tests
             progress.CharacterAttributes[1, 0] = 9;
             progress.CharacterAttributes[2, 0] = 7;
 
+            game.Press(Keys.Down);
             game.Press(Keys.Down);
             game.Press(Keys.Enter);
             game.RunUntil<MoreMenuScreen>(1);

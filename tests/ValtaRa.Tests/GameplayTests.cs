@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+namespace ValtaRa.Tests
+{
+    [Collection("Game")]
+    public class GameplayTests
+    {
+        readonly GameDriver game;
+
+        public GameplayTests(GameDriver game)
+        {
+            this.game = game;
+            game.UseNewSaves();
+        }
+
+        [Fact]
+        public void ACampaignStartsFromTheMainMenu()
+        {
+            game.StartToMainMenu();
+            game.Press(Keys.Enter);
+            game.RunUntil<CampaignSelectScreen>(1);
+            game.Press(Keys.Enter);
+            game.RunUntil<CharacterSelectScreen>(2);
+            game.Run(1);
+            // The first press of A is taken as the one that opened the screen.
+            game.Press(Keys.Space);
+            game.Press(Keys.Space);
+            // The intro's video (a stand-in) plays for its length on the clock.
+            System.Threading.Thread.Sleep(2100);
+            GameplayScreen gameplay = game.RunUntil<GameplayScreen>(40);
+            game.Run(2);
+            Assert.Equal((int)FightSceneType.MediationIntro, game.Fight.Type);
+            Assert.NotNull(gameplay);
+        }
+
+        /// <summary>
+        /// Starts the hospital, the fight whose layout the code holds, as the map does.
+        /// </summary>
+        FightScene StartHospital()
+        {
+            game.StartToMainMenu();
+            GameplayScreen gameplay = new GameplayScreen(false, FightSceneType.None);
+            game.Screens.AddScreen(gameplay, null);
+            gameplay.LoadBrawl((int)FightSceneType.Hospital, -1, 0);
+            game.Run(3);
+            return game.Fight;
+        }
+
+        /// <summary>
+        /// Player one stands just left of the enemy and holds punch until the enemy's health
+        /// changes, for at most the given seconds.
+        /// </summary>
+        void PunchUntilHurt(Player player, Person enemy, double seconds)
+        {
+            int health = enemy.Health;
+            for (double t = 0; t < seconds && enemy.Health == health && enemy.IsAlive; t += 0.05)
+            {
+                player.Position = enemy.Position - new Vector2(12, 0);
+                game.Hold(Keys.A);
+                game.Run(0.05);
+                game.Release();
+                game.Run(0.05);
+            }
+        }
+
+        static List<Loot> LootOf(FightScene fight)
+        {
+            return (List<Loot>)typeof(FightScene).GetField("loot", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fight);
+        }
+
+        [Fact]
+        public void APunchThatLandsLowersAnEnemysHealth()
+        {
+            FightScene fight = StartHospital();
+            Person enemy = fight.Persons.First(p => p.IsEnemy && p.IsAlive);
+            int health = enemy.Health;
+
+            PunchUntilHurt(fight.Players[0], enemy, 3);
+
+            Assert.True(enemy.Health < health);
+        }
+
+        [Fact]
+        public void AnEnemyThatDiesDropsLootAndThePlayerCollectsIt()
+        {
+            FightScene fight = StartHospital();
+            Player player = fight.Players[0];
+            Person enemy = fight.Persons.First(p => p.IsEnemy && p.IsAlive);
+            enemy.Health = 1;
+            // Every roll comes up 0, under the drop chance.
+            FieldInfo random = typeof(Global).GetField("random", BindingFlags.NonPublic | BindingFlags.Static);
+            random.SetValue(null, new ZeroRandom());
+            Global.FillRandom();
+            try
+            {
+                PunchUntilHurt(player, enemy, 3);
+                game.Run(1);
+            }
+            finally
+            {
+                random.SetValue(null, new Random());
+            }
+
+            Assert.False(enemy.IsAlive);
+            Loot dropped = LootOf(fight).First(l => l.IsAlive);
+            int[] items = (int[])Global.playerglobals[0].Items.Clone();
+            for (double t = 0; t < 3 && !dropped.IsCollectable; t += 0.05)
+                game.Run(0.05);
+            // The player steps up to it from the left, as one walking over it does.
+            for (double t = 0; t < 1 && dropped.IsAlive; t += 0.05)
+            {
+                player.Position = dropped.Position - new Vector2(11, 0);
+                game.Run(0.05);
+            }
+            Assert.False(dropped.IsAlive);
+            Assert.NotEqual(items, Global.playerglobals[0].Items);
+        }
+
+        [Fact]
+        public void TheFightIsWonWhenItsKillsAreMadeAndTheLevelCompleteScreenFollows()
+        {
+            FightScene fight = StartHospital();
+            fight.KillsToComplete = 0;
+            Person enemy = fight.Persons.First(p => p.IsEnemy && p.IsAlive);
+            enemy.Health = 1;
+
+            PunchUntilHurt(fight.Players[0], enemy, 3);
+            game.Run(1);
+            Assert.False(fight.IsComplete);
+
+            game.RunUntil<LevelCompleteScreen>(10);
+            Assert.True(fight.IsComplete);
+            Assert.False(fight.IsFailed);
+        }
+
+        [Fact]
+        public void TheFightIsLostWhenEveryPlayerIsDownAndTheContinueScreenFollows()
+        {
+            FightScene fight = StartHospital();
+            foreach (Player player in fight.Players.Where(p => p.IsActive))
+                player.Hit(9999, true, null, null, 0, true, false, false);
+
+            game.RunUntil<ContinueScreen>(10);
+            Assert.True(fight.IsFailed);
+            Assert.False(fight.IsComplete);
+        }
+
+        class ZeroRandom : Random
+        {
+            public override int Next(int maxValue) { return 0; }
+        }
+    }
+}
