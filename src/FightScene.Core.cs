@@ -487,11 +487,13 @@ namespace ValtaRa
         public bool CantContinue = false;
         public bool TotalLevelTimerOn = true;
 
-        // Kills: the fight is complete once kills and conversions pass KillsToComplete.
+        // Kills: the fight is complete once kills and conversions pass KillsToComplete, which the
+        // constructor sets so that every enemy the layout placed must fall; a fight with none is
+        // won at once.
         public int Kills = 0;
         public int AIKills = 0;
         public int Conversions = 0;
-        public int KillsToComplete = 99999;
+        public int KillsToComplete;
         public int MaxConversions = 20;
         public bool CanConvert = true;
         public bool KillCounterOn = false;
@@ -573,6 +575,7 @@ namespace ValtaRa
                     populate.FinalBattle();
                     break;
             }
+            KillsToComplete = persons.Count(p => p.IsEnemy) - 1;
 
             if (!CarryOverTime)
             {

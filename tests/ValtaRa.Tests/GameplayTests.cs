@@ -20,7 +20,7 @@ namespace ValtaRa.Tests
         }
 
         [Fact]
-        public void ACampaignStartsFromTheMainMenu()
+        public void ACampaignStartsFromTheMainMenuAndTheMapLeadsToTheNextFight()
         {
             game.StartToMainMenu();
             game.Press(Keys.Enter);
@@ -33,10 +33,20 @@ namespace ValtaRa.Tests
             game.Press(Keys.Space);
             // The intro's video (a stand-in) plays for its length on the clock.
             System.Threading.Thread.Sleep(2100);
-            GameplayScreen gameplay = game.RunUntil<GameplayScreen>(40);
+            game.RunUntil<GameplayScreen>(40);
             game.Run(2);
             Assert.Equal((int)FightSceneType.MediationIntro, game.Fight.Type);
-            Assert.NotNull(gameplay);
+
+            // The intro has no one to fight, so it is won; the map follows its level complete
+            // screen, and the map's cursor, on the wharf, starts that fight.
+            game.RunUntil<LevelCompleteScreen>(20);
+            game.Press(Keys.Space);
+            game.RunUntil<GameplayScreen>(2);
+            Assert.Null(game.Fight);
+            Assert.True(Global.mapModeOn);
+            game.Press(Keys.Space);
+            game.Run(1);
+            Assert.Equal((int)FightSceneType.Wharf, game.Fight.Type);
         }
 
         /// <summary>
