@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
@@ -232,6 +233,11 @@ namespace ValtaRa
         bool waitingforcontinuescreen;
         bool waitingforlevelcompletescreen;
 
+        /// <summary>
+        /// Player one's count of collected items when the fight started.
+        /// </summary>
+        int itemsatfightstart;
+
         public Level(IServiceProvider serviceProvider, GameplayScreen gameplayscreen)
         {
             content = new ContentManager(serviceProvider, "Content");
@@ -369,6 +375,7 @@ namespace ValtaRa
             waitingforcontinuescreen = false;
             waitingforlevelcompletescreen = false;
             gameplayscreen.TutorialObjects.Clear();
+            itemsatfightstart = Global.playerglobals[(int)LogicalGamerIndex.One].Items.Sum();
 
             fightscene = new FightScene(this, type);
             currentstate = GameState.fight;
@@ -428,9 +435,9 @@ namespace ValtaRa
         /// <summary>
         /// Runs the fight until it ends. A lost fight shows the continue screen, whose choice
         /// starts it again (from the continue point) or goes back to the map; a won fight shows
-        /// the level complete screen, after which the map comes back. A fight whose
-        /// Global.StartFightScene has been cleared (the pause menu's "return to map") is left for
-        /// the map at once.
+        /// the level complete screen, after which the map comes back under the rewards screens
+        /// (ShowRewards). A fight whose Global.StartFightScene has been cleared (the pause menu's
+        /// "return to map") is left for the map at once.
         /// </summary>
         void UpdateFight(GameTime gameTime)
         {
@@ -450,7 +457,12 @@ namespace ValtaRa
 
             if (waitingforlevelcompletescreen)
             {
-                if (Global.ArcadeLevelCompleteScreenFinished || !Global.StartFightScene)
+                if (Global.ArcadeLevelCompleteScreenFinished)
+                {
+                    ReturnToMap();
+                    ShowRewards(playerone);
+                }
+                else if (!Global.StartFightScene)
                     ReturnToMap();
                 return;
             }
@@ -475,6 +487,21 @@ namespace ValtaRa
                 Global.ArcadeLevelCompleteScreenFinished = false;
                 Global.ScreenManager.AddScreen(new LevelCompleteScreen(playerone, fightscene), playerone);
             }
+        }
+
+        /// <summary>
+        /// Over the map after a won fight: player one's level up screen when he has points to
+        /// assign, and over it his loot collected screen when the fight added to his loot. Each
+        /// closes to the one below, the last to the map.
+        /// </summary>
+        void ShowRewards(PlayerIndex player)
+        {
+            int one = (int)LogicalGamerIndex.One;
+            PlayerGlobals progress = Global.playerglobals[one];
+            if (progress.CharacterAttributes[Global.playercharacter[one], (int)CharacterAttribute.caPointsToAssign] > 0)
+                Global.ScreenManager.AddScreen(new LevelUpScreen(player, true, false), player);
+            if (progress.Items.Sum() > itemsatfightstart)
+                Global.ScreenManager.AddScreen(new LootCollectedScreen(player), player);
         }
 
         /// <summary>

@@ -58,7 +58,7 @@ namespace ValtaRa
 
         void ConfirmExitMessageBoxAccepted(object sender, PlayerIndexEventArgs e)
         {
-            ScreenManager.QuitGame();
+            ScreenManager.Game.Exit();
         }
     }
 }

@@ -47,7 +47,8 @@ namespace ValtaRa
         public CampaignMode CampaignMode = CampaignMode.NORMAL;
 
         /// <summary>
-        /// A new player has the four starting characters, at full health and special.
+        /// A new player has the four starting characters, at full health and special, and sees
+        /// every move of the move list.
         /// </summary>
         public PlayerGlobals()
         {
@@ -55,6 +56,7 @@ namespace ValtaRa
                 ResetCharacter(i);
             for (int i = 0; i < 4; i++)
                 CharactersUnlocked[i] = 1;
+            InitMoveListVisibility();
         }
 
         /// <summary>

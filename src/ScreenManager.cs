@@ -398,9 +398,14 @@ namespace ValtaRa
             SpriteBatch.End();
         }
 
+        /// <summary>
+        /// Ends the game being played, as quitting to the title does: no fight is to be played
+        /// on and the map is left. The callers then load the title screens.
+        /// </summary>
         public void QuitGame()
         {
-            Game.Exit();
+            Global.StartFightScene = false;
+            Global.mapModeOn = false;
         }
 
         /// <summary>
