@@ -624,14 +624,15 @@ namespace ValtaRa
 
         /// <summary>
         /// Makes a player for each logical gamer at the start places the layout gave, or, when it
-        /// gave none, near the left edge halfway down the walkable band. Players whose gamer is not
-        /// playing are deactivated; they can join later.
+        /// gave none, near the left edge 10 below the top of the walkable band, as the layouts place
+        /// their entry points. Players whose gamer is not playing are deactivated; they can join
+        /// later.
         /// </summary>
         void AddPlayers()
         {
             if (Player1Start == Vector2.Zero)
             {
-                float y = boundaries.Count > 1 ? (boundaries[0].y + boundaries[1].y) / 2 : 0;
+                float y = boundaries.Count > 0 ? boundaries[0].y + 10 : 0;
                 Player1Start = new Vector2(100, y);
             }
             if (Player2Start == Vector2.Zero) Player2Start = Player1Start + Player2MoveToOffset;

@@ -85,6 +85,42 @@ namespace ValtaRa.Tests
         }
 
         [Fact]
+        public void PlayerOneWalksAndJumpsWithTheKeyboard()
+        {
+            FightScene fight = StartHospital();
+            Player player = fight.Players[0];
+            Vector2 start = player.Position;
+
+            game.Hold(Keys.Right);
+            game.Run(0.5);
+            game.Release();
+            Assert.True(player.Position.X > start.X);
+
+            float highest = 0;
+            game.Hold(Keys.Space);
+            for (int frame = 0; frame < 10; frame++)
+            {
+                game.Run(0.05);
+                highest = Math.Min(highest, player.PositionZ);
+            }
+            game.Release();
+            Assert.True(highest < 0);
+        }
+
+        [Fact]
+        public void TheEnemiesFightBack()
+        {
+            FightScene fight = StartHospital();
+            Player player = fight.Players[0];
+            float health = player.Health;
+
+            for (double t = 0; t < 15 && player.Health == health; t += 0.05)
+                game.Run(0.05);
+
+            Assert.True(player.Health < health);
+        }
+
+        [Fact]
         public void APunchThatLandsLowersAnEnemysHealth()
         {
             FightScene fight = StartHospital();
