@@ -34,11 +34,11 @@ def texture(white):
 
 
 def sound():
-    rate, samples = 22050, 2205
+    rate, samples = 22050, 22
     fmt = struct.pack("<HHIIHHH", 1, 1, rate, rate * 2, 2, 16, 0)
     data = bytes(samples * 2)
     return xnb("SoundEffectReader", struct.pack("<I", len(fmt)) + fmt + struct.pack("<I", len(data)) + data
-               + struct.pack("<iii", 0, samples, 100))
+               + struct.pack("<iii", 0, samples, 1))
 
 
 root = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "Content")

@@ -74,6 +74,8 @@ namespace ValtaRa.Tests
             {
                 total += step;
                 GameTime time = new GameTime(total, step);
+                // As the game's own update does, so finished sounds give their voices back.
+                FrameworkDispatcher.Update();
                 Screens.Update(time);
                 Screens.Draw(time);
             }

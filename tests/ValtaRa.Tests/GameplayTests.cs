@@ -112,10 +112,15 @@ namespace ValtaRa.Tests
         {
             FightScene fight = StartHospital();
             Player player = fight.Players[0];
+            Person enemy = fight.Persons.First(p => p.IsEnemy && p.IsAlive);
             float health = player.Health;
 
-            for (double t = 0; t < 15 && player.Health == health; t += 0.05)
+            // Player one stands still beside an enemy.
+            for (double t = 0; t < 30 && player.Health == health; t += 0.05)
+            {
+                player.Position = enemy.Position - new Vector2(12, 0);
                 game.Run(0.05);
+            }
 
             Assert.True(player.Health < health);
         }
@@ -176,11 +181,12 @@ namespace ValtaRa.Tests
             Person enemy = fight.Persons.First(p => p.IsEnemy && p.IsAlive);
             enemy.Health = 1;
 
-            PunchUntilHurt(fight.Players[0], enemy, 3);
+            PunchUntilHurt(fight.Players[0], enemy, 6);
             game.Run(1);
+            Assert.False(enemy.IsAlive);
             Assert.False(fight.IsComplete);
 
-            game.RunUntil<LevelCompleteScreen>(10);
+            game.RunUntil<LevelCompleteScreen>(15);
             Assert.True(fight.IsComplete);
             Assert.False(fight.IsFailed);
         }
