@@ -17,7 +17,7 @@ namespace ValtaRa
     /// SpriteBatch, fonts, sprite sheets, button images, sounds and music with their volumes.
     /// What leads into the gameplay's screens is in GlobalGameplay.cs.
     /// </summary>
-    partial class ScreenManager : DrawableGameComponent
+    class ScreenManager : DrawableGameComponent
     {
         List<GameScreen> screens = new List<GameScreen>();
         List<GameScreen> screensToUpdate = new List<GameScreen>();
@@ -619,5 +619,39 @@ namespace ValtaRa
         }
 
         #endregion
+
+        /// <summary>
+        /// Leaves the fight for the campaign map, as "back to map" on the continue screen does:
+        /// the fight is not played again and the map shows.
+        /// </summary>
+        public void TriggerMap()
+        {
+            Global.StartFightScene = false;
+            Global.mapModeOn = true;
+        }
+
+        /// <summary>
+        /// Opens cut scene number over the screens, for the player who started it. The numbers
+        /// are the callers': 0 the intro (CutSceneTypes.FightIntro), 6 the huge creation, 7 the
+        /// alien pod, 8 the overhead display's news, 9 the final radio, 31 to 33 the small
+        /// loudspeakers; a number without a scene opens nothing.
+        /// </summary>
+        public void StartCutSceneAnimation(PlayerIndex playerindex, int number, bool skippable)
+        {
+            GameScreen cutscene = null;
+            switch (number)
+            {
+                case 0: cutscene = new CutSceneIntro(true, skippable); break;
+                case 6: cutscene = new CutSceneMilkmanDies(); break;
+                case 7: cutscene = new CutSceneChopChopDefeated(skippable); break;
+                case 8: cutscene = new CutSceneWantedPoster(playerindex, 0); break;
+                case 9: cutscene = new CutSceneChopChopHint2(playerindex, 0); break;
+                case 31: cutscene = new CutScenePoster2(playerindex); break;
+                case 32: cutscene = new CutScenePoster3(playerindex); break;
+                case 33: cutscene = new CutSceneChopChopHint1(playerindex, 0); break;
+            }
+            if (cutscene != null)
+                AddScreen(cutscene, playerindex);
+        }
     }
 }
