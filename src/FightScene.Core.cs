@@ -140,7 +140,7 @@ namespace ValtaRa
         Texture2D background;
         Texture2D backgroundimage1;
         Color backgroundcolor = Color.White;
-        float backgroundzoom = 1f;
+        float backgroundzoom = 0.75f;
         Effect effect = null;
         float rainright;
 
@@ -301,6 +301,10 @@ namespace ValtaRa
             set { backgroundcolor = value; }
         }
 
+        /// <summary>
+        /// Scale of the backdrop: the layouts draw their art at three quarters, and scale their
+        /// walk lines and walls by this to match it.
+        /// </summary>
         public float Backgroundzoom
         {
             get { return backgroundzoom; }

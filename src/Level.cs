@@ -153,7 +153,7 @@ namespace ValtaRa
         {
             FightSceneType[] fights =
             {
-                FightSceneType.MediationIntro, FightSceneType.Wharf,
+                FightSceneType.MediationIntro, FightSceneType.Wharf, FightSceneType.Hospital, FightSceneType.FinalBattle,
                 FightSceneType.cemetery1, FightSceneType.cemetery2, FightSceneType.cemetery3, FightSceneType.cemetery4, FightSceneType.cemetery5,
                 FightSceneType.crimecapital1, FightSceneType.crimecapital3, FightSceneType.elevator, FightSceneType.underground1,
                 FightSceneType.AIRFIELD

@@ -141,6 +141,54 @@ namespace ValtaRa.Tests
             return RunUntil<MainMenuScreen>(1);
         }
 
+        /// <summary>
+        /// Saves player one's progress with the given fights beaten, as an earlier game leaves it.
+        /// </summary>
+        internal void SaveBeaten(params FightSceneType[] fights)
+        {
+            Global.playerglobals[0] = new PlayerGlobals();
+            foreach (FightSceneType fight in fights)
+                Global.playerglobals[0].LevelsBeaten[(int)fight] = 1;
+            Global.SaveProgress();
+        }
+
+        /// <summary>
+        /// Starts a campaign from the main menu: campaign select, character select (the first
+        /// press of A is taken as the one that opened it), the intro's cut scene and its fight,
+        /// which has no one to fight and is won, and its level complete screen, to the map.
+        /// </summary>
+        internal void StartCampaignToMap()
+        {
+            StartToMainMenu();
+            Press(Keys.Enter);
+            RunUntil<CampaignSelectScreen>(1);
+            Press(Keys.Enter);
+            RunUntil<CharacterSelectScreen>(2);
+            Run(1);
+            Press(Keys.Space);
+            Press(Keys.Space);
+            // The intro's video (a stand-in) plays for its length on the clock.
+            System.Threading.Thread.Sleep(2100);
+            RunUntil<GameplayScreen>(40);
+            Run(2);
+            RunUntil<LevelCompleteScreen>(20);
+            Press(Keys.Space);
+            RunUntil<GameplayScreen>(2);
+        }
+
+        /// <summary>
+        /// On the map, moves the cursor the given number of points to the right, starts that
+        /// point's fight with Space, and returns it once it has faded in.
+        /// </summary>
+        internal FightScene StartFightOnMap(int pointsright)
+        {
+            for (int i = 0; i < pointsright; i++)
+                Press(Keys.Right);
+            Press(Keys.Space);
+            Run(3);
+            return Fight;
+        }
+
         public void Dispose()
         {
             DeleteSaves();

@@ -22,44 +22,26 @@ namespace ValtaRa.Tests
         [Fact]
         public void ACampaignStartsFromTheMainMenuAndTheMapLeadsToTheNextFight()
         {
-            game.StartToMainMenu();
-            game.Press(Keys.Enter);
-            game.RunUntil<CampaignSelectScreen>(1);
-            game.Press(Keys.Enter);
-            game.RunUntil<CharacterSelectScreen>(2);
-            game.Run(1);
-            // The first press of A is taken as the one that opened the screen.
-            game.Press(Keys.Space);
-            game.Press(Keys.Space);
-            // The intro's video (a stand-in) plays for its length on the clock.
-            System.Threading.Thread.Sleep(2100);
-            game.RunUntil<GameplayScreen>(40);
-            game.Run(2);
-            Assert.Equal((int)FightSceneType.MediationIntro, game.Fight.Type);
-
-            // The intro has no one to fight, so it is won; the map follows its level complete
-            // screen, and the map's cursor, on the wharf, starts that fight.
-            game.RunUntil<LevelCompleteScreen>(20);
-            game.Press(Keys.Space);
-            game.RunUntil<GameplayScreen>(2);
+            game.StartCampaignToMap();
+            Assert.Equal(1, Global.playerglobals[0].LevelsBeaten[(int)FightSceneType.MediationIntro]);
             Assert.Null(game.Fight);
             Assert.True(Global.mapModeOn);
-            game.Press(Keys.Space);
-            game.Run(1);
-            Assert.Equal((int)FightSceneType.Wharf, game.Fight.Type);
+
+            // The map's cursor starts on the wharf.
+            Assert.Equal((int)FightSceneType.Wharf, game.StartFightOnMap(0).Type);
         }
 
         /// <summary>
-        /// Starts the hospital, the fight whose layout the code holds, as the map does.
+        /// Starts the hospital, the map's point to the right of the wharf, from a save with the
+        /// wharf beaten.
         /// </summary>
         FightScene StartHospital()
         {
-            game.StartToMainMenu();
-            GameplayScreen gameplay = new GameplayScreen(false, FightSceneType.None);
-            game.Screens.AddScreen(gameplay, null);
-            gameplay.LoadBrawl((int)FightSceneType.Hospital, -1, 0);
-            game.Run(3);
-            return game.Fight;
+            game.SaveBeaten(FightSceneType.Wharf);
+            game.StartCampaignToMap();
+            FightScene fight = game.StartFightOnMap(1);
+            Assert.Equal((int)FightSceneType.Hospital, fight.Type);
+            return fight;
         }
 
         /// <summary>
@@ -201,6 +183,47 @@ namespace ValtaRa.Tests
             game.RunUntil<ContinueScreen>(10);
             Assert.True(fight.IsFailed);
             Assert.False(fight.IsComplete);
+        }
+
+        [Fact]
+        public void TheFinalBattlesOpeningCutScenePlaysThroughAndTheFightIsWonWhenTheBossFalls()
+        {
+            game.SaveBeaten(FightSceneType.Wharf, FightSceneType.Hospital);
+            game.StartCampaignToMap();
+            FightScene fight = game.StartFightOnMap(2);
+            Assert.Equal((int)FightSceneType.FinalBattle, fight.Type);
+            Player player = fight.Players[0];
+
+            // The players walk in, the police talk and flee, the boss speaks, and the script's
+            // end gives player one the keys.
+            Assert.Equal(PlayerControlState.cutscene, player.PlayerControl);
+            for (double t = 0; t < 90 && player.PlayerControl == PlayerControlState.cutscene; t += 0.05)
+                game.Run(0.05);
+            Assert.Equal(CutSceneEventType.endcutscene, fight.CutSceneEvents[fight.ActiveCutSceneEvent].Type);
+            Assert.False(fight.CutSceneOn);
+            Vector2 start = player.Position;
+            game.Hold(Keys.Right);
+            game.Run(0.5);
+            game.Release();
+            Assert.True(player.Position.X > start.X);
+
+            // Player one kicks the boss, kept at one health as he is kept at full, so the test
+            // does not wait on a long fight. She rises once after her first fall; the second
+            // wins the fight.
+            AICharacter boss = fight.WhoIsBossAICharacter;
+            for (double t = 0; t < 60 && boss.IsAlive; t += 0.1)
+            {
+                boss.Health = Math.Min(boss.Health, 1);
+                player.Health = player.MaxHealth;
+                player.Position = boss.Position - new Vector2(12, 0);
+                game.Hold(Keys.F);
+                game.Run(0.05);
+                game.Release();
+                game.Run(0.05);
+            }
+            Assert.False(boss.IsAlive);
+            game.RunUntil<LevelCompleteScreen>(15);
+            Assert.True(fight.IsComplete);
         }
 
         class ZeroRandom : Random
