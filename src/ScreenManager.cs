@@ -168,7 +168,7 @@ namespace ValtaRa
             Font = content.Load<SpriteFont>("Fonts/SpriteFont1");
             SmallFont = content.Load<SpriteFont>("Fonts/HudFont");
 
-            PixelSheet = content.Load<Texture2D>("Graphics/HUD/whitesquare");
+            PixelSheet = content.Load<Texture2D>("Graphics/Sheets/pixelsheet");
             CutSceneSheet = content.Load<Texture2D>("Graphics/Sheets/cutscenesheet");
             AButtonImage = content.Load<Texture2D>("Graphics/Buttons/abutton");
             BButtonImage = content.Load<Texture2D>("Graphics/Buttons/bbutton");

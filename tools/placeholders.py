@@ -2,7 +2,8 @@
 """Writes blank placeholder content (.xnb for MonoGame DesktopGL) for the art, sound and video the
 game loads and the first commit does not hold: a 1x1 texture (white for the pixel sheets the code
 tints, else clear), a tenth of a second of silence, and a video of two seconds with no picture (for
-the stand-in in stubs/Video). An existing file is left as it is.
+the stand-in in stubs/Video). ScreenManager's PixelSheet gets the texels its callers draw: (0,0) and
+(1,0) white, (1,1) black, (1,2) dark red; the others clear. An existing file is left as it is.
 
     python3 tools/placeholders.py Graphics/HUD/whitesquare Audio2/Hits/hit0 ...
 
@@ -15,6 +16,8 @@ import os, struct, sys
 SOUNDS = ("Audio", "Audio2")
 WHITE = ("whitesquare",)
 VIDEOS = ("Sequence 01_2",)
+CLEAR, WHITE_TEXEL, BLACK, DARK_RED = b"\0\0\0\0", b"\xff\xff\xff\xff", b"\0\0\0\xff", b"\x8b\0\0\xff"
+PIXELSHEET = ("pixelsheet", 2, 3, WHITE_TEXEL + WHITE_TEXEL + CLEAR + BLACK + CLEAR + DARK_RED)
 
 
 def string(text):
@@ -28,9 +31,8 @@ def xnb(reader, body):
     return b"XNBd" + bytes([5, 0]) + struct.pack("<I", 10 + len(content)) + content
 
 
-def texture(white):
-    pixel = b"\xff\xff\xff\xff" if white else b"\0\0\0\0"
-    return xnb("Texture2DReader", struct.pack("<iIIII", 0, 1, 1, 1, 4) + pixel)
+def texture(width, height, pixels):
+    return xnb("Texture2DReader", struct.pack("<iIIII", 0, width, height, 1, len(pixels)) + pixels)
 
 
 def sound():
@@ -50,6 +52,8 @@ for name in sys.argv[1:]:
     if os.path.basename(name) in VIDEOS:
         blob = xnb("Microsoft.Xna.Framework.Content.VideoReader, ValtaRa", struct.pack("<i", 2000))
     else:
-        blob = sound() if name.split("/")[0] in SOUNDS else texture(os.path.basename(name) in WHITE)
+        blob = sound() if name.split("/")[0] in SOUNDS else texture(1, 1, WHITE_TEXEL if os.path.basename(name) in WHITE else CLEAR)
+    if os.path.basename(name) == PIXELSHEET[0]:
+        blob = texture(*PIXELSHEET[1:])
     with open(path, "wb") as f:
         f.write(blob)

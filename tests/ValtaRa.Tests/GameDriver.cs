@@ -107,6 +107,17 @@ namespace ValtaRa.Tests
         }
 
         /// <summary>
+        /// The mean brightness, 0 for black to 1 for white, of the frame last drawn.
+        /// </summary>
+        internal double Brightness()
+        {
+            Microsoft.Xna.Framework.Graphics.GraphicsDevice device = Screens.GraphicsDevice;
+            Color[] pixels = new Color[device.PresentationParameters.BackBufferWidth * device.PresentationParameters.BackBufferHeight];
+            device.GetBackBufferData(pixels);
+            return pixels.Average(p => (p.R + p.G + p.B) / 765.0);
+        }
+
+        /// <summary>
         /// Holds a key down for a frame, lets it go, and lets the screens settle.
         /// </summary>
         public void Press(Keys key)

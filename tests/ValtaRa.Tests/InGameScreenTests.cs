@@ -120,6 +120,7 @@ namespace ValtaRa.Tests
         public void TheContinueScreensStatsOpenThePlayerInformationTabsAndBackReturns()
         {
             Lose(StartFight());
+            Assert.True(game.Brightness() < 0.25);
 
             game.Press(Keys.S); // the Y button's key here
             game.RunUntil<LevelUpScreen>(1);
@@ -128,6 +129,7 @@ namespace ValtaRa.Tests
             {
                 game.Press(Keys.Tab);
                 Assert.IsType(tab, game.Top);
+                Assert.True(game.Brightness() < 0.25);
             }
             game.Press(Keys.Escape);
             game.RunUntil<ContinueScreen>(1);
@@ -142,6 +144,8 @@ namespace ValtaRa.Tests
             fight.KillsToComplete = -1;
 
             game.RunUntil<LevelCompleteScreen>(10);
+            game.Run(1);
+            Assert.True(game.Brightness() < 0.25);
             game.Press(Keys.Space);
             game.RunUntil<LootCollectedScreen>(1);
             game.Press(Keys.Space);
@@ -161,6 +165,7 @@ namespace ValtaRa.Tests
             game.RunUntil<LevelCompleteScreen>(10);
             game.Press(Keys.Space);
             game.RunUntil<LevelCompleteGameOverScreen>(1);
+            Assert.True(game.Brightness() < 0.25);
             game.Press(Keys.Space);
 
             game.RunUntil<MainMenuScreen>(15);
@@ -191,6 +196,7 @@ namespace ValtaRa.Tests
             game.StartToMainMenu();
             game.Press(Keys.Enter);
             game.RunUntil<CampaignSelectScreen>(1);
+            Assert.True(game.Brightness() < 0.25);
             game.Press(Keys.Down);
             game.Press(Keys.Enter);
 

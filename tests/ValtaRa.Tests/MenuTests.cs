@@ -60,6 +60,7 @@ namespace ValtaRa.Tests
                 game.RunUntil<MoreMenuScreen>(1);
                 game.Press(Keys.Enter);
                 game.RunUntil<KeyboardBindingsScreenSimple>(1);
+                Assert.True(game.Brightness() < 0.25);
                 for (int item = 1; item < 6; item++)
                     game.Press(Keys.Enter);
                 game.Press(Keys.J); // move down
@@ -123,6 +124,7 @@ namespace ValtaRa.Tests
                     game.Press(Keys.Down);
                 game.Press(Keys.Enter);
                 Assert.IsType(pages[entry], game.Top);
+                Assert.True(game.Brightness() < 0.25);
                 game.Press(Keys.Escape);
                 game.RunUntil<HowToPlayMenuScreen>(2);
                 for (int up = 0; up < entry; up++)
