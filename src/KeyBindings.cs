@@ -165,9 +165,11 @@ namespace ValtaRa
         {
             SpriteFont font = Global.ScreenManager.SmallFont;
             Rectangle cap = new Rectangle((int)position.X, (int)position.Y, KeyboardKeyDisplayedLength(keyname), font.LineSpacing + 6);
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, cap, new Rectangle(0, 0, 1, 1), Color.White * alpha);
-            cap.Inflate(-2, -2);
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, cap, new Rectangle(0, 0, 1, 1), Color.Black * alpha);
+            // The cap is its four edges, so no draw covers another in a batch sorted by depth.
+            Rectangle[] edges = { new Rectangle(cap.X, cap.Y, cap.Width, 2), new Rectangle(cap.X, cap.Bottom - 2, cap.Width, 2),
+                new Rectangle(cap.X, cap.Y, 2, cap.Height), new Rectangle(cap.Right - 2, cap.Y, 2, cap.Height) };
+            foreach (Rectangle edge in edges)
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, edge, new Rectangle(0, 0, 1, 1), Color.White * alpha);
             spriteBatch.DrawString(font, keyname, position + new Vector2(8, 3), Color.White * alpha);
         }
     }
