@@ -51,9 +51,9 @@ for name in sys.argv[1:]:
     os.makedirs(os.path.dirname(path), exist_ok=True)
     if os.path.basename(name) in VIDEOS:
         blob = xnb("Microsoft.Xna.Framework.Content.VideoReader, ValtaRa", struct.pack("<i", 2000))
+    elif os.path.basename(name) == PIXELSHEET[0]:
+        blob = texture(*PIXELSHEET[1:])
     else:
         blob = sound() if name.split("/")[0] in SOUNDS else texture(1, 1, WHITE_TEXEL if os.path.basename(name) in WHITE else CLEAR)
-    if os.path.basename(name) == PIXELSHEET[0]:
-        blob = texture(*PIXELSHEET[1:])
     with open(path, "wb") as f:
         f.write(blob)
