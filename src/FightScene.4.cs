@@ -302,6 +302,130 @@ namespace ValtaRa
             spriteBatch.End();
         }
 
+        private SpriteFont hudFont;
+        private Texture2D lifebaroutline;
+        private Texture2D lifebaroutlineboss; //boss outline
+        private Texture2D lifebarred; // just a rectangle
+        private Texture2D lifebarblue;
+        private string[] Hudlabels = { "Player 1:", "Player 2:", "Player 3:", "Player 4:" };      //player labels for score
+        private string[] Messages = { "LEVEL COMPLETE!", "LEVEL FAILED" };
+
+        private readonly Color[,] flashColors = 
+        {   {Color.Yellow, Color.White, Color.Green, Color.White},  // P1 Color
+            {Color.Blue, Color.Yellow, Color.Teal, Color.White},     // P2 Color
+        };
+
+        //creates a player hud  with name and score
+        public void DrawHud(GameTime gameTime, SpriteBatch spriteBatch)
+        {
+            spriteBatch.Begin();
+            Rectangle titleSafeArea = viewport.TitleSafeArea;
+            Vector2 hudLocation = new Vector2(titleSafeArea.X, titleSafeArea.Y);
+            Vector2 center = new Vector2(titleSafeArea.X + titleSafeArea.Width / 2.0f, titleSafeArea.Y + titleSafeArea.Height / 2.0f);
+            string labelText = "Player 1: ";
+            string Totalscore = labelText + level.Score;
+            //set the HUD color
+            Color hudColor = Color.White;
+            
+            if (level.CurrentState == GameState.fight)
+            {
+                if (LetterBoxOn || LetterBoxDepth > 0)
+                {
+                    // The bars are the black-tinted red texture, each as tall as LetterBoxDepth
+                    // times the viewport height. This one covers the top edge and the next covers
+                    // the bottom edge.
+                    spriteBatch.Draw(lifebarred, new Vector2(0, 0), new Rectangle(0, 0, viewport.Width, (int)((float)viewport.Height * LetterBoxDepth)), Color.Black, 0, new Vector2(0, 0), 1f, SpriteEffects.None, 0.97f);
+                    spriteBatch.Draw(lifebarred, new Vector2(0, viewport.Height - (((float)viewport.Height) * LetterBoxDepth)),
+                                     new Rectangle(0, 0, viewport.Width, (int)((float)viewport.Height * LetterBoxDepth)), Color.Black, 0, new Vector2(0, 0), 1f, SpriteEffects.None, 0.97f);
+
+                    if (DialogOn)
+                    {
+                        float size = hudFont.MeasureString(DialogToDisplay).X;
+                        float textheight = hudFont.MeasureString(DialogToDisplay).Y;
+                        // The text is centred horizontally and placed one text height below the
+                        // top edge of the bottom letterbox bar.
+                        DrawShadowedString(spriteBatch, hudFont, DialogToDisplay, new Vector2(viewport.Width / 2 - size / 2.0f, viewport.Height - (viewport.Height) * LetterBoxDepth + textheight), hudColor);
+                    }
+                }
+                // Hudlabels holds four labels, so no more than four players can be shown. Each
+                // player gets a quarter of the title-safe width.
+                for (int i = 0; i < Players.Count; i++)
+                {
+                    // A player who is not playing is deactivated, which turns his HUD off.
+                    if (!Players[i].DrawHud)
+                        continue;
+                    DrawShadowedString(spriteBatch, hudFont, Hudlabels[i], hudLocation + new Vector2(((titleSafeArea.Width / 4) * i), 0), hudColor);
+                    float textheight = hudFont.MeasureString(Totalscore).Y;
+
+                    //lifeback outline
+
+                    spriteBatch.Draw(lifebaroutline, hudLocation + new Vector2(((titleSafeArea.Width / 4) * i), textheight * 1.2f), Color.White);
+
+                    // lifeback red
+                    spriteBatch.Draw(lifebarred, hudLocation + new Vector2(((titleSafeArea.Width / 4) * i) + 2, 2 + (textheight * 1.2f)), new Rectangle(0, 0, (int)Players[i].Health, 10), Color.White, 0, new Vector2(0, 0), 1f, SpriteEffects.None, 0.98f);
+                    //playerhealth top
+
+                    Color dispColor = Color.White;
+                    if (Players[i].SpecialEngaged == true)
+                    {
+                        float tmp = (float)gameTime.TotalGameTime.TotalSeconds + 1;
+                        tmp *= 20;
+                        // Twenty steps per second, cycled over four colours, so each colour shows
+                        // for 50 ms. For example, at 0.1 s the value is (0.1 + 1) * 20 = 22, and
+                        // 22 % 4 = 2, which picks the third colour.
+                        int flashCount = ((int)tmp) % 4;
+                        dispColor = flashColors[0, flashCount];
+                    }
+                    // The special bar sits 12 pixels below the health bar, inside the same
+                    // outline, and its width equals Special in pixels.
+                    spriteBatch.Draw(lifebarblue, hudLocation + new Vector2(((titleSafeArea.Width / 4) * i) + 2, 14 + (textheight * 1.2f)), new Rectangle(0, 0, (int)Players[i].Special, 10), dispColor, 0, new Vector2(0, 0), 1f, SpriteEffects.None, 0.98f);
+                    //player special bottom
+
+
+                }
+
+                if (IsComplete)
+                {
+                    // The complete and failed messages are both centred horizontally at 30% of the
+                    // title-safe height.
+                    DrawShadowedString(spriteBatch, hudFont, Messages[0], hudLocation + new Vector2(titleSafeArea.Width / 2 - hudFont.MeasureString(Messages[0]).X / 2, titleSafeArea.Height * .3f), Color.Lime);
+                }
+
+                if (IsFailed)
+                {
+                    DrawShadowedString(spriteBatch, hudFont, Messages[1], hudLocation + new Vector2(titleSafeArea.Width / 2 - hudFont.MeasureString(Messages[1]).X / 2, titleSafeArea.Height * .3f), Color.Lime);
+                }
+                
+                if (IsBossActive)
+                {
+                    // Scales boss health to a bar of 0 to 100 pixels. For example, 30 out of 120
+                    // health gives 25 pixels.
+                    // An AICharacter boss is WhoIsBossAICharacter, with IsBossPerson off.
+                    float boss = IsBossPerson ? WhoIsBoss.Health * 100 / WhoIsBoss.MaxHealth : WhoIsBossAICharacter.Health * 100 / WhoIsBossAICharacter.MaxHealth;
+                    spriteBatch.Draw(lifebaroutlineboss, hudLocation + new Vector2(titleSafeArea.Width / 2, titleSafeArea.Height - 50), Color.White);
+                    spriteBatch.Draw(lifebarred, hudLocation + new Vector2((titleSafeArea.Width / 2) + 2, 2 + (titleSafeArea.Height - 50)), new Rectangle(0, 0, (int)boss, 10), BossHudColor, 0, new Vector2(0, 0), 1f, SpriteEffects.None, 0.98f);
+                    DrawShadowedString(spriteBatch, hudFont, "Boss", hudLocation + new Vector2((titleSafeArea.Width / 2) + 15, 4 +(titleSafeArea.Height - 25)), hudColor);
+
+                }
+                if (CountdownTimerOn)
+                {
+                    DrawShadowedString(spriteBatch, hudFont, ":" + CountdownTimer.ToString(), hudLocation + new Vector2((titleSafeArea.Width / 2) + 15, 4 + (titleSafeArea.Y + 25)), hudColor);
+
+                }
+            }
+            spriteBatch.End();
+        }
+
+
+        //draw font function
+        private void DrawShadowedString(SpriteBatch spriteBatch, SpriteFont font, string value, Vector2 position, Color color)
+        {
+            // The shadow is drawn first, one pixel down and to the right, so the coloured text
+            // drawn next covers it.
+            spriteBatch.DrawString(font, value, position + new Vector2(1.0f, 1.0f), Color.Black);
+            spriteBatch.DrawString(font, value, position, color);
+        }
+
         /// <summary>
         /// Moves the camera horizontally toward the average X of the live players. The step is
         /// capped each frame, and the result is clamped between the level bounds.

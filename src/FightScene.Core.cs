@@ -568,6 +568,11 @@ namespace ValtaRa
                 viewport.Width - 2 * Global.ForcedTitleSafeAreaX, viewport.Height - 2 * Global.ForcedTitleSafeAreaY);
             EntryPoint = Global.ContinueEntryPoint;
             hand = new Hand(level, this);
+            hudFont = content.Load<SpriteFont>("Fonts/SpriteFont1");
+            lifebaroutline = content.Load<Texture2D>("Graphics/HUD/lifebaroutline2");
+            lifebaroutlineboss = content.Load<Texture2D>("Graphics/HUD/lifebaroutline1");
+            lifebarred = content.Load<Texture2D>("Graphics/HUD/lifebarred");
+            lifebarblue = content.Load<Texture2D>("Graphics/HUD/lifebargreen");
 
             Level_Populate populate = new Level_Populate(level, this, content);
             switch (type)

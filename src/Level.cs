@@ -391,7 +391,7 @@ namespace ValtaRa
         }
 
         /// <summary>
-        /// Draws the fight, or the map around the cursor with the title, the name of the point the
+        /// Draws the fight with its HUD over it, or the map around the cursor with the title, the name of the point the
         /// cursor stands on and, while on, the fighter choice.
         /// </summary>
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
@@ -399,6 +399,7 @@ namespace ValtaRa
             if (currentstate == GameState.fight)
             {
                 fightscene.Draw(gameTime, spriteBatch);
+                fightscene.DrawHud(gameTime, spriteBatch);
                 return;
             }
 

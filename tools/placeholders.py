@@ -3,7 +3,9 @@
 game loads and the first commit does not hold: a 1x1 texture (white for the pixel sheets the code
 tints, else clear), a tenth of a second of silence, and a video of two seconds with no picture (for
 the stand-in in stubs/Video). ScreenManager's PixelSheet gets the texels its callers draw: (0,0) and
-(1,0) white, (1,1) black, (1,2) dark red; the others clear. An existing file is left as it is.
+(1,0) white, (1,1) black, (1,2) dark red; the others clear. The HUD's red and green bars, drawn
+through a source rectangle as wide as the value (health and special reach 120), are solid and 120x10.
+An existing file is left as it is.
 
     python3 tools/placeholders.py Graphics/HUD/whitesquare Audio2/Hits/hit0 ...
 
@@ -17,6 +19,8 @@ SOUNDS = ("Audio", "Audio2")
 WHITE = ("whitesquare",)
 VIDEOS = ("Sequence 01_2",)
 CLEAR, WHITE_TEXEL, BLACK, DARK_RED = b"\0\0\0\0", b"\xff\xff\xff\xff", b"\0\0\0\xff", b"\x8b\0\0\xff"
+BARS = {"lifebarred": b"\xff\0\0\xff", "lifebargreen": b"\0\xff\0\xff"}
+BAR_WIDTH, BAR_HEIGHT = 120, 10
 PIXELSHEET = ("pixelsheet", 2, 3, WHITE_TEXEL + WHITE_TEXEL + CLEAR + BLACK + CLEAR + DARK_RED)
 
 
@@ -53,6 +57,8 @@ for name in sys.argv[1:]:
         blob = xnb("Microsoft.Xna.Framework.Content.VideoReader, ValtaRa", struct.pack("<i", 2000))
     elif os.path.basename(name) == PIXELSHEET[0]:
         blob = texture(*PIXELSHEET[1:])
+    elif os.path.basename(name) in BARS:
+        blob = texture(BAR_WIDTH, BAR_HEIGHT, BARS[os.path.basename(name)] * BAR_WIDTH * BAR_HEIGHT)
     else:
         blob = sound() if name.split("/")[0] in SOUNDS else texture(1, 1, WHITE_TEXEL if os.path.basename(name) in WHITE else CLEAR)
     with open(path, "wb") as f:

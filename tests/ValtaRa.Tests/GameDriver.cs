@@ -77,6 +77,8 @@ namespace ValtaRa.Tests
                 // As the game's own update does, so finished sounds give their voices back.
                 FrameworkDispatcher.Update();
                 Screens.Update(time);
+                // As the game's own draw does, so each frame starts from black.
+                Screens.GraphicsDevice.Clear(Color.Black);
                 Screens.Draw(time);
             }
         }
@@ -107,14 +109,37 @@ namespace ValtaRa.Tests
         }
 
         /// <summary>
-        /// The mean brightness, 0 for black to 1 for white, of the frame last drawn.
+        /// The pixels of the frame last drawn, row by row.
         /// </summary>
-        internal double Brightness()
+        Color[] Frame()
         {
             Microsoft.Xna.Framework.Graphics.GraphicsDevice device = Screens.GraphicsDevice;
             Color[] pixels = new Color[device.PresentationParameters.BackBufferWidth * device.PresentationParameters.BackBufferHeight];
             device.GetBackBufferData(pixels);
-            return pixels.Average(p => (p.R + p.G + p.B) / 765.0);
+            return pixels;
+        }
+
+        /// <summary>
+        /// The mean brightness, 0 for black to 1 for white, of the frame last drawn.
+        /// </summary>
+        internal double Brightness()
+        {
+            return Frame().Average(p => (p.R + p.G + p.B) / 765.0);
+        }
+
+        /// <summary>
+        /// How many pixels in the area of the frame last drawn match.
+        /// </summary>
+        internal int CountPixels(Rectangle area, Func<Color, bool> match)
+        {
+            Color[] pixels = Frame();
+            int width = Screens.GraphicsDevice.PresentationParameters.BackBufferWidth;
+            int count = 0;
+            for (int y = area.Top; y < area.Bottom; y++)
+                for (int x = area.Left; x < area.Right; x++)
+                    if (match(pixels[y * width + x]))
+                        count++;
+            return count;
         }
 
         /// <summary>

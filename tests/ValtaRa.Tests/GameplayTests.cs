@@ -89,13 +89,22 @@ namespace ValtaRa.Tests
             Assert.True(highest < 0);
         }
 
+        /// <summary>
+        /// The red pixels of player one's health bar in the HUD, top left, as last drawn.
+        /// </summary>
+        int PlayerOnesHealthBar()
+        {
+            return game.CountPixels(new Rectangle(0, 0, 320, 80), c => c.R > 200 && c.G < 60 && c.B < 60);
+        }
+
         [Fact]
-        public void TheEnemiesFightBack()
+        public void TheEnemiesFightBackAndPlayerOnesHealthBarShrinks()
         {
             FightScene fight = StartHospital();
             Player player = fight.Players[0];
             Person enemy = fight.Persons.First(p => p.IsEnemy && p.IsAlive);
             float health = player.Health;
+            int bar = PlayerOnesHealthBar();
 
             // Player one stands still beside an enemy.
             for (double t = 0; t < 30 && player.Health == health; t += 0.05)
@@ -105,6 +114,7 @@ namespace ValtaRa.Tests
             }
 
             Assert.True(player.Health < health);
+            Assert.InRange(PlayerOnesHealthBar(), 1, bar - 1);
         }
 
         [Fact]
@@ -195,10 +205,21 @@ namespace ValtaRa.Tests
             Player player = fight.Players[0];
 
             // The players walk in, the police talk and flee, the boss speaks, and the script's
-            // end gives player one the keys.
+            // end gives player one the keys. Each line spoken is drawn in white at the bottom,
+            // in the letterbox.
             Assert.Equal(PlayerControlState.cutscene, player.PlayerControl);
+            HashSet<string> spoken = new HashSet<string>(), drawn = new HashSet<string>();
             for (double t = 0; t < 90 && player.PlayerControl == PlayerControlState.cutscene; t += 0.05)
+            {
                 game.Run(0.05);
+                if (!fight.DialogOn)
+                    continue;
+                spoken.Add(fight.DialogToDisplay);
+                if (!drawn.Contains(fight.DialogToDisplay) && game.CountPixels(new Rectangle(0, 600, 1280, 90), c => c.R > 200 && c.G > 200 && c.B > 200) > 0)
+                    drawn.Add(fight.DialogToDisplay);
+            }
+            Assert.True(spoken.Count > 5);
+            Assert.Equal(spoken, drawn);
             Assert.Equal(CutSceneEventType.endcutscene, fight.CutSceneEvents[fight.ActiveCutSceneEvent].Type);
             Assert.False(fight.CutSceneOn);
             Vector2 start = player.Position;
