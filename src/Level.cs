@@ -391,8 +391,8 @@ namespace ValtaRa
         }
 
         /// <summary>
-        /// Draws the fight with its HUD over it, or the map around the cursor with the title, the name of the point the
-        /// cursor stands on and, while on, the fighter choice.
+        /// Draws the fight with its HUD over it, or the map around the cursor with the title, the
+        /// name of the point the cursor stands on and, while on, the fighter choice.
         /// </summary>
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
