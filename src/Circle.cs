@@ -26,8 +26,8 @@ namespace ValtaRa
             float distanceSquared = direction.LengthSquared();
 
             // Zero distance means the centre lies inside or on the rectangle, which this test
-            // reports as no overlap; touching exactly at the radius also counts as no overlap.
-            return ((distanceSquared > 0) && (distanceSquared < Radius * Radius));
+            // reports as overlap; touching exactly at the radius counts as no overlap.
+            return ((distanceSquared == 0) || (distanceSquared < Radius * Radius));
         }
     }
 }

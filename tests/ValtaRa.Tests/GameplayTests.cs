@@ -155,10 +155,11 @@ namespace ValtaRa.Tests
             int[] items = (int[])Global.playerglobals[0].Items.Clone();
             for (double t = 0; t < 3 && !dropped.IsCollectable; t += 0.05)
                 game.Run(0.05);
-            // The player steps up to it from the left, as one walking over it does.
+            // The player stands over it, its centre inside the box round his feet.
             for (double t = 0; t < 1 && dropped.IsAlive; t += 0.05)
             {
-                player.Position = dropped.Position - new Vector2(11, 0);
+                Point feet = player.CollisionRectangle.Center;
+                player.Position += dropped.Position - new Vector2(feet.X, feet.Y);
                 game.Run(0.05);
             }
             Assert.False(dropped.IsAlive);
