@@ -23,11 +23,11 @@ namespace ValtaRa
 
             // Wrap point depends on backgroundzoom, which is only set in Draw, so the first Update
             // runs with whatever value the field holds before any Draw.
-            if (DrawX < -(Texture.Width/backgroundzoom))
+            if (DrawX < -(Texture.Width*backgroundzoom))
             {
-                // Jumping forward by two scaled widths keeps the layer moving continuously; with
-                // width 800 and zoom 2 it wraps at -400 back to 400.
-                DrawX += (Texture.Width/backgroundzoom) * 2;
+                // Jumping forward by one drawn width keeps the layer moving continuously; with
+                // width 800 and zoom 2 it wraps at -1600 back to 0.
+                DrawX += Texture.Width*backgroundzoom;
             }
         }
 
