@@ -307,10 +307,10 @@ namespace ValtaRa
                     float posx;
                     if (textlist[i] == alphabet.space)
                         extraspace += 11;
-                    extraspace = extraspace / zoomfactor;
+                    float scaledspace = extraspace / zoomfactor;
                         // Glyphs are 22 pixels apart on screen, shrunk by the zoom factor so the
                         // text keeps its size when the view zooms.
-                        posx = position.X + (i * 22 / zoomfactor) - extraspace;
+                        posx = position.X + (i * 22 / zoomfactor) - scaledspace;
                     float posy = position.Y - ymotion;
                     x = (int)textlist[i];
                     // The sheet column is the enum index times 22, and each cell is 22 by 20
