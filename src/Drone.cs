@@ -736,6 +736,12 @@ namespace ValtaRa
 		public void CreatedByPlayer(Player creator)
 		{
 			controllingplayer = creator;
+
+			//Give power like a bee, based off player damage.
+			if (controllingplayer != null && (type == DroneType.drone1 || type == DroneType.constructiondrone || type == DroneType.defensedrone || type == DroneType.airfielddrone))
+			{
+				power = controllingplayer.GetCharacterStrikeDamage(StrikeMethod.bees, 0) * Global.debughitmultiplier;
+			}
 		}
 
 		public void CreatedByPerson(Person creator)
@@ -816,7 +822,7 @@ namespace ValtaRa
 			{
 				float closest = Vector2.Distance(Position, fightscene.Players[0].Position);
 
-				float closestfarthest = closest;
+				float closestfarthest = fightscene.Players[0].IsAlive ? closest : float.MaxValue;
 
 				Vector2 closestpos = fightscene.Players[0].Position;
 
@@ -861,7 +867,7 @@ namespace ValtaRa
 			{
 				float closest = Vector2.Distance(Position, fightscene.Players[0].Position);
 
-				float closestfarthest = closest;
+				float closestfarthest = fightscene.Players[0].IsAlive ? closest : float.MaxValue;
 
 				Vector2 closestpos = fightscene.Players[0].Position;
 
@@ -908,7 +914,7 @@ namespace ValtaRa
 			{
 				float closest = Vector2.Distance(Position, fightscene.Players[0].Position);
 
-				float closestfarthest = closest;
+				float closestfarthest = fightscene.Players[0].IsAlive ? closest : float.MaxValue;
 
 				Vector2 closestpos = fightscene.Players[0].Position;
 
