@@ -202,7 +202,7 @@ namespace ValtaRa
             this.level = level;
             this.animation = animation;
             this.playing = newanimation;
-            this.zoom = 1;
+            this.zoom = (float)level.Zoom;
             // Reset to first frame of new animation.
 
             framecount = this.Animation.AnimationFrameArray[playing].Length; // framecounts are not consistent from animation to animation
