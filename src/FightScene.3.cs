@@ -1049,8 +1049,8 @@ namespace ValtaRa
 
         }
         /// <summary>
-        /// Removes dead persons whose X is more than 100 pixels to the left or right of
-        /// visiblescreen.X. Dead persons within that band stay in the list.
+        /// Removes dead persons whose X is more than 100 pixels to the left of visiblescreen.X or
+        /// to the right of its right edge. Dead persons within that band stay in the list.
         /// </summary>
         public void PurgeDead()
         {
@@ -1061,7 +1061,7 @@ namespace ValtaRa
                     //remove dead persons outside the visible screen, so when for example an enemy comes to the camera his body appears blasted, not blasting to life
                     Vector2 position = persons[i].Position;
                     if (position.X < visiblescreen.X - 100 ||
-                        persons[i].Position.X > visiblescreen.X + 100)
+                        persons[i].Position.X > visiblescreen.X + visiblescreen.Width + 100)
                     {
                         // The post-decrement cancels the loop's i++, so the element that shifts
                         // into slot i after RemoveAt is still checked and not skipped.
