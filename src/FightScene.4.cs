@@ -68,6 +68,7 @@ namespace ValtaRa
             }
 
             backgroundimage1.SetData<Color>(backgroundimage2);
+            target.Dispose();
         }
 
         void DrawBackground(GameTime gameTime, SpriteBatch spriteBatch)
