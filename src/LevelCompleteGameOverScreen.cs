@@ -410,7 +410,7 @@ namespace ValtaRa
 
             // Single-pixel source rectangle from PixelSheet, stretched over the whole viewport at
             // 85% of the transition alpha to darken the screen behind the credits.
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, ((int)spriteBatch.GraphicsDevice.Viewport.Width), ((int)spriteBatch.GraphicsDevice.Viewport.Height)), new Rectangle(1, 1, 1, 1), Color.White * alpha * .85f);
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, ((int)spriteBatch.GraphicsDevice.Viewport.Width), ((int)spriteBatch.GraphicsDevice.Viewport.Height)), new Rectangle(1, 1, 1, 1), Color.White * alpha * .85f, 0f, Vector2.Zero, SpriteEffects.None, 1f);
 
 
             int offset = 0;
@@ -529,7 +529,7 @@ namespace ValtaRa
             {
                 // Origin (0, 20) at scale 2 puts the button's bottom edge at ypos + 10, so the 40
                 // px image rises above the text line.
-                spriteBatch.Draw(this.ScreenManager.BButtonImage, new Vector2(offset - 20, (ypos) + 10), new Rectangle(0, 0, 20, 20), Color.White * alpha, 0f, new Vector2(0, 20), 2f, SpriteEffects.None, 2000);
+                spriteBatch.Draw(this.ScreenManager.BButtonImage, new Vector2(offset - 20, (ypos) + 10), new Rectangle(0, 0, 20, 20), Color.White * alpha, 0f, new Vector2(0, 20), 2f, SpriteEffects.None, 0f);
                 spriteBatch.DrawString(ScreenManager.Font, "EXIT", new Vector2(offset - ScreenManager.Font.MeasureString("EXIT").X / 2, (ypos) + 20), Color.Yellow * alpha);
 
             }
