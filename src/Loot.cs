@@ -1420,11 +1420,11 @@ LootNames.Watermelon
                         // the item, assuming negative Z means up.
                         if (BoundingCircle.Intersects(player.CollisionRectangle) && player.PositionZ > -5)
                         {
-                            // IsAlive is cleared before OnCollected. If two players overlap in the
-                            // same frame, the loop still calls OnCollected for both, because
-                            // IsAlive is not checked again inside the loop.
+                            // IsAlive is cleared before OnCollected. The loop then stops, so only
+                            // the first overlapping player collects the item.
                             this.IsAlive = false;
                             OnCollected(player);
+                            break;
                         }
                     }
                 }
@@ -1523,9 +1523,9 @@ LootNames.Watermelon
                             6, 4)))
                     {
 
-                        // This compares against (X + Width) / 2 and not X + Width / 2. It only
-                        // matches the screen center when VisibleScreen.X is 0.
-                        if (basePosition.X > (fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width) / 2)
+                        // This compares against X + Width / 2, the horizontal center of the
+                        // visible screen.
+                        if (basePosition.X > fightscene.VisibleScreen.X + fightscene.VisibleScreen.Width / 2)
                         {
                             basePosition.X -= 1;
                         }
