@@ -193,7 +193,7 @@ namespace ValtaRa
                 if (type != 192)
                 {
                     this.heldbyplayer = heldbyplayer;
-                    if (!followsplayer)
+                    if (type != 150)
                     {
                         isHeldByPlayer = true;
                     }
@@ -210,7 +210,7 @@ namespace ValtaRa
                 // The person link is kept for every type, including the effect types that later
                 // clear isHeldByPerson.
                 this.heldbyperson = heldbyperson;
-                if (!followsperson)
+                if (type != 117 && type != 149)
                 {
                     isHeldByPerson = true;
                     // The lucite block (209) is never registered as the person's HeldObject. Its
