@@ -27,11 +27,11 @@ namespace ValtaRa
         }
 
         /// <summary>
-        /// Single-texture objects reuse the sheet constructor only for shared setup, and the sheet
-        /// number and source passed to it are not used. This forces looping on, so the isLooping
-        /// argument is ignored.
+        /// Single-texture objects reuse the sheet constructor for shared setup. The sheet number
+        /// passed to it is not used, and the source is the bounds, one frame. This forces looping
+        /// on, so the isLooping argument is ignored.
         /// </summary>
-        public ObjectAnimation(Texture2D texture, Rectangle bounds, float frameTime, bool isLooping) : this(0, new Rectangle(0, 0, 35, 42), bounds, frameTime, true)
+        public ObjectAnimation(Texture2D texture, Rectangle bounds, float frameTime, bool isLooping) : this(0, bounds, bounds, frameTime, true)
         {
             ObjectUsesSpriteSheet = false;
             this.texture = texture;
@@ -42,7 +42,7 @@ namespace ValtaRa
         /// constructor is used.
         /// </summary>
         public ObjectAnimation(Texture2D texture, Texture2D theylivetexture, Rectangle bounds, float frameTime, bool isLooping)
-            : this(0, new Rectangle(0, 0, 35, 42), bounds, frameTime, true)
+            : this(0, bounds, bounds, frameTime, true)
         {
             ObjectUsesSpriteSheet = false;
             this.texture = texture;
