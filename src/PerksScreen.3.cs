@@ -337,7 +337,7 @@ namespace ValtaRa
                     ydisp = ydisp + 45;
 
                     if (tempcounter2 == currHighlightedSlotNum)
-                        currHighlightedPerkNumOutOfAllPerks = indextosort;
+                        currHighlightedPerkNumOutOfAllPerks = (tempcounter < totalUnhiddenPerks) ? indextosort : -1;
                 }
                 tempcounter2++;
                 if (tempcounter2 >= TotalVisiblePerks)
