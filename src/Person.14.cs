@@ -862,9 +862,9 @@ namespace ValtaRa
                 return false;
             }
 
-            // hitby is used without a null check here, so this path needs a player. The duck roll
+            // The perk is checked only when a player is behind the projectile. The duck roll
             // is scaled by MaxStateTime: a roll of 60 with MaxStateTime 0.5 becomes 30.
-            if (Global.playerglobals[hitby.logicalGamerIndex].PerksUnlocked[(int)hitby.Type, 20] == 1 || Global.DebugMode)
+            if ((hitby != null && Global.playerglobals[hitby.logicalGamerIndex].PerksUnlocked[(int)hitby.Type, 20] == 1) || Global.DebugMode)
             {
                 defensetest = (int)(defensetest * MaxStateTime);        //If player has purchased extra perk of always ducking, we skew results to always duck
             }
