@@ -928,6 +928,7 @@ namespace ValtaRa
         }
         public void ElectrocuteReleasePlayer()
         {
+            bool washoldingplayer = isHoldingPlayer;
             if (isHoldingPlayer)
             {
                 isHoldingPlayer = false;
@@ -942,8 +943,9 @@ namespace ValtaRa
             idleanimation = 41;
             stateTime = 1f;
 
-            // holdingthisplayer is used even when no player is currently held.
-            holdingthisplayer.GotStunnedByPlayer();
+            // Only a player who was held when this was called gets stunned.
+            if (washoldingplayer)
+                holdingthisplayer.GotStunnedByPlayer();
         }
 
         public void LiftingPunchReleasePlayer()
