@@ -236,7 +236,7 @@ namespace ValtaRa
             {
                 StartEvade(player);
             }
-            else if (player.Position.X > Position.X && player.Velocity.Y < 0)
+            else if (player.Position.X > Position.X && player.Velocity.X < 0)
             {
                 StartEvade(player);
             }
