@@ -818,7 +818,7 @@ namespace ValtaRa
             Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randombody.X, (int)randombody.Y, Color.White,
+                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                 1, Global.AnimationManager.GetRandomLegs(this.Type), new Color(25, 25, 25), shadow, this);
             loottype = 3;
