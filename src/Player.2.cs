@@ -296,9 +296,7 @@ namespace ValtaRa
         public bool IsOnGround
         {
             get { return isOnGround; }
-            // The setter ignores the assigned value and always stores false, so assigning true
-            // here never marks the player as on the ground.
-            set { isOnGround = false; }
+            set { isOnGround = value; }
         }
 
         public bool IsRunning
