@@ -42,10 +42,8 @@ namespace ValtaRa
             flashkickcolor = 120;
             flashpunchcolor = 124;
 
-            // The level lookup is indexed by the type field, while the attributes below are
-            // indexed by the playertype parameter. The two only agree once the switch has assigned
-            // type.
-            int attval = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 0];
+            // The level lookup and the attributes below are indexed by the playertype parameter.
+            int attval = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, 0];
             // The level-up test in AddExperience compares against this cached threshold, so it has
             // to be set here from the saved level. Example: a saved level of 2 stores
             // experienceNeededForLevel(3) = 3000.
@@ -55,8 +53,8 @@ namespace ValtaRa
             usedonlylife = false;
             isAlive = true;
 
-            maxhealth = Global.playerglobals[(int)logicalgamerindex].CharacterMaxHealth[(int)type];
-            maxskill = Global.playerglobals[(int)logicalgamerindex].CharacterMaxSpecial[(int)type];
+            maxhealth = Global.playerglobals[(int)logicalgamerindex].CharacterMaxHealth[(int)playertype];
+            maxskill = Global.playerglobals[(int)logicalgamerindex].CharacterMaxSpecial[(int)playertype];
             health = maxhealth;
             skill = maxskill;
             kodamagelimit = 12;
