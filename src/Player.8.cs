@@ -284,8 +284,8 @@ namespace ValtaRa
             holdingStart = gamestate.IsButtonDown(Buttons.Start) || (keystate.IsKeyDown(Keys.P) && logicalgamerindex == LogicalGamerIndex.One);
 
             // movementy is negated from the stick, so a positive value means down; holdingUp is
-            // set from that sign as it stands.
-            holdingUp = movementy > 0;
+            // set when the value is negative.
+            holdingUp = movementy < 0;
         }
 
         /// <summary>
