@@ -126,12 +126,11 @@ namespace ValtaRa
                                                 break;
 
                                         }
-                                        // The foundA/foundB/foundC flags are overwritten from the
-                                        // hold flags here, so the values set inside the switch
-                                        // never outlive the call.
-                                        foundC = holdbrevive;
-                                        foundB = holdxrevive;
-                                        foundA = holdyrevive;
+                                        // The hold flags remember the buttons held now, so on
+                                        // the next call a button still held is not a new press.
+                                        holdbrevive = player.grabbing;
+                                        holdxrevive = player.punching;
+                                        holdyrevive = player.kicking;
                                         return true;
                                     }
                                 }
@@ -140,9 +139,9 @@ namespace ValtaRa
                     }
                 }
             }
-            foundC = holdbrevive;
-            foundB = holdxrevive;
-            foundA = holdyrevive;
+            holdbrevive = foundC;
+            holdxrevive = foundB;
+            holdyrevive = foundA;
             return false;
         }
 
