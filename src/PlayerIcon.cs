@@ -172,8 +172,8 @@ namespace ValtaRa
             if (Global.HIZBOLLIAMODE)
             {
                 // Wraps the special-mode range the other way, from greenmohamed back to
-                // alhazardous. Below greenmohamed the value keeps decreasing and is not clamped.
-                if (type == ValtaRaMember.greenmohamed) type = ValtaRaMember.alhazardous;
+                // alhazardous. A type below greenmohamed also goes to alhazardous.
+                if (type <= ValtaRaMember.greenmohamed) type = ValtaRaMember.alhazardous;
                 else type--;
             }
             else
