@@ -127,8 +127,8 @@ namespace ValtaRa
         }
         public void CharacterBack()
         {
-            if (Global.HIZBOLLIAMODE) { if (type == ValtaRaMember.greenmohamed) { type = ValtaRaMember.alhazardous; } else { type = type - 1; } }
-            else { if (type == ValtaRaMember.decapitan) { type = ValtaRaMember.alhazardous; } else { type = type - 1; } }
+            if (Global.HIZBOLLIAMODE) { if (type <= ValtaRaMember.greenmohamed) { type = ValtaRaMember.alhazardous; } else { type = type - 1; } }
+            else { if (type == ValtaRaMember.drkarate) { type = ValtaRaMember.alhazardous; } else { type = type - 1; } }
 
             frame = (int)type;
             animation.CharacterNumber = (int)type;
