@@ -485,6 +485,7 @@ namespace ValtaRa
                 this.direction = direction * this.speed;
             }
             this.WasHit = false;
+            this.ricochetBullet = false;
             this.position = position;
 
             // The sprite restarts from frame 0 so a reused projectile does not resume
@@ -1699,7 +1700,7 @@ namespace ValtaRa
             {
                 // The nearest live player is chosen the same way as in the other chase methods.
                 // The dash uses 32 times the speed, four times the normal chase speed.
-                float closestDistance = Vector2.Distance(this.Position, this.fightscene.Players[0].Position);
+                float closestDistance = this.fightscene.Players[0].IsAlive ? Vector2.Distance(this.Position, this.fightscene.Players[0].Position) : float.MaxValue;
                 Vector2 position = this.fightscene.Players[0].Position;
                 foreach (Player player in this.fightscene.Players)
                 {
@@ -2000,7 +2001,7 @@ namespace ValtaRa
         {
             if (this.fightscene.Players.Count<Player>() > 0)
             {
-                float closestDistance = Vector2.Distance(this.Position, this.fightscene.Players[0].Position);
+                float closestDistance = this.fightscene.Players[0].IsAlive ? Vector2.Distance(this.Position, this.fightscene.Players[0].Position) : float.MaxValue;
                 Vector2 position = this.fightscene.Players[0].Position;
                 foreach (Player player in this.fightscene.Players)
                 {
@@ -2041,7 +2042,7 @@ namespace ValtaRa
         {
             if (this.fightscene.Players.Count<Player>() > 0)
             {
-                float closestDistance = Vector2.Distance(this.Position, this.fightscene.Players[0].Position);
+                float closestDistance = this.fightscene.Players[0].IsAlive ? Vector2.Distance(this.Position, this.fightscene.Players[0].Position) : float.MaxValue;
                 Vector2 position = this.fightscene.Players[0].Position;
                 foreach (Player player in this.fightscene.Players)
                 {
@@ -2255,9 +2256,9 @@ namespace ValtaRa
         {
             if (this.fightscene.Players.Count<Player>() > 0)
             {
-                // The nearest-player scan starts from player 0 even if that player is dead. Later
+                // The nearest-player scan starts from player 0 only if that player is alive. Later
                 // players replace it only when closer and alive.
-                float closestDistance = Vector2.Distance(this.Position, this.fightscene.Players[0].Position);
+                float closestDistance = this.fightscene.Players[0].IsAlive ? Vector2.Distance(this.Position, this.fightscene.Players[0].Position) : float.MaxValue;
                 Vector2 position = this.fightscene.Players[0].Position;
 
                 foreach (Player player in this.fightscene.Players)
