@@ -387,6 +387,9 @@ namespace ValtaRa {
                 layeroffset = -9999;
                 color = Color.White*0.25f;
             }
+            lifeTimestartval = lifeTime;
+            traptimer1startval = traptimer1;
+            traptimer2startval = traptimer2;
         }
 
         /// <summary>
@@ -416,7 +419,7 @@ namespace ValtaRa {
         /// when they are out.
         /// </summary>
         public bool IsActive() {
-            if (type == TrapType.fire || type == TrapType.permafire || type == TrapType.fireline || type == TrapType.barrel || type==TrapType.pit || type==TrapType.mine || type==TrapType.growingfire) {
+            if (type == TrapType.fire || type == TrapType.permafire || type == TrapType.fireline || type == TrapType.barrel || type==TrapType.pit || type==TrapType.mine || type==TrapType.growingfire || type==TrapType.friendlyfire) {
                 return isActive;
             }
             if (type == TrapType.steamvent || type == TrapType.spikes) {
