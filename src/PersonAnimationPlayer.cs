@@ -198,8 +198,7 @@ namespace ValtaRa
             {
                 // Replaying the animation already running, at the level's zoom, is ignored so its
                 // frame and time are not reset. A reset every call would restart frame 0 each
-                // tick, which shows as flicker. zoom is set to 1.0 on each start, so this only
-                // matches while level.Zoom is also 1.0.
+                // tick, which shows as flicker. zoom takes the level's zoom on each start.
                 return;
             }
 
@@ -240,7 +239,7 @@ namespace ValtaRa
             frameIndex = 0;
             time = 0.0f;
             legtime = 0.0f;
-            zoom = 1.0f;
+            zoom = level.Zoom;
             size = 0.0f;
             // The frame count and looping flag come from the global tables for the new id, not
             // from the PersonAnimation object. The same object can be replayed under another id.
