@@ -268,7 +268,7 @@ namespace ValtaRa
             }
             else
             {
-                if (type == ValtaRaMember.greenmohamed)
+                if (type <= ValtaRaMember.greenmohamed)
                 {
                     type = ValtaRaMember.alhazardous;
                 }
