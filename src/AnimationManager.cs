@@ -183,7 +183,7 @@ namespace ValtaRa
         /// </summary>
         void DefineAnimations()
         {
-            // Moving and standing (Person.15 Update, the Initiate methods' idle, walk and run).
+            // Moving and standing (Person.Update, the Initiate methods' idle, walk and run).
             Set(0, R(PoseStand, 4), Free, 0.15f);                                  // idle
             Set(1, R(PoseWalk, 4), Free, 0.12f);                                   // walk
             Set(19, R(PoseRun, 4), Free, 0.08f);                                   // run
@@ -220,8 +220,8 @@ namespace ValtaRa
             Set(15, S(48, 49), Free | Does.Lock | Does.Absorb, 0.15f);             // guard, absorbs hits
             Set(18, S(50, 51, 51), Does.Control | Does.Lock, 0.15f);               // duck under a jump kick
 
-            // Strikes (Person.16 FastAttack, Kick, CounterKick and the moves after them, tested
-            // by Person.19 TestStrikeCollision with the strike box).
+            // Strikes (Person's FastAttack, Kick, CounterKick and the moves after them, tested by
+            // Person.TestStrikeCollision with the strike box).
             Set(2, S(12, 13, 14, 12), Act, strike: 1, box: 1);                     // punch
             Set(3, S(12, 14, 15, 12), Act, strike: 1, box: 2);                     // other hand
             Set(5, S(16, 17, 18, 16), Act, strike: 2, box: 3);                     // kick
@@ -239,7 +239,8 @@ namespace ValtaRa
             Set(71, S(16, 17, 18, 19), Act | Does.Loop, 0.06f, strike: 1, box: 4); // flashing dash kick
 
             // Dashes: 67 and 65 wind up; 49 to 53 leave a star trail and 53 ends the dash; 66 is the
-            // jumping dash kick and the landing, both ending the dash (Person.17, Person.19).
+            // jumping dash kick and the landing, both ending the dash (Person.EndDashAttack,
+            // Person.TestStrikeCollision).
             Set(65, S(48, 49, 49, 48), Act, strike: 2, box: 1);
             Set(67, S(48, 49, 49), Act, strike: 1, box: 1);
             for (int n = 49; n <= 53; n++)
@@ -262,7 +263,8 @@ namespace ValtaRa
             Set(21, S(40, 41, 42), Act, sound: 12, soundFrame: 1);                 // throw the held object
             Set(70, S(37, 36, 36), Act, strike: 1, box: 1);                        // put it down: ReleaseObject
 
-            // Missiles: strike frames with no box release them (Person.15 after the strike boxes).
+            // Missiles: strike frames with no box release them (Person.Update after the strike
+            // boxes).
             Set(17, S(40, 41, 42, 0), Act, strike: 2);                             // rock
             Set(122, S(40, 41, 42, 0), Act, strike: 2);                            // grenade
             Set(130, S(40, 41, 42, 43), Act, 0.12f, strike: 2);                    // huge throw
@@ -270,7 +272,7 @@ namespace ValtaRa
             Set(54, S(56, 57, 57, 57), Act, 0.15f, strike: 2);                     // light a cocktail: AddCocktail
             Set(55, S(56, 40, 41, 42), Act, 0.15f, strike: 2);                     // throw it: ReleaseCocktail
 
-            // Strike frames with their own action (Person.15 strike box list).
+            // Strike frames with their own action (Person.Update strike box list).
             Set(56, S(16, 17, 17, 0), Act, 0.12f, strike: 2, box: 1, sound: 2, soundFrame: 2); // ground shaking stomp
             Set(59, S(58, 59, 59), Act, strike: 1, box: 1);                        // shoot: ReleaseBullet
             Set(103, S(58, 59, 59), Act, strike: 1, box: 1);                       // keep shooting
@@ -282,14 +284,14 @@ namespace ValtaRa
             Set(118, S(58, 59, 59, 59), Act, strike: 2, box: 1);                   // laser
             Set(129, S(52, 53, 54, 55, 55), Act, 0.15f, strike: 3, box: 1);            // swami's tell: SwamiDisappears
 
-            // Hurt (Person.14 Hit), electric stun (StartChainStun, ended on its strike frame).
+            // Hurt (Person.Hit), electric stun (StartChainStun, ended on its strike frame).
             Set(6, S(20, 21, 21), Reel);
             Set(20, S(22, 23, 23), Reel);
             Set(75, S(20, 21, 21), Reel);                                          // hurt holding a gun
             Set(104, S(20, 21, 22, 21, 20, 21), Reel, 0.1f, strike: 4);
 
-            // Knocked down, lying, getting up, dying (KnockDown, HitByStomp, Killed; Person.15 takes
-            // 9, 84, the knockout and 46 as down). Normal size, then the huge set.
+            // Knocked down, lying, getting up, dying (KnockDown, HitByStomp, Killed; Person.Update
+            // takes 9, 84, the knockout and 46 as down). Normal size, then the huge set.
             Set(8, S(24, 25, 26, 27), Out, 0.12f, next: 9);                        // knocked out
             Set(9, S(28, 29, 29, 29), Out, 0.3f, next: 10);                        // down
             Set(10, S(30, 31, 31), Out, 0.15f);                                    // get up
