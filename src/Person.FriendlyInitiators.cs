@@ -35,17 +35,17 @@ namespace ValtaRa
             {
                 this.loottype -= 5;
             }
-            // The jump kick is switched on only when this roll is above 75 (0x4b). Otherwise
+            // The jump kick is switched on only when this roll is above 75. Otherwise
             // attack_jumpkick keeps the value it already had.
-            if (this.fightscene.GetRandom() > 0x4b)
+            if (this.fightscene.GetRandom() > 75)
             {
                 this.attack_jumpkick = 10;
             }
-            // Idle, default idle and guard all use animation 108 (0x6c), so standing and guarding
+            // Idle, default idle and guard all use animation 108, so standing and guarding
             // look the same.
-            this.idleanimation = 0x6c;
-            this.defaultidleanimation = 0x6c;
-            this.guardanimation = 0x6c;
+            this.idleanimation = 108;
+            this.defaultidleanimation = 108;
+            this.guardanimation = 108;
             this.name = "Sexy Dude";
         }
 
@@ -56,9 +56,9 @@ namespace ValtaRa
         public void InitiateStripperOnMotorcycle()
         {
             int num = this.fightscene.GetRandom();
-            while (num > 0x12)
+            while (num > 18)
             {
-                num -= 0x12;
+                num -= 18;
             }
             Color color = this.luchadorlegcolors[num];
             if (this.fightscene.GetRandom() > 50)
@@ -74,20 +74,20 @@ namespace ValtaRa
             this.StrikeDefense = 5;
             this.kodamagelimit = 4;
             this.callingmotorcycles = 0;
-            // Health is 15 (0xf) and the knockout damage limit is 4. Both are far below most
+            // Health is 15 and the knockout damage limit is 4. Both are far below most
             // fighters set up in this file.
-            this.maxhealth = 0xf;
+            this.maxhealth = 15;
             // Spawns the motorcycle at this person's position with velocity (-15, 0), so it moves
-            // left along X. Its box is 68 by 48 (0x44 by 0x30) at the origin. The returned object
+            // left along X. Its box is 68 by 48 at the origin. The returned object
             // is stored in this.motorcycle.
-            this.motorcycle = this.fightscene.AddMotorcycle(this.position, new Vector2(-15f, 0f), 0f, ProjectileType.motorcycle, "", new Rectangle(0, 0, 0x44, 0x30));
+            this.motorcycle = this.fightscene.AddMotorcycle(this.position, new Vector2(-15f, 0f), 0f, ProjectileType.motorcycle, "", new Rectangle(0, 0, 68, 48));
             // This has to come after AddMotorcycle, because the flag is set on the object that
             // call returns.
             this.motorcycle.MotorcycleTracksPlayer = true;
             this.name = "Octavio";
-            this.idleanimation = 0x6c;
-            this.defaultidleanimation = 0x6c;
-            this.guardanimation = 0x6c;
+            this.idleanimation = 108;
+            this.defaultidleanimation = 108;
+            this.guardanimation = 108;
         }
 
         /// <summary>
@@ -105,16 +105,16 @@ namespace ValtaRa
             if (!this.isBoss)
             {
                 int maxValue = this.fightscene.GetRandom();
-                // A first roll under 25 (0x19) gives a held object. A second roll picks which one:
-                // under 33 (0x21) gives 9, under 66 (0x42) gives 10, and anything else gives 11.
-                if (maxValue < 0x19)
+                // A first roll under 25 gives a held object. A second roll picks which one:
+                // under 33 gives 9, under 66 gives 10, and anything else gives 11.
+                if (maxValue < 25)
                 {
                     int num2 = this.fightscene.GetRandom();
-                    if (num2 < 0x21)
+                    if (num2 < 33)
                     {
                         this.fightscene.AddObject(this.position, 9, (Player) null, this);
                     }
-                    else if (num2 < 0x42)
+                    else if (num2 < 66)
                     {
                         this.fightscene.AddObject(this.position, 10, (Player) null, this);
                     }
@@ -123,16 +123,16 @@ namespace ValtaRa
                         this.fightscene.AddObject(this.position, 11, (Player) null, this);
                     }
                     // The held-object flag and the animations below go together. Idle and jump
-                    // become 22 (0x16), walk and run become 23 (0x17). Health rises to 33 (0x21)
+                    // become 22, walk and run become 23. Health rises to 33
                     // and the knockout damage limit to 11.
                     this.isHoldingObject = true;
-                    this.idleanimation = 0x16;
-                    this.walkanimation = 0x17;
-                    this.runanimation = 0x17;
-                    this.jumpanimation = 0x16;
+                    this.idleanimation = 22;
+                    this.walkanimation = 23;
+                    this.runanimation = 23;
+                    this.jumpanimation = 22;
                     this.maxsenseTime = 0.75f;
                     this.kodamagelimit = 11;
-                    this.maxhealth = 0x21;
+                    this.maxhealth = 33;
                 }
             }
             int num4 = this.fightscene.GetRandom();
@@ -149,7 +149,7 @@ namespace ValtaRa
             {
                 this.loottype -= 5;
             }
-            if (this.fightscene.GetRandom() > 0x4b)
+            if (this.fightscene.GetRandom() > 75)
             {
                 this.attack_jumpkick = 10;
             }
@@ -174,7 +174,7 @@ namespace ValtaRa
             int num2 = this.fightscene.GetRandom();
             // Same fold in steps of 20. For example, 53 goes to 33 and then 13. Non-negative rolls
             // land in 0..19.
-            while (num2 > 0x13)
+            while (num2 > 19)
             {
                 num2 -= 20;
             }
@@ -192,19 +192,19 @@ namespace ValtaRa
             this.Strength = 30;
             this.strengthrequiredtograb = 17f;
             // Base health must be set before the held-object roll below, because that roll
-            // overwrites it with 53 (0x35) when an object is given.
-            this.maxhealth = 0x2d;
+            // overwrites it with 53 when an object is given.
+            this.maxhealth = 45;
             int num3 = this.fightscene.GetRandom();
             // Uses the same thresholds and object ids as the held-object roll in
             // InitiateLeatherDaddy.
-            if (num3 < 0x19)
+            if (num3 < 25)
             {
                 int num4 = this.fightscene.GetRandom();
-                if (num4 < 0x21)
+                if (num4 < 33)
                 {
                     this.fightscene.AddObject(this.position, 9, (Player) null, this);
                 }
-                else if (num4 < 0x42)
+                else if (num4 < 66)
                 {
                     this.fightscene.AddObject(this.position, 10, (Player) null, this);
                 }
@@ -213,13 +213,13 @@ namespace ValtaRa
                     this.fightscene.AddObject(this.position, 11, (Player) null, this);
                 }
                 this.isHoldingObject = true;
-                this.idleanimation = 0x16;
-                this.walkanimation = 0x17;
-                this.runanimation = 0x17;
-                this.jumpanimation = 0x16;
+                this.idleanimation = 22;
+                this.walkanimation = 23;
+                this.runanimation = 23;
+                this.jumpanimation = 22;
                 this.maxsenseTime = 0.75f;
                 this.kodamagelimit = 11;
-                this.maxhealth = 0x35;
+                this.maxhealth = 53;
             }
         }
 
@@ -257,22 +257,22 @@ namespace ValtaRa
             this.defaultidleanimation = 0;
             this.holdidleanimation = 0;
             this.pointanimation = 40;
-            this.tauntanimation1 = 0x48;
-            this.tauntanimation2 = 0x48;
+            this.tauntanimation1 = 72;
+            this.tauntanimation2 = 72;
             this.walkanimation = 1;
-            this.runanimation = 0x13;
+            this.runanimation = 19;
             this.jumpanimation = 14;
             this.hurtanimationcurrent = 20;
             this.talkanimation = 40;
             this.knockoutAnimation = 8;
-            this.knockouttodeathAnimation = 0x22;
+            this.knockouttodeathAnimation = 34;
             this.deadAnimation = 7;
-            this.chargeAnimation = 0x57;
-            this.grabAnimation = 0x1a;
-            this.stompedAnimation = 0x2e;
+            this.chargeAnimation = 87;
+            this.grabAnimation = 26;
+            this.stompedAnimation = 46;
             this.getbackupanimation = 10;
             this.downanimation = 9;
-            this.getbackuptocounteranimation = 0x44;
+            this.getbackuptocounteranimation = 68;
             // Run speed and dash attack speed are both 150, while walking is 55.
             this.RunSpeed = 150f;
             this.WalkSpeed = 55f;
@@ -339,7 +339,7 @@ namespace ValtaRa
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             // Custom RGB tint (224, 89, 0), applied to both the body and the legs.
-            Color color = new Color(0xe0, 0x59, 0);
+            Color color = new Color(224, 89, 0);
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int) randomFlesh.X, (int) randomFlesh.Y, Color.White, (int) randomBody.X, (int) randomBody.Y, color, 0, Global.AnimationManager.GetRandomLegs(this.Type), color, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 2;
@@ -348,8 +348,8 @@ namespace ValtaRa
             this.weight = 10;
             this.JumpKickDefense = 20;
             this.Strength = 5;
-            // 9999 is 0x270f, the same health given to both trainer setups.
-            this.maxhealth = 0x270f;
+            // 9999 is the same health given to both trainer setups.
+            this.maxhealth = 9999;
             this.name = "Dojo Master";
             this.attack_jumpkick = 10;
             this.dropfruitbeforedeathchance = 10;
@@ -371,7 +371,7 @@ namespace ValtaRa
             this.StrikeDefense = 2;
             this.kodamagelimit = 6;
             this.JumpKickDefense = 20;
-            this.maxhealth = 0x270f;
+            this.maxhealth = 9999;
             this.name = "Badger";
             this.attack_jumpkick = 10;
         }
@@ -386,36 +386,36 @@ namespace ValtaRa
             this.StrikeDefense = 2;
             this.kodamagelimit = 6;
             this.JumpKickDefense = 20;
-            this.maxhealth = 0x270f;
+            this.maxhealth = 9999;
             this.name = "Shark";
             this.attack_flashkick = 10;
         }
 
         /// <summary>
-        /// Friendly riot cop that holds object 27 (0x1b) from the start. It uses the held-object
-        /// idle, walk and jump animations with a running animation of 19 (0x13).
+        /// Friendly riot cop that holds object 27 from the start. It uses the held-object
+        /// idle, walk and jump animations with a running animation of 19.
         /// </summary>
         public void InitiateFriendlyRiotCop()
         {
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int) randomFlesh.X, (int) randomFlesh.Y, Color.White, (int) randomBody.X, (int) randomBody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
-            this.idleanimation = 0x16;
+            this.idleanimation = 22;
             this.loottype = 3;
             this.maxsenseTime = 0.5f;
             this.WalkSpeed = 50f;
             // The object is added with this person as its last argument, and isHoldingObject is
             // set right after. The animation overrides below assume both are in place.
-            this.fightscene.AddObject(this.position, 0x1b, (Player) null, this);
+            this.fightscene.AddObject(this.position, 27, (Player) null, this);
             this.isHoldingObject = true;
-            this.idleanimation = 0x16;
-            this.walkanimation = 0x17;
-            this.runanimation = 0x13;
-            this.jumpanimation = 0x16;
+            this.idleanimation = 22;
+            this.walkanimation = 23;
+            this.runanimation = 19;
+            this.jumpanimation = 22;
             this.JumpKickDefense = 90;
-            // Health 40 (0x28) and strike defence 10. InitiateWhiteHelmetRiotCop uses 15 and 3
+            // Health 40 and strike defence 10. InitiateWhiteHelmetRiotCop uses 15 and 3
             // with the same held object.
-            this.maxhealth = 0x28;
+            this.maxhealth = 40;
             this.kodamagelimit = 9;
             this.maxknockdowns = 5;
             this.maxsenseTime = 0.75f;
@@ -446,7 +446,7 @@ namespace ValtaRa
             }
             Color color2 = this.legColors[num2];
             int num3 = this.fightscene.GetRandom();
-            while (num3 > 0x13)
+            while (num3 > 19)
             {
                 num3 -= 20;
             }
@@ -461,9 +461,9 @@ namespace ValtaRa
             {
                 this.loottype -= 5;
             }
-            // Talk animation 64 (0x40) is shared by InitiateCivilian, InitiateDoctor and
+            // Talk animation 64 is shared by InitiateCivilian, InitiateDoctor and
             // InitiateMutant.
-            this.talkanimation = 0x40;
+            this.talkanimation = 64;
             this.isEnemy = false;
             this.NeverShowLifeBar = true;
         }
@@ -473,7 +473,7 @@ namespace ValtaRa
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int) randomFlesh.X, (int) randomFlesh.Y, Color.White, (int) randomBody.X, (int) randomBody.Y, Color.Teal, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Teal, this.shadow, this);
-            this.talkanimation = 0x40;
+            this.talkanimation = 64;
             this.isEnemy = false;
             this.NeverShowLifeBar = true;
             this.name = "Doctor";
@@ -494,7 +494,7 @@ namespace ValtaRa
             }
             Microsoft.Xna.Framework.Color color = this.legColors[index];
             int num2 = this.fightscene.GetRandom();
-            while (num2 > 0x13)
+            while (num2 > 19)
             {
                 num2 -= 20;
             }
@@ -507,7 +507,7 @@ namespace ValtaRa
             {
                 this.loottype -= 5;
             }
-            this.talkanimation = 0x40;
+            this.talkanimation = 64;
             this.isEnemy = false;
             this.NeverShowLifeBar = true;
         }
@@ -521,17 +521,17 @@ namespace ValtaRa
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int) randomFlesh.X, (int) randomFlesh.Y, Color.White, (int) randomBody.X, (int) randomBody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
-            this.idleanimation = 0x16;
+            this.idleanimation = 22;
             this.loottype = 3;
             this.maxsenseTime = 0.5f;
             this.WalkSpeed = 50f;
-            this.fightscene.AddObject(this.position, 0x1b, (Player) null, this);
+            this.fightscene.AddObject(this.position, 27, (Player) null, this);
             this.isHoldingObject = true;
-            this.idleanimation = 0x16;
-            this.talkanimation = 0x16;
-            this.walkanimation = 0x17;
-            this.runanimation = 0x13;
-            this.jumpanimation = 0x16;
+            this.idleanimation = 22;
+            this.talkanimation = 22;
+            this.walkanimation = 23;
+            this.runanimation = 19;
+            this.jumpanimation = 22;
             this.JumpKickDefense = 90;
             this.maxhealth = 15;
             this.kodamagelimit = 8;
@@ -564,7 +564,7 @@ namespace ValtaRa
 
         /// <summary>
         /// The three sign-carrying variants are identical apart from the object id passed to
-        /// AddObject: 169 (0xa9), 172 (0xac) and 173 (0xad).
+        /// AddObject: 169, 172 and 173.
         /// </summary>
         public void InitiateSignCarryingCultist1()
         {
@@ -574,15 +574,15 @@ namespace ValtaRa
             this.loottype = 5;
             this.altbodyblack = true;
             this.altlegsblack = true;
-            // Held from the start. Idle and jump use 57 (0x39), walk and run use 58 (0x3a), and
-            // talking uses 61 (0x3d).
-            this.fightscene.AddObject(this.position, 0xa9, (Player) null, this);
+            // Held from the start. Idle and jump use 57, walk and run use 58, and
+            // talking uses 61.
+            this.fightscene.AddObject(this.position, 169, (Player) null, this);
             this.isHoldingObject = true;
-            this.idleanimation = 0x39;
-            this.walkanimation = 0x3a;
-            this.runanimation = 0x3a;
-            this.jumpanimation = 0x39;
-            this.talkanimation = 0x3d;
+            this.idleanimation = 57;
+            this.walkanimation = 58;
+            this.runanimation = 58;
+            this.jumpanimation = 57;
+            this.talkanimation = 61;
             this.maxsenseTime2 = 3f;
             this.kodamagelimit = 20;
             this.maxhealth = 500;
@@ -601,13 +601,13 @@ namespace ValtaRa
             this.loottype = 5;
             this.altbodyblack = true;
             this.altlegsblack = true;
-            this.fightscene.AddObject(this.position, 0xac, (Player) null, this);
+            this.fightscene.AddObject(this.position, 172, (Player) null, this);
             this.isHoldingObject = true;
-            this.idleanimation = 0x39;
-            this.walkanimation = 0x3a;
-            this.runanimation = 0x3a;
-            this.jumpanimation = 0x39;
-            this.talkanimation = 0x3d;
+            this.idleanimation = 57;
+            this.walkanimation = 58;
+            this.runanimation = 58;
+            this.jumpanimation = 57;
+            this.talkanimation = 61;
             this.maxsenseTime2 = 3f;
             this.kodamagelimit = 20;
             this.maxhealth = 500;
@@ -625,13 +625,13 @@ namespace ValtaRa
             this.loottype = 5;
             this.altbodyblack = true;
             this.altlegsblack = true;
-            this.fightscene.AddObject(this.position, 0xad, (Player) null, this);
+            this.fightscene.AddObject(this.position, 173, (Player) null, this);
             this.isHoldingObject = true;
-            this.idleanimation = 0x39;
-            this.walkanimation = 0x3a;
-            this.runanimation = 0x3a;
-            this.jumpanimation = 0x39;
-            this.talkanimation = 0x3d;
+            this.idleanimation = 57;
+            this.walkanimation = 58;
+            this.runanimation = 58;
+            this.jumpanimation = 57;
+            this.talkanimation = 61;
             this.maxsenseTime2 = 3f;
             this.kodamagelimit = 20;
             this.maxhealth = 500;
@@ -707,7 +707,7 @@ namespace ValtaRa
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             // Dark grey RGB (32, 32, 32), used only for the legs.
-            Color legs = new Color(0x20, 0x20, 0x20);
+            Color legs = new Color(32, 32, 32);
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int) randomFlesh.X, (int) randomFlesh.Y, Color.White, (int) randomBody.X, (int) randomBody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), legs, this.shadow, this);
             this.loottype = 4;
             this.maxhealth = 50;
