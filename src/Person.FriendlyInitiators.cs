@@ -112,15 +112,15 @@ namespace ValtaRa
                     int num2 = this.fightscene.GetRandom();
                     if (num2 < 33)
                     {
-                        this.fightscene.AddObject(this.position, 9, (Player) null, this);
+                        this.fightscene.AddObject(this.position, 9, null, this);
                     }
                     else if (num2 < 66)
                     {
-                        this.fightscene.AddObject(this.position, 10, (Player) null, this);
+                        this.fightscene.AddObject(this.position, 10, null, this);
                     }
                     else
                     {
-                        this.fightscene.AddObject(this.position, 11, (Player) null, this);
+                        this.fightscene.AddObject(this.position, 11, null, this);
                     }
                     // The held-object flag and the animations below go together. Idle and jump
                     // become 22, walk and run become 23. Health rises to 33
@@ -202,15 +202,15 @@ namespace ValtaRa
                 int num4 = this.fightscene.GetRandom();
                 if (num4 < 33)
                 {
-                    this.fightscene.AddObject(this.position, 9, (Player) null, this);
+                    this.fightscene.AddObject(this.position, 9, null, this);
                 }
                 else if (num4 < 66)
                 {
-                    this.fightscene.AddObject(this.position, 10, (Player) null, this);
+                    this.fightscene.AddObject(this.position, 10, null, this);
                 }
                 else
                 {
-                    this.fightscene.AddObject(this.position, 11, (Player) null, this);
+                    this.fightscene.AddObject(this.position, 11, null, this);
                 }
                 this.isHoldingObject = true;
                 this.idleanimation = 22;
@@ -406,7 +406,7 @@ namespace ValtaRa
             this.WalkSpeed = 50f;
             // The object is added with this person as its last argument, and isHoldingObject is
             // set right after. The animation overrides below assume both are in place.
-            this.fightscene.AddObject(this.position, 27, (Player) null, this);
+            this.fightscene.AddObject(this.position, 27, null, this);
             this.isHoldingObject = true;
             this.idleanimation = 22;
             this.walkanimation = 23;
@@ -486,19 +486,19 @@ namespace ValtaRa
         public void InitiateMutant()
         {
             this.name = "Worker";
-            Microsoft.Xna.Framework.Color turquoise = Microsoft.Xna.Framework.Color.Turquoise;
+            Color turquoise = Color.Turquoise;
             int index = this.fightscene.GetRandom();
             while (index > 9)
             {
                 index -= 10;
             }
-            Microsoft.Xna.Framework.Color color = this.legColors[index];
+            Color color = this.legColors[index];
             int num2 = this.fightscene.GetRandom();
             while (num2 > 19)
             {
                 num2 -= 20;
             }
-            Microsoft.Xna.Framework.Color color2 = this.bodyColors[num2];
+            Color color2 = this.bodyColors[num2];
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), turquoise, (int) randomFlesh.X, (int) randomFlesh.Y, turquoise, (int) randomBody.X, (int) randomBody.Y, color2, 0, Global.AnimationManager.GetRandomLegs(this.Type), color, this.shadow, this);
@@ -525,7 +525,7 @@ namespace ValtaRa
             this.loottype = 3;
             this.maxsenseTime = 0.5f;
             this.WalkSpeed = 50f;
-            this.fightscene.AddObject(this.position, 27, (Player) null, this);
+            this.fightscene.AddObject(this.position, 27, null, this);
             this.isHoldingObject = true;
             this.idleanimation = 22;
             this.talkanimation = 22;
@@ -576,7 +576,7 @@ namespace ValtaRa
             this.altlegsblack = true;
             // Held from the start. Idle and jump use 57, walk and run use 58, and
             // talking uses 61.
-            this.fightscene.AddObject(this.position, 169, (Player) null, this);
+            this.fightscene.AddObject(this.position, 169, null, this);
             this.isHoldingObject = true;
             this.idleanimation = 57;
             this.walkanimation = 58;
@@ -601,7 +601,7 @@ namespace ValtaRa
             this.loottype = 5;
             this.altbodyblack = true;
             this.altlegsblack = true;
-            this.fightscene.AddObject(this.position, 172, (Player) null, this);
+            this.fightscene.AddObject(this.position, 172, null, this);
             this.isHoldingObject = true;
             this.idleanimation = 57;
             this.walkanimation = 58;
@@ -625,7 +625,7 @@ namespace ValtaRa
             this.loottype = 5;
             this.altbodyblack = true;
             this.altlegsblack = true;
-            this.fightscene.AddObject(this.position, 173, (Player) null, this);
+            this.fightscene.AddObject(this.position, 173, null, this);
             this.isHoldingObject = true;
             this.idleanimation = 57;
             this.walkanimation = 58;

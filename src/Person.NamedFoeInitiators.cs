@@ -659,7 +659,7 @@ namespace ValtaRa
 
             // The new object is created at this foe's current position with no player attached, so
             // position and fightscene must be set before this runs.
-            fightscene.AddObject(position, 42, (Player)null, this);
+            fightscene.AddObject(position, 42, null, this);
             // Set right after the object is added to the scene, so that this foe counts as holding
             // the object it spawned with.
             isHoldingObject = true;

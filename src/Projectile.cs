@@ -1718,9 +1718,9 @@ namespace ValtaRa
             if (this.type == ProjectileType.cat)
             {
                 if (this.flip == SpriteEffects.None)
-                    this.fightscene.reuseObjectFromPool(ObjectType.catoutline, this.Position + new Vector2(0.0f, this.positionZ), false, (Person)null);
+                    this.fightscene.reuseObjectFromPool(ObjectType.catoutline, this.Position + new Vector2(0.0f, this.positionZ), false, null);
                 else
-                    this.fightscene.reuseObjectFromPool(ObjectType.catoutlineflip, this.Position, false, (Person)null);
+                    this.fightscene.reuseObjectFromPool(ObjectType.catoutlineflip, this.Position, false, null);
             }
             Global.ScreenManager.PlaySound(Global.ScreenManager.longswoosh, 0.5f * Global.SoundEffectsVolume, 0.0f, 0.0f, false);
         }
@@ -2430,9 +2430,9 @@ namespace ValtaRa
                     if (this.thisprojectilestate == projectilestate.attack)
                     {
                         if(this.flip == SpriteEffects.None)
-                            this.fightscene.reuseObjectFromPool(ObjectType.catoutline, this.Position + new Vector2(0.0f, this.positionZ), false, (Person)null);
+                            this.fightscene.reuseObjectFromPool(ObjectType.catoutline, this.Position + new Vector2(0.0f, this.positionZ), false, null);
                         else
-                            this.fightscene.reuseObjectFromPool(ObjectType.catoutlineflip, this.Position, false, (Person)null);
+                            this.fightscene.reuseObjectFromPool(ObjectType.catoutlineflip, this.Position, false, null);
                         this.timer1 = 0.1f;
                         break;
                     }
@@ -2634,7 +2634,7 @@ namespace ValtaRa
                 this.IsAlive = false;
             else
                 Destroy = true;
-            this.fightscene.reuseObjectFromPool(ObjectType.explosion, this.Position + new Vector2(0.0f, 40f), false, (Person)null);
+            this.fightscene.reuseObjectFromPool(ObjectType.explosion, this.Position + new Vector2(0.0f, 40f), false, null);
             this.fightscene.StartVibrationAllPlayers(1000, 1f, 0.0f);
             this.fightscene.Shake(5);
             this.TestGrenadeExplosionDamage();
@@ -2647,7 +2647,7 @@ namespace ValtaRa
                 this.IsAlive = false;
             else
                 Destroy = true;
-            this.fightscene.reuseObjectFromPool(ObjectType.explosion, this.Position + new Vector2(0.0f, 40f), false, (Person)null);
+            this.fightscene.reuseObjectFromPool(ObjectType.explosion, this.Position + new Vector2(0.0f, 40f), false, null);
             this.fightscene.StartVibrationAllPlayers(1000, 1f, 0.0f);
             this.fightscene.Shake(5);
             this.TestExplosionDamage();
