@@ -215,7 +215,7 @@ namespace ValtaRa {
                             this.PlayAnimation(this.level, this.animation, this.Animation.Person.IdleAnimation);
                     }
                 }
-                if ((double)rotate > 0.0)
+                if (rotate > 0.0)
                 {
                     if (spriteEffects == SpriteEffects.None)
                         ++this.rotatestep;
@@ -249,7 +249,7 @@ namespace ValtaRa {
             // While spinning, sprites are drawn about the frame centre, so the anchor is lifted by
             // half the frame height to keep the person on the ground. This replaces the per-frame
             // Y offset from above.
-            if ((double)rotate > 0.0)
+            if (rotate > 0.0)
             {
                 origin = this.RotateOrigin;
                 float x = position.X;
@@ -369,7 +369,7 @@ namespace ValtaRa {
                             this.PlayAnimation(this.level, this.animation, this.Animation.Person.IdleAnimation);
                     }
                 }
-                if ((double)rotate > 0.0)
+                if (rotate > 0.0)
                 {
                     if (spriteEffects == SpriteEffects.None)
                         ++this.rotatestep;
@@ -388,7 +388,7 @@ namespace ValtaRa {
                 if (this.frameIndex == 0)
                     this.frameindexreset = true;
             }
-            if ((double)rotate > 0.0)
+            if (rotate > 0.0)
             {
                 origin = this.RotateOrigin;
                 float x = position.X;

@@ -780,7 +780,7 @@ namespace ValtaRa
                 this.replacelegs = true;
                 this.StartReplaceLegTimer = 0.04f;
             }
-            else if ((double)this.StartReplaceLegTimer <= 0)
+            else if (this.StartReplaceLegTimer <= 0)
             {
                 this.replacelegs = false;
             }

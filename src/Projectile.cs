@@ -253,7 +253,7 @@ namespace ValtaRa
         {
             get
             {
-                if ((double)this.timer1 == 0.0)
+                if (this.timer1 == 0.0)
                     return true;
                 else
                     return false;
@@ -264,7 +264,7 @@ namespace ValtaRa
         {
             get
             {
-                if ((double)this.timer2 == 0.0)
+                if (this.timer2 == 0.0)
                     return true;
                 else
                     return false;
@@ -324,7 +324,7 @@ namespace ValtaRa
         {
             get
             {
-                if ((double)this.flyTime == 0.0)
+                if (this.flyTime == 0.0)
                     return true;
                 else
                     return false;
@@ -453,7 +453,7 @@ namespace ValtaRa
             {
                 this.direction = direction * this.speed;
                 this.yground = position.Y + 82f;
-                if ((double)direction.X < 0.0)
+                if (direction.X < 0.0)
                     this.flip = SpriteEffects.FlipHorizontally;
                 else
                     this.flip = SpriteEffects.None;
@@ -468,7 +468,7 @@ namespace ValtaRa
             {
                 this.direction = direction * this.speed;
                 this.yground = position.Y + 45f;
-                if ((double)direction.X < 0.0)
+                if (direction.X < 0.0)
                     this.flip = SpriteEffects.FlipHorizontally;
                 else
                     this.flip = SpriteEffects.None;
@@ -571,7 +571,7 @@ namespace ValtaRa
                     // Angled lasers start unable to collide, and Timer2Event arms them after 0.2
                     // s.
                     this.power = 250;
-                    if ((double)direction.X < 0.0)
+                    if (direction.X < 0.0)
                         this.flip = SpriteEffects.FlipHorizontally;
                     else
                         this.flip = SpriteEffects.None;
@@ -586,7 +586,7 @@ namespace ValtaRa
                     this.yground = position.Y + 45f;
                     this.ydepthoffset = 69f;
                     this.power = 250;
-                    if ((double)direction.X < 0.0)
+                    if (direction.X < 0.0)
                         this.flip = SpriteEffects.FlipHorizontally;
                     else
                         this.flip = SpriteEffects.None;
@@ -614,7 +614,7 @@ namespace ValtaRa
                     // Upward rain is an invisible, non-colliding wave that rises, turns at the top
                     // of the screen and falls. Downward rain drops in from above aimed at a
                     // player.
-                    if ((double)direction.Y < 0.0)
+                    if (direction.Y < 0.0)
                     {
                         this.flip = SpriteEffects.FlipVertically;
                         this.thiscollisiontype = collisiontype.collidewithnothing;
@@ -979,7 +979,7 @@ namespace ValtaRa
                     // half the frame height, and is at least 8.
                     this.collisioncircleyoffset = (float)(-1 * (this.objectAnimation.FrameHeight / 2));
                     this.collisioncircleradius = (float)(this.objectAnimation.FrameHeight / 2);
-                    if ((double)this.collisioncircleradius < 8.0)
+                    if (this.collisioncircleradius < 8.0)
                     {
                         this.collisioncircleradius = 8f;
                         break;
@@ -1386,12 +1386,12 @@ namespace ValtaRa
                 // Update, so tumbling objects travel faster than their direction alone would carry
                 // them.
                 this.position.X += this.tumbleSpeed * this.direction.X * elapsedtotalseconds;
-                if ((double)this.bounce > 0.0)
+                if (this.bounce > 0.0)
                 {
                     // Z climbs and falls at 70 units/s between 0 and maxbounce (a negative
                     // height). The direction flips at each limit to produce the bounce.
                     this.positionZ += 70f * elapsedtotalseconds;
-                    if ((double)this.positionZ > 0.0)
+                    if (this.positionZ > 0.0)
                     {
                         this.bounce = -1f;
                         // The rising-edge timer1 checks slow the tumble in steps. Above 0.9 s it
@@ -1420,10 +1420,10 @@ namespace ValtaRa
                         }
                     }
                 }
-                else if ((double)this.bounce < 0.0)
+                else if (this.bounce < 0.0)
                 {
                     this.positionZ -= 70f * elapsedtotalseconds;
-                    if ((double)this.positionZ < (double)this.maxbounce)
+                    if (this.positionZ < this.maxbounce)
                     {
                         this.bounce = 1f;
                     }
@@ -1485,7 +1485,7 @@ namespace ValtaRa
         {
             // A sky rocket already falling (positive Y velocity) is left alone, so the apex logic
             // runs once per launch.
-            if ((double)this.direction.Y > 0.0)
+            if (this.direction.Y > 0.0)
                 return;
             this.flip = SpriteEffects.FlipVertically;
             this.direction.Y = 250f;
@@ -1532,12 +1532,12 @@ namespace ValtaRa
             // (roll / 20). The jitter always pushes toward the middle: right when X is below 200,
             // down when the ground is above 110.
             float xoffset = (float)(this.fightscene.GetRandom() / 10);
-            if ((double)this.position.X < 200.0)
+            if (this.position.X < 200.0)
                 this.position.X = this.position.X + xoffset;
             else
                 this.position.X = this.position.X - xoffset;
             float yoffset = (float)(this.fightscene.GetRandom() / 20);
-            if ((double)this.yground < 110.0)
+            if (this.yground < 110.0)
                 this.yground += yoffset;
             else
                 this.yground -= yoffset;
@@ -1555,7 +1555,7 @@ namespace ValtaRa
 
         private void WaveReachesApex()
         {
-            if ((double)this.direction.Y > 0.0)
+            if (this.direction.Y > 0.0)
                 return;
             this.flip = SpriteEffects.None;
             this.direction.Y = 250f;
@@ -1705,7 +1705,7 @@ namespace ValtaRa
                 foreach (Player player in this.fightscene.Players)
                 {
                     float distance = Vector2.Distance(this.Position, player.Position);
-                    if ((double)distance < (double)closestDistance && player.IsAlive)
+                    if (distance < closestDistance && player.IsAlive)
                     {
                         position = player.Position;
                         closestDistance = distance;
@@ -1948,7 +1948,7 @@ namespace ValtaRa
                 this.direction = new Vector2(this.direction.X * -1f, 0.0f);
                 // A retreating skunk that was standing still is given a minimal rightward push so
                 // it does not remain stationary.
-                if ((double)this.direction.X != 0.0)
+                if (this.direction.X != 0.0)
                     return;
                 this.direction.X = 1f;
             }
@@ -1964,7 +1964,7 @@ namespace ValtaRa
             {
                 if (rectangle.Intersects(player.CollisionRectangle))
                 {
-                    if ((double)player.Position.X > (double)this.position.X)
+                    if (player.Position.X > this.position.X)
                     {
                         sprayspeed = 20;
                         this.flip = SpriteEffects.FlipHorizontally;
@@ -2006,7 +2006,7 @@ namespace ValtaRa
                 foreach (Player player in this.fightscene.Players)
                 {
                     float distance = Vector2.Distance(this.Position, player.Position);
-                    if ((double)distance < (double)closestDistance && player.IsAlive)
+                    if (distance < closestDistance && player.IsAlive)
                     {
                         position = player.Position;
                         closestDistance = distance;
@@ -2049,7 +2049,7 @@ namespace ValtaRa
                     // Distances after player 0 are measured to a point 45 above each player.
                     // Player 0's starting distance is measured to its feet.
                     float distance = Vector2.Distance(this.Position, player.Position - new Vector2(0, 45));
-                    if ((double)distance < (double)closestDistance && player.IsAlive)
+                    if (distance < closestDistance && player.IsAlive)
                     {
                         position = player.Position - new Vector2(0, 45);
                         closestDistance = distance;
@@ -2073,7 +2073,7 @@ namespace ValtaRa
                 foreach (Person person in this.fightscene.Persons)
                 {
                     float distance = Vector2.Distance(this.Position, person.Position);
-                    if ((double)distance < (double)closestDistance && person.IsAlive && person.IsAlert)
+                    if (distance < closestDistance && person.IsAlive && person.IsAlert)
                     {
                         position = person.Position;
                         closestDistance = distance;
@@ -2121,7 +2121,7 @@ namespace ValtaRa
                         distance = Vector2.Distance(this.Position, person.Position);
                         // The first eligible target is always taken even if farther than the
                         // owner. After that, only closer ones replace it.
-                        if ((double)distance < (double)closestDistance || !found)
+                        if (distance < closestDistance || !found)
                         {
                             position = person.Position;
                             closestDistance = distance;
@@ -2134,7 +2134,7 @@ namespace ValtaRa
                     if (aiCharacter.IsAlive)
                     {
                         distance = Vector2.Distance(this.Position, aiCharacter.Position);
-                        if ((double)distance < (double)closestDistance || !found)
+                        if (distance < closestDistance || !found)
                         {
                             position = aiCharacter.Position;
                             closestDistance = distance;
@@ -2218,7 +2218,7 @@ namespace ValtaRa
                             else
                             {
                                 distance = Vector2.Distance(this.Position, player.Position);
-                                if ((double)distance < (double)closestDistance && player.IsAlive)
+                                if (distance < closestDistance && player.IsAlive)
                                 {
                                     target = player.Position;
                                     closestDistance = distance;
@@ -2264,7 +2264,7 @@ namespace ValtaRa
                 foreach (Player player in this.fightscene.Players)
                 {
                     float distance = Vector2.Distance(this.Position, player.Position);
-                    if ((double)distance < (double)closestDistance && player.IsAlive)
+                    if (distance < closestDistance && player.IsAlive)
                     {
                         position = player.Position;
                         closestDistance = distance;
@@ -2275,15 +2275,15 @@ namespace ValtaRa
                 // PlayCrowSound more likely to play. At under 10 units a sound plays when the roll
                 // exceeds 50. At 100 or more it plays only above 90.
                 int index = 0;
-                if ((double)closestDistance < 10f)
+                if (closestDistance < 10f)
                     index = 40;
-                else if ((double)closestDistance < 25f)
+                else if (closestDistance < 25f)
                     index = 30;
-                else if ((double)closestDistance < 50f)
+                else if (closestDistance < 50f)
                     index = 20;
-                else if ((double)closestDistance < 75f)
+                else if (closestDistance < 75f)
                     index = 10;
-                else if ((double)closestDistance < 100f)
+                else if (closestDistance < 100f)
                     index = 5;
                 
                 this.PlayCrowSound(index);
@@ -2325,9 +2325,9 @@ namespace ValtaRa
             if (this.fightscene.GetRandom() <= 90 - subtractor)
                 return;
             float panpercent = this.fightscene.GetRandom();
-            if ((double)panpercent > 66.0)
+            if (panpercent > 66.0)
                 panpercent = 0.25f;
-            else if ((double)panpercent > 33.0)
+            else if (panpercent > 33.0)
                 panpercent = -0.25f;
             else
                 panpercent = 0.0f;
@@ -2481,7 +2481,7 @@ namespace ValtaRa
                     this.timer1 = 2f;
                     // Vehicles turn around only after passing 100 units beyond the visible screen
                     // edge in their direction of travel.
-                    if (Position.X < (float)this.fightscene.VisibleScreen.X - 100.0 && (double)this.direction.X < 0.0 || Position.X > (float)(this.fightscene.VisibleScreen.X + this.fightscene.VisibleScreen.Width) + 100.0 && (double)this.direction.X > 0.0)
+                    if (Position.X < (float)this.fightscene.VisibleScreen.X - 100.0 && this.direction.X < 0.0 || Position.X > (float)(this.fightscene.VisibleScreen.X + this.fightscene.VisibleScreen.Width) + 100.0 && this.direction.X > 0.0)
                     {
                         // Riderless vehicles are removed once off screen instead of returning.
                         // While the scene is permanently completed, vehicles with riders stop
@@ -2496,7 +2496,7 @@ namespace ValtaRa
                                 // quarter, so they keep pace with the scrolling camera.
                                 if (this.fightscene.IsAutoScroll)
                                 {
-                                    if ((double)this.direction.X < 0.0)
+                                    if (this.direction.X < 0.0)
                                         this.direction.X = this.direction.X * 4f - 30f;
                                     else
                                         this.direction.X = this.direction.X * 0.25f;
@@ -2729,7 +2729,7 @@ namespace ValtaRa
                                             // projectile moves right, or facing right while it
                                             // moves left. A block from behind falls through to the
                                             // normal hit checks.
-                                            if (player.FacingLeft && (double)this.direction.X > 0.0 || !player.FacingLeft && (double)this.direction.X < 0.0)
+                                            if (player.FacingLeft && this.direction.X > 0.0 || !player.FacingLeft && this.direction.X < 0.0)
                                             {
                                                 if (this.type == ProjectileType.bullet)
                                                 {
@@ -2889,7 +2889,7 @@ namespace ValtaRa
                     if (person.IsEnemy && person.IsAlive && person.IsAlert)
                     {
                         Circle circle = this.BoundingCircle;
-                        if (circle.Intersects(person.ProjectileTargetRectangle) && (double)person.PositionZ > -30.0)
+                        if (circle.Intersects(person.ProjectileTargetRectangle) && person.PositionZ > -30.0)
                         {
                             if (this.controllingplayer != null)
                             {
@@ -3014,7 +3014,7 @@ namespace ValtaRa
                     if (!person.IsEnemy && person.IsAlive && person.IsAlert)
                     {
                         Circle circle = this.BoundingCircle;
-                        if (circle.Intersects(person.ProjectileTargetRectangle) && (double)person.PositionZ > -30.0)
+                        if (circle.Intersects(person.ProjectileTargetRectangle) && person.PositionZ > -30.0)
                         {
                             // Allies hit by an ally-colliding projectile take a fixed 99999
                             // damage. Unlike the other branches, this loop does not stop after the
@@ -3229,7 +3229,7 @@ namespace ValtaRa
                 this.sprite.Draw(gameTime, spriteBatch, this.position + new Vector2(0f, this.positionZ), this.flip, color, this.rotate, this.position.Y + this.ydepthoffset);
             else
                 this.sprite.Draw2(gameTime, spriteBatch, this.position + new Vector2(0f, this.positionZ), this.flip, color, this.rotate, this.position.Y + this.ydepthoffset);
-            if ((double)this.drawshadow <= 0.0)
+            if (this.drawshadow <= 0.0)
                 return;
             // The shadow is drawn at the ground line rather than the projectile's height, centred
             // on its source rectangle and scaled by drawshadow.
