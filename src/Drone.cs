@@ -15,7 +15,7 @@ namespace ValtaRa
 	class Drone
 	{
 
-		public Microsoft.Xna.Framework.Vector2 DefenseOffset = new Microsoft.Xna.Framework.Vector2(0, 0);
+		public Vector2 DefenseOffset = new Vector2(0, 0);
 
 		public readonly Color[] flashColors = new[] { Color.Red, Color.Pink, Color.Orange, Color.OrangeRed};
 

@@ -1026,8 +1026,8 @@ namespace ValtaRa
             {
                 // The orange full-length bar is drawn one layer above the sprite and the red
                 // current-health bar a hair above that, so red always covers orange.
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, MaxLifeBarRectangle, new Rectangle?(new Rectangle(0, 0, 1, 1)), Color.DarkOrange, 0f, new Vector2(0f, 0f), SpriteEffects.None, num4 + 1f);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, LifeBarRectangle, new Rectangle?(new Rectangle(0, 0, 1, 1)), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, num4 + 1.0001f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, MaxLifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.DarkOrange, 0f, new Vector2(0f, 0f), SpriteEffects.None, num4 + 1f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, LifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, num4 + 1.0001f);
             }
         }
 
@@ -1053,8 +1053,8 @@ namespace ValtaRa
             sprite.Draw2(gameTime, spriteBatch, position, flip, Color.White, 0f, num, freezeframe);
             if ((AlwaysShowLifeBar || Global.ShowEnemyLifeBars) && IsAlive && !isBoss && !NeverShowLifeBar && currentstate != PersonState.waitforrange && currentstate != PersonState.talk && !fightscene.IsAutoScroll)
             {
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, MaxLifeBarRectangle, new Rectangle?(new Rectangle(0, 0, 1, 1)), Color.DarkOrange, 0f, new Vector2(0f, 0f), SpriteEffects.None, num + 1f);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, LifeBarRectangle, new Rectangle?(new Rectangle(0, 0, 1, 1)), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, num + 1.0001f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, MaxLifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.DarkOrange, 0f, new Vector2(0f, 0f), SpriteEffects.None, num + 1f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, LifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, num + 1.0001f);
             }
         }
 

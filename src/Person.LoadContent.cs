@@ -877,11 +877,11 @@ namespace ValtaRa
             Global.ScreenManager.SpriteBatchRenderer.Begin(SpriteSortMode.FrontToBack, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, transform);
             // The back and front pieces are adjacent 35 x 42 cells on ObjectSheet[2], at x 418 and
             // x 453. Each is drawn over the whole target, which has the same size.
-            Global.ScreenManager.SpriteBatchRenderer.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(0, 0, 35, 42), new Rectangle?(new Rectangle(418, 1867, 35, 42)), Color.White, 0f, new Vector2(0f, 0f), SpriteEffects.None, 1f);
+            Global.ScreenManager.SpriteBatchRenderer.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(0, 0, 35, 42), new Rectangle(418, 1867, 35, 42), Color.White, 0f, new Vector2(0f, 0f), SpriteEffects.None, 1f);
             // (17, 41) is the horizontal middle of the 35 x 42 target, one pixel above its bottom
             // edge.
             sprite.RenderFrame(Global.ScreenManager.SpriteBatchRenderer, new Vector2(17f, 41f), flip, Color.White, 0f, 2f, index);
-            Global.ScreenManager.SpriteBatchRenderer.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(0, 0, 35, 42), new Rectangle?(new Rectangle(453, 1867, 35, 42)), Color.White, 0f, new Vector2(0f, 0f), SpriteEffects.None, 3f);
+            Global.ScreenManager.SpriteBatchRenderer.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(0, 0, 35, 42), new Rectangle(453, 1867, 35, 42), Color.White, 0f, new Vector2(0f, 0f), SpriteEffects.None, 3f);
             Global.ScreenManager.SpriteBatchRenderer.End();
             luciteblock = newluciteblock;
             // Passing null binds the back buffer, not whatever target was active before this call.

@@ -304,10 +304,10 @@ namespace ValtaRa {
             // Each part adds a growing amount to the layer so legs, skin, body and head stack in
             // that order. The head is not spun or zoomed with the rest; it uses its own tilt and
             // scale 1.
-            spriteBatch.Draw(Global.ScreenManager.LegSheet[this.Animation.LegSheetNumber], vector2 + new Vector2(Global.AnimationManager.FourPanelFrameFramework[framenumber][1] * (float)this.direction, 0.0f), new Rectangle?(this.legsource), this.legcolor, this.rotateangle, this.LegsOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0003f + num);
-            spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.FleshSheetNumber], this.bodydrawposition, new Rectangle?(this.fleshsource), this.fleshcolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0005f + num);
-            spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumber], this.bodydrawposition, new Rectangle?(this.bodysource), this.bodycolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0007f + num);
-            spriteBatch.Draw(Global.ScreenManager.HeadSheet[this.Animation.HeadSheetNumber], this.headdrawposition, new Rectangle?(this.headsource), this.headcolor, this.headrotateangle, this.HeadOrigin, 1f, spriteEffects, layer + 0.0009f + num);
+            spriteBatch.Draw(Global.ScreenManager.LegSheet[this.Animation.LegSheetNumber], vector2 + new Vector2(Global.AnimationManager.FourPanelFrameFramework[framenumber][1] * (float)this.direction, 0.0f), this.legsource, this.legcolor, this.rotateangle, this.LegsOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0003f + num);
+            spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.FleshSheetNumber], this.bodydrawposition, this.fleshsource, this.fleshcolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0005f + num);
+            spriteBatch.Draw(Global.ScreenManager.BodySheet[this.Animation.BodySheetNumber], this.bodydrawposition, this.bodysource, this.bodycolor, this.rotateangle, this.BodyOrigin, this.zoom * this.Animation.SizeFactorX, spriteEffects, layer + 0.0007f + num);
+            spriteBatch.Draw(Global.ScreenManager.HeadSheet[this.Animation.HeadSheetNumber], this.headdrawposition, this.headsource, this.headcolor, this.headrotateangle, this.HeadOrigin, 1f, spriteEffects, layer + 0.0009f + num);
         }
 
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch, Vector2 position, SpriteEffects spriteEffects, Color color, float rotate, float layer, int freezeframe)
@@ -433,8 +433,8 @@ namespace ValtaRa {
             this.headrotateangle = 0.017452778f * (float) Global.AnimationManager.FourPanelFrameFramework[framenumber][9] * (float) direction;
             this.headdrawposition = vector2 + (new Vector2((float) Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][14], (float) Global.AnimationManager.FourPanelTypeFramework[this.Animation.Size][15]) + Animation.HeadDrawOffset + new Vector2((float) Global.AnimationManager.FourPanelFrameFramework[framenumber][7]* (float) direction*Animation.SizeFactorX, (float) Global.AnimationManager.FourPanelFrameFramework[framenumber][8]*Animation.SizeFactorY));
             this.bodydrawposition = vector2 + new Vector2((float) Global.AnimationManager.FourPanelFrameFramework[framenumber][4]* (float) direction*Animation.SizeFactorX, (float) Global.AnimationManager.FourPanelFrameFramework[framenumber][5]*Animation.SizeFactorY);
-            spriteBatch.Draw(Animation.ShadowTexture, position1, new Rectangle?(Animation.ShadowSource), Color.White, 0.0f, ShadowOrigin, zoom/2f, SpriteEffects.None, layer + 0.0009f);
-            spriteBatch.Draw(Global.ScreenManager.LegSheet[Animation.LegSheetNumber], vector2, new Rectangle?(legrectangle), Animation.LegColor2, rotateangle, LegsOrigin, zoom*Animation.SizeFactorX, spriteEffects, layer + 0.009f);
+            spriteBatch.Draw(Animation.ShadowTexture, position1, Animation.ShadowSource, Color.White, 0.0f, ShadowOrigin, zoom/2f, SpriteEffects.None, layer + 0.0009f);
+            spriteBatch.Draw(Global.ScreenManager.LegSheet[Animation.LegSheetNumber], vector2, legrectangle, Animation.LegColor2, rotateangle, LegsOrigin, zoom*Animation.SizeFactorX, spriteEffects, layer + 0.009f);
             // One value is used for all four channels, so raising it makes the pale layers
             // brighter and more opaque together.
             Color paleness = new Color((byte)Animation.Person.FightScene.TheyLiveAlpha, (byte)Animation.Person.FightScene.TheyLiveAlpha, (byte)Animation.Person.FightScene.TheyLiveAlpha,(byte)Animation.Person.FightScene.TheyLiveAlpha);
@@ -442,18 +442,18 @@ namespace ValtaRa {
             // drawn above all body layers and scaled by zoom + size, not by the size factor.
             if (!Animation.Person.IsRiotCop)
             {
-                spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.FleshSheetNumber], bodydrawposition, new Rectangle?(this.bodysource), Color.Black, this.rotateangle, BodyOrigin, this.zoom*Animation.SizeFactorX, spriteEffects, layer + 0.0095f);
+                spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.FleshSheetNumber], bodydrawposition, this.bodysource, Color.Black, this.rotateangle, BodyOrigin, this.zoom*Animation.SizeFactorX, spriteEffects, layer + 0.0095f);
                 // Random offsets are recomputed on every draw, so the pale layers jitter by a
                 // fraction of a pixel each frame to make the flicker. For example, a random value
                 // of 25 shifts this layer by (75 - 25) / 50 = 1 pixel across.
-                spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.BodySheetNumberTheyLive], bodydrawposition + new Vector2((75 - Animation.Person.FightScene.GetRandom())/50f, (50 - Animation.Person.FightScene.GetRandom())/100f), new Rectangle?(this.bodysource), paleness, rotateangle, BodyOrigin, this.zoom*Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
+                spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.BodySheetNumberTheyLive], bodydrawposition + new Vector2((75 - Animation.Person.FightScene.GetRandom())/50f, (50 - Animation.Person.FightScene.GetRandom())/100f), this.bodysource, paleness, rotateangle, BodyOrigin, this.zoom*Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
             }
-            spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.BodySheetNumber], bodydrawposition, new Rectangle?(this.bodysource), Animation.BodyColor2, this.rotateangle, BodyOrigin, this.zoom*Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
+            spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.BodySheetNumber], bodydrawposition, this.bodysource, Animation.BodyColor2, this.rotateangle, BodyOrigin, this.zoom*Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
             // The pale head is drawn at 1.25 scale, on a layer above every body layer.
-            spriteBatch.Draw(Global.ScreenManager.HeadSheet[Animation.HeadSheetNumberTheyLive], this.headdrawposition + new Vector2((50 - Animation.Person.FightScene.GetRandom())/100f, (50 - Animation.Person.FightScene.GetRandom())/100f), new Rectangle?(this.headsource), paleness, this.headrotateangle, HeadOrigin, 1.25f, spriteEffects, layer + 0.02f);
+            spriteBatch.Draw(Global.ScreenManager.HeadSheet[Animation.HeadSheetNumberTheyLive], this.headdrawposition + new Vector2((50 - Animation.Person.FightScene.GetRandom())/100f, (50 - Animation.Person.FightScene.GetRandom())/100f), this.headsource, paleness, this.headrotateangle, HeadOrigin, 1.25f, spriteEffects, layer + 0.02f);
             if (Animation.Person.IsRiotCop)
-                spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.FleshSheetNumber], bodydrawposition, new Rectangle?(this.bodysource), this.fleshcolor, this.rotateangle, BodyOrigin, this.zoom + this.size, spriteEffects, layer + 0.011f);
-            spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.BodySheetNumberTheyLive], this.bodydrawposition + new Vector2((50 - Animation.Person.FightScene.GetRandom())/100f, (50 - Animation.Person.FightScene.GetRandom())/100f), new Rectangle?(this.bodysource), paleness, this.rotateangle, BodyOrigin, this.zoom*Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
+                spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.FleshSheetNumber], bodydrawposition, this.bodysource, this.fleshcolor, this.rotateangle, BodyOrigin, this.zoom + this.size, spriteEffects, layer + 0.011f);
+            spriteBatch.Draw(Global.ScreenManager.BodySheet[Animation.BodySheetNumberTheyLive], this.bodydrawposition + new Vector2((50 - Animation.Person.FightScene.GetRandom())/100f, (50 - Animation.Person.FightScene.GetRandom())/100f), this.bodysource, paleness, this.rotateangle, BodyOrigin, this.zoom*Animation.SizeFactorX, spriteEffects, layer + 0.0099f);
         }
     }
 }

@@ -1463,7 +1463,7 @@ namespace ValtaRa
             int playerIndex = 0;
             // The chosen index is never stored, so calling this method has no effect beyond the
             // random roll.
-            int count = this.fightscene.LivePlayers.Count<int>();
+            int count = this.fightscene.LivePlayers.Count();
             if (count == 1)
             {
                 playerIndex = this.fightscene.LivePlayers[0];
@@ -1496,7 +1496,7 @@ namespace ValtaRa
             // between its current spot and that player, on both X and the ground line.
             if (this.skyrockettargets)
             {
-                int count = this.fightscene.LivePlayers.Count<int>();
+                int count = this.fightscene.LivePlayers.Count();
                 if (count == 1)
                 {
                     playerIndex = this.fightscene.LivePlayers[0];
@@ -1513,7 +1513,7 @@ namespace ValtaRa
             }
             else
             {
-                int count = this.fightscene.LivePlayers.Count<int>();
+                int count = this.fightscene.LivePlayers.Count();
                 if (count == 1)
                 {
                     playerIndex = this.fightscene.LivePlayers[0];
@@ -1564,7 +1564,7 @@ namespace ValtaRa
             this.ydepthoffset = 100f;
             this.thiscollisiontype = collisiontype.collidewithplayers;
             int playerIndex = 0;
-            int count = this.fightscene.LivePlayers.Count<int>();
+            int count = this.fightscene.LivePlayers.Count();
             if (count == 1)
             {
                 playerIndex = this.fightscene.LivePlayers[0];
@@ -1593,7 +1593,7 @@ namespace ValtaRa
             int playerIndex = 0;
             if (this.skyrockettargets)
             {
-                int count = this.fightscene.LivePlayers.Count<int>();
+                int count = this.fightscene.LivePlayers.Count();
                 if (count == 1)
                 {
                     playerIndex = this.fightscene.LivePlayers[0];
@@ -1613,7 +1613,7 @@ namespace ValtaRa
             }
             else
             {
-                int count = this.fightscene.LivePlayers.Count<int>();
+                int count = this.fightscene.LivePlayers.Count();
                 if (count == 1)
                 {
                     playerIndex = this.fightscene.LivePlayers[0];
@@ -1696,7 +1696,7 @@ namespace ValtaRa
 
         public void AnimalStartDashTowardsPlayerAttack()
         {
-            if (this.fightscene.Players.Count<Player>() > 0)
+            if (this.fightscene.Players.Count() > 0)
             {
                 // The nearest live player is chosen the same way as in the other chase methods.
                 // The dash uses 32 times the speed, four times the normal chase speed.
@@ -1999,7 +1999,7 @@ namespace ValtaRa
         }
         public void SkunkMoveTowardsClosestPlayer()
         {
-            if (this.fightscene.Players.Count<Player>() > 0)
+            if (this.fightscene.Players.Count() > 0)
             {
                 float closestDistance = this.fightscene.Players[0].IsAlive ? Vector2.Distance(this.Position, this.fightscene.Players[0].Position) : float.MaxValue;
                 Vector2 position = this.fightscene.Players[0].Position;
@@ -2040,7 +2040,7 @@ namespace ValtaRa
         
         public void FlyMoveTowardsClosestPlayer()
         {
-            if (this.fightscene.Players.Count<Player>() > 0)
+            if (this.fightscene.Players.Count() > 0)
             {
                 float closestDistance = this.fightscene.Players[0].IsAlive ? Vector2.Distance(this.Position, this.fightscene.Players[0].Position) : float.MaxValue;
                 Vector2 position = this.fightscene.Players[0].Position;
@@ -2066,7 +2066,7 @@ namespace ValtaRa
         
         public void MoveTowardsClosestEnemy()
         {
-            if (this.fightscene.Persons.Count<Person>() > 0)
+            if (this.fightscene.Persons.Count() > 0)
             {
                 float closestDistance = Vector2.Distance(this.Position, this.fightscene.Persons[0].Position);
                 Vector2 position = this.fightscene.Persons[0].Position;
@@ -2111,7 +2111,7 @@ namespace ValtaRa
             if (this.fightscene.GetRandom() <= 50)
                 return;
 
-            if (this.fightscene.Persons.Count<Person>() > 0 || this.fightscene.AICharacters.Count > 0)
+            if (this.fightscene.Persons.Count() > 0 || this.fightscene.AICharacters.Count > 0)
             {
                 float distance = 0.0f;
                 foreach (Person person in this.fightscene.Persons)
@@ -2196,7 +2196,7 @@ namespace ValtaRa
 
             if (this.isFlockLeader)
             {
-                if (this.fightscene.Players.Count<Player>() > 0)
+                if (this.fightscene.Players.Count() > 0)
                 {
                     float distance = 0.0f;
                     float closestDistance = 0.0f;
@@ -2254,7 +2254,7 @@ namespace ValtaRa
 
         public void CrowMoveTowardsClosestPlayer()
         {
-            if (this.fightscene.Players.Count<Player>() > 0)
+            if (this.fightscene.Players.Count() > 0)
             {
                 // The nearest-player scan starts from player 0 only if that player is alive. Later
                 // players replace it only when closer and alive.
@@ -3233,7 +3233,7 @@ namespace ValtaRa
                 return;
             // The shadow is drawn at the ground line rather than the projectile's height, centred
             // on its source rectangle and scaled by drawshadow.
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Vector2(this.position.X, this.yground), new Rectangle?(this.shadowsource), Color.White, 0f, new Vector2((float)(this.shadowsource.Width / 2), (float)(this.shadowsource.Height / 2)), this.drawshadow, SpriteEffects.None, this.yground);
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Vector2(this.position.X, this.yground), this.shadowsource, Color.White, 0f, new Vector2((float)(this.shadowsource.Width / 2), (float)(this.shadowsource.Height / 2)), this.drawshadow, SpriteEffects.None, this.yground);
         }
 
         private enum dronestate
