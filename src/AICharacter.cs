@@ -1923,7 +1923,7 @@ namespace ValtaRa
 				if (CurrentTargetPosition.Y > Position.Y + randomoffsety + 2) {
 					flankdirectiony = 1.25f;
 				} else if (CurrentTargetPosition.Y < Position.Y + randomoffsety - 1) {
-					flankdirectiony = (float)-1.25f;
+					flankdirectiony = -1.25f;
 				}
 			} else if (r2 < 88) {
 				flankdirectiony = 1.25f;

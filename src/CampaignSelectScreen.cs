@@ -615,7 +615,7 @@ namespace ValtaRa
                 // The origin (0, 20) anchors the icon at its bottom-left corner. At scale 2 it
                 // covers 40x40 above and right of (centre - 20, row + 10). Deferred sorting draws
                 // in call order, so the layer depth has no effect.
-                spriteBatch.Draw(ScreenManager.AButtonImage, new Vector2(midpointX / 2 - 20, midpoint + 10), new Rectangle((int)0, (int)(20 * 0), 20, 20),
+                spriteBatch.Draw(ScreenManager.AButtonImage, new Vector2(midpointX / 2 - 20, midpoint + 10), new Rectangle(0, 0, 20, 20),
                     Color.White * alpha, 0, new Vector2(0, 20), 2.0f, SpriteEffects.None, 2000);
                 spriteBatch.DrawString(ScreenManager.Font, "SELECT", new Vector2(midpointX / 2 - (ScreenManager.Font.MeasureString("SELECT").X / 2), midpoint+20),
                     Color.Yellow *alpha);

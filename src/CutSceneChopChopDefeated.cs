@@ -442,10 +442,10 @@ namespace ValtaRa
             // At titlezoom 2, the ship is 1.5 times the viewport width and its top sits at 94 -
             // 420, so most of it is above the screen.
             Rectangle chopchopshipRectangle= new
-            Rectangle((int)((ScreenManager.GraphicsDevice.Viewport.Width * 0.5f) - ((w) * 0.5f)), (int)(94) - (int)(210 * titlezoom), w, h);
+            Rectangle((int)((ScreenManager.GraphicsDevice.Viewport.Width * 0.5f) - ((w) * 0.5f)), 94 - (int)(210 * titlezoom), w, h);
 
             Rectangle chopchopRectangle = new
-           Rectangle((int)((ScreenManager.GraphicsDevice.Viewport.Width * 0.5f) - ((w2) * 0.5f)), (int)(94) - (int)((100) * titlezoom) + (int)(200 * titlezoom), w2, h2);
+           Rectangle((int)((ScreenManager.GraphicsDevice.Viewport.Width * 0.5f) - ((w2) * 0.5f)), 94 - (int)((100) * titlezoom) + (int)(200 * titlezoom), w2, h2);
 
             // The beam texture is 104 pixels wide, scaled by tractorbeamzoom and centred on the
             // screen. Its drawn height follows tractorbeamheight through both the destination and

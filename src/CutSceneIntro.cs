@@ -295,13 +295,13 @@ namespace ValtaRa
            
             // The bottom bar starts blackAreaY above the viewport's bottom edge and is 200 pixels
             // tall, so any part that runs past the edge is clipped.
-            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, ScreenManager.GraphicsDevice.Viewport.Height - blackAreaY, ScreenManager.GraphicsDevice.Viewport.Width, (int)200),
+            spriteBatch.Draw(Global.ScreenManager.CutSceneSheet, new Rectangle(0, ScreenManager.GraphicsDevice.Viewport.Height - blackAreaY, ScreenManager.GraphicsDevice.Viewport.Width, 200),
                                     new Rectangle(788, 602, 1, 1),
                                     Color.Black, 0.0f, new Vector2(0, 0), SpriteEffects.None, 1009);
 
             if (!KeyBoardOnly && skippable)
             {
-                spriteBatch.Draw(ScreenManager.AButtonImage, viewportSize + new Vector2(-70, TitleStartY - 230), new Rectangle(0, 0, (int)20, (int)20), Color.White * TransitionAlpha, 0, new Vector2(10, 20), 2.0f, SpriteEffects.None, 2000f);
+                spriteBatch.Draw(ScreenManager.AButtonImage, viewportSize + new Vector2(-70, TitleStartY - 230), new Rectangle(0, 0, 20, 20), Color.White * TransitionAlpha, 0, new Vector2(10, 20), 2.0f, SpriteEffects.None, 2000f);
             }
             spriteBatch.End();
             

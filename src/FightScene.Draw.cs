@@ -82,7 +82,7 @@ namespace ValtaRa
             // pixels. For example, cameraPosition 400 with FreeZoom 2 and backgroundzoom 1 starts
             // sampling at x = 200.
             int startX = (int)(cameraPosition / backgroundzoom / level.FreeZoom);
-            int startY = (int)(0);
+            int startY = 0;
 
             // The source width is the viewport width in texture pixels. For example, a 1280-wide
             // viewport at FreeZoom 2 gives 640 pixels.

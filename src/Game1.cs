@@ -38,7 +38,7 @@ namespace ValtaRa
             graphics.IsFullScreen = true;
             // 166666 ticks of 100 ns is about 16.67 ms per frame, which matches the 60 frames per
             // second in TargetFrameRate.
-            this.TargetElapsedTime = TimeSpan.FromTicks((long)166666);
+            this.TargetElapsedTime = TimeSpan.FromTicks(166666);
         }
 
         protected override void Initialize()

@@ -49,7 +49,7 @@ namespace ValtaRa
             spriteBatch.Begin(SpriteSortMode.Immediate, BlendState.AlphaBlend, SamplerState.PointClamp, null, null, null, _curMatrix);
          
             int textX = 0;
-            float textY = (float)0.0;
+            float textY = 0f;
 
             // A near-opaque sheet over the full viewport, faded in and out with the transition.
             spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height), new Rectangle(1, 1, 1, 1), Color.White * fadeamount * 0.85f);
@@ -149,7 +149,7 @@ namespace ValtaRa
                 position.Y = textY + 10;
                 Global.KeyBindings.DisplayAsKeyboardKey("ESC", spriteBatch, position, fadeamount);
                 position.X = position.X + 5 + Global.KeyBindings.KeyboardKeyDisplayedLength("ESC");
-                spriteBatch.DrawString(ScreenManager.Font, "EXIT", new Vector2(position.X, textY + (float)20), Color.Yellow * fadeamount);
+                spriteBatch.DrawString(ScreenManager.Font, "EXIT", new Vector2(position.X, textY + 20), Color.Yellow * fadeamount);
 
             }
             else
@@ -159,7 +159,7 @@ namespace ValtaRa
                 // Drawn with a bottom-left origin and scale 2, so the 20x20 button occupies 40x40
                 // ending 10 pixels below textY.
                 spriteBatch.Draw(this.ScreenManager.BButtonImage,
-                                    new Vector2(textX - 20, textY + (float)10),
+                                    new Vector2(textX - 20, textY + 10),
                                     new Rectangle(0, 0, 20, 20),
                                     Color.White * fadeamount,
                                     0.0f,
@@ -167,7 +167,7 @@ namespace ValtaRa
                                     2,
                                     SpriteEffects.None,
                                     layerDepth: 2000f);
-                spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2(textX - this.ScreenManager.Font.MeasureString("EXIT").X / 2, textY + (float)20), Color.Yellow * fadeamount);
+                spriteBatch.DrawString(this.ScreenManager.Font, "EXIT", new Vector2(textX - this.ScreenManager.Font.MeasureString("EXIT").X / 2, textY + 20), Color.Yellow * fadeamount);
             }
             spriteBatch.End();
             // The base draw runs after End so the menu uses its own sprite batch pass.

@@ -791,7 +791,7 @@ namespace ValtaRa
             // A 234x70 sheet region is stretched to the viewport width plus 400 by 1000 px,
             // starting at the shifted X and at Y 360, as a backdrop under the keys.
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet,
-                                                new Rectangle((int)Offset.X, (int)360, Width + 400, 1000),
+                                                new Rectangle((int)Offset.X, 360, Width + 400, 1000),
                                                 (Rectangle?)new Rectangle(1814, 1318, 234, 70),
                                                 Color.White * Palpha,
                                                 0f,

@@ -53,7 +53,7 @@ namespace ValtaRa
 				// A 1x1 source cell of the pixel sheet is stretched across the whole viewport to
 				// dim the screen behind the help text at 85% of the transition alpha.
 				spriteBatch.Draw(Global.ScreenManager.PixelSheet,
-							new Rectangle((int)0,(int)0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),
+							new Rectangle(0,0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),
 							new Rectangle(1, 1, 1, 1),
 							Color.White * alpha * 0.85f);
 

@@ -210,7 +210,7 @@ namespace ValtaRa
             int loot = typeclass;
                 if(typeclass < 0)
                 {
-                    loot = (int)fightscene.GetRandom();
+                    loot = fightscene.GetRandom();
 
                     // Whatever the clamp leaves in loot is overwritten on the next line, so only
                     // the PickLootNum result is used.
@@ -396,7 +396,7 @@ namespace ValtaRa
             int loot = loottype;
                 if(loottype < 0)
                 {
-                    loot = (int)fightscene.GetRandom();
+                    loot = fightscene.GetRandom();
 
                     if (loot > 99)
                     {

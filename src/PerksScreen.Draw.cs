@@ -199,21 +199,21 @@ namespace ValtaRa
             }
             else
             {
-                spriteBatch.Draw(ScreenManager.LBButtonImage, new Vector2(xdisp - 50, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), (float)2, SpriteEffects.None, (float)2000);
-                spriteBatch.Draw(ScreenManager.RBButtonImage, new Vector2(xdisp + 20, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), (float)2, SpriteEffects.None, (float)2000);
+                spriteBatch.Draw(ScreenManager.LBButtonImage, new Vector2(xdisp - 50, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), 2f, SpriteEffects.None, 2000f);
+                spriteBatch.Draw(ScreenManager.RBButtonImage, new Vector2(xdisp + 20, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), 2f, SpriteEffects.None, 2000f);
                 xdisp = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + 30;
                 spriteBatch.DrawString(ScreenManager.Font, "CHANGE FIGHTER", new Vector2(xdisp, ydisp + 20), Color.Yellow * transparency);
 
                 xdisp = (int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.5) - 20;
-                spriteBatch.Draw(ScreenManager.LTButtonImage, new Vector2(xdisp - 100, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), (float)2, SpriteEffects.None, (float)2000);
+                spriteBatch.Draw(ScreenManager.LTButtonImage, new Vector2(xdisp - 100, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), 2f, SpriteEffects.None, 2000f);
                 spriteBatch.DrawString(ScreenManager.Font, "PREV", new Vector2(xdisp - 100, ydisp + 20), Color.Yellow * transparency);
-                spriteBatch.Draw(ScreenManager.RTButtonImage, new Vector2(xdisp, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), (float)2, SpriteEffects.None, (float)2000);
+                spriteBatch.Draw(ScreenManager.RTButtonImage, new Vector2(xdisp, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), 2f, SpriteEffects.None, 2000f);
                 spriteBatch.DrawString(ScreenManager.Font, "NEXT", new Vector2(xdisp, ydisp + 20), Color.Yellow * transparency);
 
-                spriteBatch.Draw(ScreenManager.AButtonImage, new Vector2(xdisp + 100, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), (float)2, SpriteEffects.None, (float)2000);
+                spriteBatch.Draw(ScreenManager.AButtonImage, new Vector2(xdisp + 100, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), 2f, SpriteEffects.None, 2000f);
                 spriteBatch.DrawString(ScreenManager.Font, "PURCHASE", new Vector2(xdisp + 100, ydisp + 20), Color.Yellow * transparency);
 
-                spriteBatch.Draw(ScreenManager.BButtonImage, new Vector2(xdisp + 270, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), (float)2, SpriteEffects.None, (float)2000);
+                spriteBatch.Draw(ScreenManager.BButtonImage, new Vector2(xdisp + 270, ydisp + 10), new Rectangle(0, 0, 20, 20), Color.White * transparency, 0, new Vector2(0, 20), 2f, SpriteEffects.None, 2000f);
                 spriteBatch.DrawString(ScreenManager.Font, "EXIT", new Vector2(xdisp + 270, ydisp + 20), Color.Yellow * transparency);
 
             }
@@ -371,7 +371,7 @@ namespace ValtaRa
                 ydisp = ydisp + 25;
                 spriteBatch.DrawString(ScreenManager.Font, GetPerkName(currHighlightedPerkNumOutOfAllPerks), new Vector2(xdisp + (int)(displaywidth * 0.5) - (int)ScreenManager.Font.MeasureString(GetPerkName(currHighlightedPerkNumOutOfAllPerks)).X / 2, ydisp), tempcolor * transparency);
                 ydisp = ydisp + 150;
-                spriteBatch.DrawString(ScreenManager.Font, ParseText(GetPerkDescription(currHighlightedPerkNumOutOfAllPerks), new Rectangle(xdisp + 15, ydisp + (int)(displayheight * 0.3) - 48 + 20, displaywidth - 30, (int)(displayheight * 0.7) - 96 - 20), ScreenManager.Font, (int)1), new Vector2(xdisp + 15, ydisp), tempcolor * transparency);
+                spriteBatch.DrawString(ScreenManager.Font, ParseText(GetPerkDescription(currHighlightedPerkNumOutOfAllPerks), new Rectangle(xdisp + 15, ydisp + (int)(displayheight * 0.3) - 48 + 20, displaywidth - 30, (int)(displayheight * 0.7) - 96 - 20), ScreenManager.Font, 1), new Vector2(xdisp + 15, ydisp), tempcolor * transparency);
             }
             else
             {
@@ -380,7 +380,7 @@ namespace ValtaRa
                 ydisp = ydisp + 25;
                 spriteBatch.DrawString(ScreenManager.Font, "?????", new Vector2(xdisp + (int)(displaywidth * 0.5) - (int)ScreenManager.Font.MeasureString("?????").X / 2, ydisp), tempcolor * transparency);
                 ydisp = ydisp + 150;
-                spriteBatch.DrawString(ScreenManager.Font, ParseText("You'll need to get a little further in the game to reveal this perk.", new Rectangle(xdisp + 15, ydisp + (int)(displayheight * 0.3) - 48 + 20, displaywidth - 30, (int)(displayheight * 0.7) - 96 - 20), ScreenManager.Font, (int)1), new Vector2(xdisp + 15, ydisp), tempcolor * transparency);
+                spriteBatch.DrawString(ScreenManager.Font, ParseText("You'll need to get a little further in the game to reveal this perk.", new Rectangle(xdisp + 15, ydisp + (int)(displayheight * 0.3) - 48 + 20, displaywidth - 30, (int)(displayheight * 0.7) - 96 - 20), ScreenManager.Font, 1), new Vector2(xdisp + 15, ydisp), tempcolor * transparency);
             }
 
 

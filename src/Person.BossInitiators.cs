@@ -22,7 +22,7 @@ namespace ValtaRa
             bodysize = 1;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.SeaGreen * 0f, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.SeaGreen, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.SeaGreen * 0f, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.SeaGreen, this.shadow, this);
             this.loottype = 3;
             this.Strength = 40;
             this.maxhealth = 250;
@@ -43,7 +43,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Green, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.Green, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Green, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 30;
             this.StrikeDefense = 60;
@@ -57,7 +57,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Maroon, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.Maroon, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Maroon, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Maroon, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 30;
             this.StrikeDefense = 10;
@@ -72,7 +72,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 20;
             this.StrikeDefense = 10;
@@ -86,7 +86,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Yellow, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.LightGreen, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Yellow, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightGreen, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 30;
             this.StrikeDefense = 10;
@@ -98,7 +98,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Green, (int)vector2_1.X, (int)vector2_1.Y, Color.Orange, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.Orange, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Green, (int)vector2_1.X, (int)vector2_1.Y, Color.Orange, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Orange, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 50;
             this.StrikeDefense = 70;
@@ -124,7 +124,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Green, (int)vector2_1.X, (int)vector2_1.Y, Color.Orange, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.Orange, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Green, (int)vector2_1.X, (int)vector2_1.Y, Color.Orange, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Orange, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 50;
             this.StrikeDefense = 70;
@@ -207,7 +207,7 @@ namespace ValtaRa
             Color HairColor = FleshColor;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), FleshColor, (int)vector2_2.X, (int)vector2_2.Y, FleshColor, (int)vector2_1.X, (int)vector2_1.Y, HairColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), FleshColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), FleshColor, (int)vector2_2.X, (int)vector2_2.Y, FleshColor, (int)vector2_1.X, (int)vector2_1.Y, HairColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), FleshColor, this.shadow, this);
             this.loottype = fightscene.GetRandom();
             while (this.loottype > 5)
                 this.loottype -= 5;
@@ -251,7 +251,7 @@ namespace ValtaRa
             Color HairColor = FleshColor;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), FleshColor, (int)vector2_2.X, (int)vector2_2.Y, FleshColor, (int)vector2_1.X, (int)vector2_1.Y, HairColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), FleshColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), FleshColor, (int)vector2_2.X, (int)vector2_2.Y, FleshColor, (int)vector2_1.X, (int)vector2_1.Y, HairColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), FleshColor, this.shadow, this);
             this.loottype = fightscene.GetRandom();
             while (this.loottype > 5)
                 this.loottype -= 5;
@@ -264,7 +264,7 @@ namespace ValtaRa
             Color BottomColor = Color.White;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
         }
@@ -275,7 +275,7 @@ namespace ValtaRa
             Color BottomColor = Color.White;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.StrikeDefense = 2;
@@ -293,7 +293,7 @@ namespace ValtaRa
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
             if (this.fightscene.Type != 77)
             {
-                this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+                this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             }
             else
             {
@@ -323,7 +323,7 @@ namespace ValtaRa
             Color BottomColor = TopColor;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.StrikeDefense = 2;
@@ -342,7 +342,7 @@ namespace ValtaRa
             Color BottomColor = TopColor;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.StrikeDefense = 2;
@@ -380,7 +380,7 @@ namespace ValtaRa
                 BottomColor = Color.SkyBlue;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.StrikeDefense = 2;
@@ -397,7 +397,7 @@ namespace ValtaRa
             Color BottomColor = Color.Yellow;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.idleanimation = 22;
             this.loottype = 3;
             this.ProjectileDefense = 25;
@@ -426,7 +426,7 @@ namespace ValtaRa
             Color BottomColor = Color.DeepPink;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 15;
             this.maxsenseTime = 0.45f;
@@ -460,7 +460,7 @@ namespace ValtaRa
             Color BottomColor = Color.White;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 15;
             this.maxsenseTime = 0.45f;
@@ -492,7 +492,7 @@ namespace ValtaRa
                 this.bodysize = 1;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
             this.overridebossmultiplier = true;
             this.dropfruitbeforedeathchance = 3;
             this.loottype = 3;
@@ -517,7 +517,7 @@ namespace ValtaRa
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
 
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Tan, (int)vector2_1.X, (int)vector2_1.Y, Color.Tan, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), color2, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Tan, (int)vector2_1.X, (int)vector2_1.Y, Color.Tan, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.spinkicks = true; 
@@ -542,7 +542,7 @@ namespace ValtaRa
             this.suicidebombingtriggersensitivity = this.fightscene.GetRandom() * 2;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
             this.loottype = 4;
             this.snipetendancy = 100;
             this.StrikeDefense = 40;
@@ -551,7 +551,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.DarkRed, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.SkyBlue, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.DarkRed, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.SkyBlue, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 40;
             this.StrikeDefense = 20;
@@ -598,7 +598,7 @@ namespace ValtaRa
                 switchbodyheadcolor = Color.White;
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), switchbodyheadcolor, (int)vector2_2.X, (int)vector2_2.Y, switchbodyheadcolor, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), TopColor, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), switchbodyheadcolor, (int)vector2_2.X, (int)vector2_2.Y, switchbodyheadcolor, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), TopColor, this.shadow, this);
             this.loottype = 2;
             this.CounterAttack = 10;
             this.StrikeDefense = 5;
@@ -619,7 +619,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.LightBlue, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.LightBlue, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
             this.loottype = 4;
             this.callingforklifts = 100;
         }
@@ -628,7 +628,7 @@ namespace ValtaRa
         {
             Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, (int)Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
             this.loottype = 4;
             this.maxhealth = 50;
             this.kodamagelimit = 10;

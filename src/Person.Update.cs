@@ -795,7 +795,7 @@ namespace ValtaRa
                 // 5.75 seconds.
                 lemonlinetime = 2 + sprite.PersonNumber % 3 + (sprite.PersonNumber % 10 * .25f);
                 // Roughly 40 percent of refills speak; the phrase uses a second roll.
-                if ((int)this.FightScene.GetRandom() < 40)
+                if (this.FightScene.GetRandom() < 40)
                 {
                     int num = fightscene.GetRandom();
                     if (num < 10) AddDialog("LEMON PHONE!");
