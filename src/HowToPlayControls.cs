@@ -90,7 +90,7 @@ namespace ValtaRa
             //Top Black Shading
             spriteBatch.Draw(Global.ScreenManager.PixelSheet,
                                                 new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),
-                                                (Rectangle?)new Rectangle(1, 1, 1, 1),
+                                                new Rectangle(1, 1, 1, 1),
                                                 Color.White * Palpha * 0.85f
             );
 
@@ -112,21 +112,21 @@ namespace ValtaRa
 
             // The source X is the cell index times 22 and the source Y is row 0. The alternate
             // mode uses the same cell indices on the row at Y 42 to get its own title art.
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 2, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 2, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 14, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 14, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 13, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 13, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 19, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 19, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 17, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 17, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 14, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 14, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 11, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 11, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 18, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 18, 0 * 20, 22, 20), Color.White * Palpha);
 
             // This is a zero shift added to every key position; changing it moves the whole key
             // cluster together.
@@ -260,7 +260,7 @@ namespace ValtaRa
             // height.
             spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
                                             new Vector2((WindowWidth / 2 - 300), WindowHeight / 3) + Offset,
-                                            (Rectangle?)new Rectangle(64 * 31, 1972, 64, 76),
+                                            new Rectangle(64 * 31, 1972, 64, 76),
                                             Color.White * 0.5f * Palpha,
                                             0f,
                                             new Vector2(0, 0),
@@ -272,7 +272,7 @@ namespace ValtaRa
             // the right edge. The two figures face each other across the key cluster.
             spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
                                 new Vector2((WindowWidth - 400), WindowHeight / 3) + Offset,
-                                (Rectangle?)new Rectangle(64 * 31, 1972, 64, 76),
+                                new Rectangle(64 * 31, 1972, 64, 76),
                                 Color.White * 0.5f * Palpha,
                                 0f,
                                 new Vector2(0, 0),
@@ -292,7 +292,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             // Here the binding text is appended to the label and drawn in the small font as plain
@@ -302,7 +302,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             StringToDraw = "SPECIAL ATTACK 3: " + Global.KeyBindings.SIMPLESPECIAL3String();
@@ -310,7 +310,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
 
@@ -319,7 +319,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             StringToDraw = "DEFEND: " + Global.KeyBindings.DEFENDString();
@@ -327,7 +327,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             // The wording differs from the alternate mode, which shows plain "HEAL: " for the same
@@ -337,7 +337,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
 
@@ -346,7 +346,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             // This closes the batch opened above, so nothing drawn by this method can remain
@@ -381,7 +381,7 @@ namespace ValtaRa
             //Top Black Shading
             spriteBatch.Draw(Global.ScreenManager.PixelSheet,
                                                 new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),
-                                                (Rectangle?)new Rectangle(1, 1, 1, 1),
+                                                new Rectangle(1, 1, 1, 1),
                                                 Color.White * Palpha * 0.85f
             );
 
@@ -398,21 +398,21 @@ namespace ValtaRa
 
             // Source Y is 42 here instead of 0. The cell indices match the normal title, and only
             // the art row differs.
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 2, 42, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 2, 42, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 14, 42, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 14, 42, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 13, 42, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 13, 42, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 19, 42, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 19, 42, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 17, 42, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 17, 42, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 14, 42, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 14, 42, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 11, 42, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 11, 42, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 18, 42, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, TextStartHeight, 44, 40), new Rectangle(22 * 18, 42, 22, 20), Color.White * Palpha);
 
             Vector2 Offset = new Vector2(0, 0);
 
@@ -528,7 +528,7 @@ namespace ValtaRa
 
             spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
                                             new Vector2((WindowWidth / 2 - 300), WindowHeight / 3) + Offset,
-                                            (Rectangle?)new Rectangle(64 * 31, 1972, 64, 76),
+                                            new Rectangle(64 * 31, 1972, 64, 76),
                                             Color.White * 0.5f * Palpha,
                                             0f,
                                             new Vector2(0, 0),
@@ -538,7 +538,7 @@ namespace ValtaRa
 
             spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
                                 new Vector2((WindowWidth - 400), WindowHeight / 3) + Offset,
-                                (Rectangle?)new Rectangle(64 * 31, 1972, 64, 76),
+                                new Rectangle(64 * 31, 1972, 64, 76),
                                 Color.White * 0.5f * Palpha,
                                 0f,
                                 new Vector2(0, 0),
@@ -554,7 +554,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             StringToDraw = "SPECIAL ATTACK 2: " + Global.KeyBindings.SIMPLESPECIAL2String();
@@ -562,7 +562,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             StringToDraw = "SPECIAL ATTACK 3: " + Global.KeyBindings.SIMPLESPECIAL3String();
@@ -570,7 +570,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
 
@@ -579,7 +579,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             StringToDraw = "DEFEND: " + Global.KeyBindings.DEFENDString();
@@ -587,7 +587,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             // This label lacks the "(IF UNLOCKED)" suffix used in the normal mode.
@@ -596,7 +596,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
 
@@ -605,7 +605,7 @@ namespace ValtaRa
 
             spriteBatch.DrawString(ScreenManager.SmallFont,
                                 StringToDraw,
-                                new Vector2((int)LeftMargin, (int)TextStartHeight),
+                                new Vector2((int)LeftMargin, TextStartHeight),
                                 AdditionalTextColor * Palpha);
 
             spriteBatch.End();
@@ -639,7 +639,7 @@ namespace ValtaRa
             //Top Black Shading
             spriteBatch.Draw(Global.ScreenManager.PixelSheet,
                                                 new Rectangle(0, 0, spriteBatch.GraphicsDevice.Viewport.Width, spriteBatch.GraphicsDevice.Viewport.Height),
-                                                (Rectangle?)new Rectangle(1, 1, 1, 1),
+                                                new Rectangle(1, 1, 1, 1),
                                                 Color.White * Palpha * 0.85f
             );
 
@@ -650,21 +650,21 @@ namespace ValtaRa
 
             int LetterOffset = -(22 * 7);
 
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 2, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, (int)TextStartHeight, 44, 40), new Rectangle(22 * 2, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 14, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, (int)TextStartHeight, 44, 40), new Rectangle(22 * 14, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 13, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, (int)TextStartHeight, 44, 40), new Rectangle(22 * 13, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 19, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, (int)TextStartHeight, 44, 40), new Rectangle(22 * 19, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 17, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, (int)TextStartHeight, 44, 40), new Rectangle(22 * 17, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 14, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, (int)TextStartHeight, 44, 40), new Rectangle(22 * 14, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 11, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, (int)TextStartHeight, 44, 40), new Rectangle(22 * 11, 0 * 20, 22, 20), Color.White * Palpha);
             LetterOffset += 44;
-            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle((int)(LeftMargin + LetterOffset), (int)TextStartHeight, 44, 40), (Rectangle?)new Rectangle(22 * 18, 0 * 20, 22, 20), Color.White * Palpha);
+            spriteBatch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(LeftMargin + LetterOffset, (int)TextStartHeight, 44, 40), new Rectangle(22 * 18, 0 * 20, 22, 20), Color.White * Palpha);
 
 
             TextStartHeight += (100);
@@ -792,7 +792,7 @@ namespace ValtaRa
             // starting at the shifted X and at Y 360, as a backdrop under the keys.
             spriteBatch.Draw(Global.ScreenManager.CutSceneSheet,
                                                 new Rectangle((int)Offset.X, 360, Width + 400, 1000),
-                                                (Rectangle?)new Rectangle(1814, 1318, 234, 70),
+                                                new Rectangle(1814, 1318, 234, 70),
                                                 Color.White * Palpha,
                                                 0f,
                                                 new Vector2(0, 0),
@@ -897,7 +897,7 @@ namespace ValtaRa
             // keys. The integer casts drop any fraction before the offset is added.
             spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
                                             new Vector2((int)(Width / 2 - 300), (int)(Height / 3)) + Offset,
-                                            (Rectangle?)new Rectangle(64 * 31, 1972, 64, 76),
+                                            new Rectangle(64 * 31, 1972, 64, 76),
                                             Color.White * 0.5f * Palpha,
                                             0f,
                                             new Vector2(0, 0),
@@ -907,7 +907,7 @@ namespace ValtaRa
 
             spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2],
                                 new Vector2((int)(Width - 400), (int)(Height / 3)) + Offset,
-                                (Rectangle?)new Rectangle(64 * 31, 1972, 64, 76),
+                                new Rectangle(64 * 31, 1972, 64, 76),
                                 Color.White * 0.5f * Palpha,
                                 0f,
                                 new Vector2(0, 0),

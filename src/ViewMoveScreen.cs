@@ -192,7 +192,7 @@ namespace ValtaRa
             // example, a width of 1200 gives 305, and 1220 for the dark backdrop.
             int fifthsizetitlesafe = titlesafearea.Width / 4 + 5;
 
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate, 0, viewport.Width, viewport.Height), new Rectangle((int)1, 2, 1, 1), Color.White);
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate, 0, viewport.Width, viewport.Height), new Rectangle(1, 2, 1, 1), Color.White);
 
             int totalwidthforfivebox = fifthsizetitlesafe * 4;
 
@@ -200,7 +200,7 @@ namespace ValtaRa
 
             int blacksquareheight = 180 - whitesquareheight;
 
-            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + grey_scale, 0, fifthsizetitlesafe * 4, viewport.Height), new Rectangle((int)1, 0, 1, 1), Color.Black);
+            spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + grey_scale, 0, fifthsizetitlesafe * 4, viewport.Height), new Rectangle(1, 0, 1, 1), Color.Black);
 
             // Four boxes share the backdrop minus 80 pixels of spacing. With a 1220 backdrop, each
             // box is (1220 - 80) / 4 = 285 wide.
@@ -218,22 +218,22 @@ namespace ValtaRa
                 int tempx = 16 * count + boxwidth * (count - 1);
                 // Three nested rectangles form the frame: a translucent grey border 5 pixels out,
                 // a semi-opaque fill, and a solid core 5 pixels in.
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempx - 5 + titlesafearea.Width - overlayxcoordinate + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + boxheightoffset - 5, boxwidth + 10, boxheight + 10), new Rectangle(1, 0, 1, 1), Color.Gray*0.4f);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempx + titlesafearea.Width - overlayxcoordinate + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + boxheightoffset, boxwidth, boxheight), new Rectangle(1, 0, 1, 1), Color.Black*0.6f);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempx + titlesafearea.Width - overlayxcoordinate + 5 + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + boxheightoffset + 5, boxwidth - 10, boxheight - 10), new Rectangle(1, 0, 1, 1), Color.Black*1.0f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempx - 5 + titlesafearea.Width - overlayxcoordinate + grey_scale, Global.ForcedTitleSafeAreaY + boxheightoffset - 5, boxwidth + 10, boxheight + 10), new Rectangle(1, 0, 1, 1), Color.Gray*0.4f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempx + titlesafearea.Width - overlayxcoordinate + grey_scale, Global.ForcedTitleSafeAreaY + boxheightoffset, boxwidth, boxheight), new Rectangle(1, 0, 1, 1), Color.Black*0.6f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(tempx + titlesafearea.Width - overlayxcoordinate + 5 + grey_scale, Global.ForcedTitleSafeAreaY + boxheightoffset + 5, boxwidth - 10, boxheight - 10), new Rectangle(1, 0, 1, 1), Color.Black*1.0f);
 
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + boxheightoffset + 5, boxwidth - 20, whitesquareheight), new Rectangle(1, 0, 1, 1), Color.Blue);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + boxheightoffset + 5, boxwidth - 20, whitesquareheight), new Rectangle(1, 0, 1, 1), Color.Blue);
                 // The source width is half the destination width, so the sheet region is drawn
                 // stretched horizontally by 2x. The height goes from 74 to 148 at the same 2x
                 // scale.
-                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle((Int32)titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + boxheightoffset + 5, boxwidth - 20, whitesquareheight), new Rectangle(404, 917, (boxwidth - 20) / 2, 74), Color.White);
-                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle((Int32)titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + boxheightoffset + 5 + whitesquareheight, boxwidth - 20, 44), new Rectangle(404, 993, (boxwidth - 20) / 2, 22), Color.White);
+                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + boxheightoffset + 5, boxwidth - 20, whitesquareheight), new Rectangle(404, 917, (boxwidth - 20) / 2, 74), Color.White);
+                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + boxheightoffset + 5 + whitesquareheight, boxwidth - 20, 44), new Rectangle(404, 993, (boxwidth - 20) / 2, 22), Color.White);
 
                 // A 60-pixel strip sits 200 pixels below the forced safe-area Y, with 4-pixel
                 // yellow rules on its top and bottom edges.
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((Int32)titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + 170 + 30, boxwidth - 20, 60), new Rectangle((int)3, 0, 1, 6), Color.White);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((Int32)titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + 170 + 30, boxwidth - 20, 4), new Rectangle((int)1, 0, 1, 1), broncos);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((Int32)titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, (Int32)Global.ForcedTitleSafeAreaY + 170 + 60 + 30, boxwidth - 20, 4), new Rectangle((int)1, 0, 1, 1), broncos);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + 170 + 30, boxwidth - 20, 60), new Rectangle(3, 0, 1, 6), Color.White);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + 170 + 30, boxwidth - 20, 4), new Rectangle(1, 0, 1, 1), broncos);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + 170 + 60 + 30, boxwidth - 20, 4), new Rectangle(1, 0, 1, 1), broncos);
 
             }
 
@@ -251,9 +251,9 @@ namespace ValtaRa
                 float controls_total_height = 50;
                 // The footer bar lies 94 pixels above the viewport bottom (44 plus
                 // controls_total_height), with yellow 4-pixel rules just above and just below it.
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height), fifthsizetitlesafe * 4 - 4, 40), new Rectangle((int)3, 0, 1, 4), Color.White);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height) - 4, fifthsizetitlesafe * 4 - 4, 4), new Rectangle((int)1, 0, 1, 1), broncos);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height) + 40, fifthsizetitlesafe * 4 - 4, 4), new Rectangle((int)1, 0, 1, 1), broncos);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height), fifthsizetitlesafe * 4 - 4, 40), new Rectangle(3, 0, 1, 4), Color.White);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height) - 4, fifthsizetitlesafe * 4 - 4, 4), new Rectangle(1, 0, 1, 1), broncos);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height) + 40, fifthsizetitlesafe * 4 - 4, 4), new Rectangle(1, 0, 1, 1), broncos);
 
                 //measure the width of the Exit and the View Moves
 
