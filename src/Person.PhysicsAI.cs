@@ -957,20 +957,20 @@ namespace ValtaRa
                 isHoldingPlayer = false;
                 holdingthisplayer.ReleasedByPerson();
 
-                bool vibrate = true;
-                bool toolread = false;
-                bool fireread = false;
+                bool playsound = true;
+                bool forceknockdown = false;
+                bool causesblood = false;
 
-                // Animation 95 turns the release punch into a triple-damage hit without vibration,
-                // with the fire and tool flags set on the hit.
+                // Animation 95 turns the release punch into a triple-damage hit without its sound,
+                // drawing blood and forcing a knockdown.
                 if (sprite.Playing == 95)
                 {
-                    vibrate = false;
+                    playsound = false;
                     damage *= 3;
-                    toolread = true;
-                    fireread = true;
+                    forceknockdown = true;
+                    causesblood = true;
                 }
-                holdingthisplayer.Hit(damage, false, this, null, KnockBackOpponent, vibrate, fireread, toolread);
+                holdingthisplayer.Hit(damage, false, this, null, KnockBackOpponent, playsound, causesblood, forceknockdown);
             }
 
             idleanimation = defaultidleanimation;

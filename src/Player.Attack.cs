@@ -21,7 +21,7 @@ namespace ValtaRa
 
             bool dashstrike = false;
             bool jumpkickstrike = false;
-            bool downpunchcollision = true;
+            bool canbecountered = true;
 
             // A fighter being held by a person can never land a strike, so this returns before any
             // effects, counters or releases run.
@@ -353,7 +353,7 @@ namespace ValtaRa
                 // The jump kick handles huge persons first and separately. They use their own
                 // defend and head rectangles and may grab the kicker.
                 strikedamage = GetCharacterStrikeDamage(StrikeMethod.jumpkick);
-                downpunchcollision = true;
+                canbecountered = true;
                 jumpkickstrike = true;
 
                 foreach (Person p in fightscene.HugePersons)
@@ -375,7 +375,7 @@ namespace ValtaRa
                         if (JumpKickRectangle.Intersects(p.HugeHeadTargetRectangle) && Position.Y > p.Position.Y - 15 && Position.Y < p.Position.Y + 15 && p.JumpKickStrikeAllowed[(int)logicalgamerindex])
                         {
 
-                            p.Hit(this, null, null, strikedamage, strikeforce, sprite.Animation.AnimationKnockDownFactor[sprite.Playing], downpunchcollision, (int)sprite.Animation.StrikeMethods[sprite.Playing]);
+                            p.Hit(this, null, null, strikedamage, strikeforce, sprite.Animation.AnimationKnockDownFactor[sprite.Playing], canbecountered, (int)sprite.Animation.StrikeMethods[sprite.Playing]);
                             p.JumpKickStrikeAllowed[(int)logicalgamerindex] = false;
                             isRunning = false;
 
@@ -756,7 +756,7 @@ namespace ValtaRa
                         else if (((p.DashStrikeAllowed[(int)logicalgamerindex] || !dashstrike) && (p.JumpKickStrikeAllowed[(int)logicalgamerindex] || !jumpkickstrike)))
                         {
 
-                            p.Hit(this, null, null, strikedamage, strikeforce, sprite.Animation.AnimationKnockDownFactor[sprite.Playing], downpunchcollision, (int)sprite.Animation.StrikeMethods[sprite.Playing]);
+                            p.Hit(this, null, null, strikedamage, strikeforce, sprite.Animation.AnimationKnockDownFactor[sprite.Playing], canbecountered, (int)sprite.Animation.StrikeMethods[sprite.Playing]);
 
                             // Each landed hit builds one point of skill, capped at the character's
                             // maximum special for this gamer index.
