@@ -448,8 +448,7 @@ namespace ValtaRa
         /// </summary>
         private LootNames PickLootNum(PersonType type)
         {
-            List<LootNames> banana;
-            List<LootNames> thatching = new List<LootNames>
+            List<LootNames> fruit = new List<LootNames>
             {
                 LootNames.Cherry,
                 LootNames.Banana,
@@ -469,10 +468,8 @@ namespace ValtaRa
                 LootNames.Pineapple
             };
 
-            banana = thatching;
 
-
-            List<LootNames> jaiCelery = new List<LootNames>
+            List<LootNames> vegetables = new List<LootNames>
             {
                 LootNames.Carrot,
                 LootNames.Pepper,
@@ -488,7 +485,7 @@ namespace ValtaRa
             
             };
 
-            List<LootNames> blow = new List<LootNames>
+            List<LootNames> drinks = new List<LootNames>
             {
                 LootNames.Sports_Drink,
                 LootNames.Blue_Soda,
@@ -497,7 +494,7 @@ namespace ValtaRa
             
             };
 
-            List<LootNames> blowntouthein = new List<LootNames>
+            List<LootNames> fastFood = new List<LootNames>
             {
                 LootNames.Hamburger,
                 LootNames.Hotdog,
@@ -848,11 +845,11 @@ LootNames.Watermelon
                     case PersonType.BikerWithKnife:
                     case PersonType.BikerChick: 
                     
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
-                        loots.AddRange(blow);
+                        loots.AddRange(drinks);
 
                         loots.AddRange(mustacheManWineSipper);
 
@@ -864,9 +861,9 @@ LootNames.Watermelon
                     case PersonType.Anarchist:
                     case PersonType.AnarchistWithCocktail:
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(bilbo);
 
@@ -874,7 +871,7 @@ LootNames.Watermelon
 
                         loots.AddRange(mustacheManWineSipper);
 
-                        loots.AddRange(blow);
+                        loots.AddRange(drinks);
 
                         loots.AddRange(rage);
 
@@ -891,13 +888,13 @@ LootNames.Watermelon
                     case PersonType.FriendlyCultist:
                     case PersonType.FriendlySignCarryingCultist1:
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(pharmacistNurseResearcher);
 
-                        loots.AddRange(blowntouthein);
+                        loots.AddRange(fastFood);
 
                         loots.AddRange(cheese);
 
@@ -924,9 +921,9 @@ LootNames.Watermelon
                         break;
                     case PersonType.Hans:
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         break;
                     case PersonType.JesseCox:
@@ -936,16 +933,16 @@ LootNames.Watermelon
                         break;
                     case PersonType.RedNinja:
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         break;
                     case PersonType.Gorp:
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         break;
 
@@ -978,9 +975,9 @@ LootNames.Watermelon
 
                         loots.AddRange(huldaHornbloweeeeerrrr);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(pharmacistNurseResearcher);
 
@@ -1001,13 +998,13 @@ LootNames.Watermelon
 
                         loots.AddRange(sweets);
 
-                        loots.AddRange(blowntouthein);
+                        loots.AddRange(fastFood);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
-                        loots.AddRange(blow);
+                        loots.AddRange(drinks);
 
                         loots.AddRange(rage);
 
@@ -1024,9 +1021,9 @@ LootNames.Watermelon
 
                         loots.AddRange(nightWatchmen);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(pharmacistNurseResearcher);
 
@@ -1044,9 +1041,9 @@ LootNames.Watermelon
 
                         loots.AddRange(sweets);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(rage);
 
@@ -1058,13 +1055,13 @@ LootNames.Watermelon
 
                         loots.AddRange(sweets);
 
-                        loots.AddRange(blowntouthein);
+                        loots.AddRange(fastFood);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
-                        loots.AddRange(blow);
+                        loots.AddRange(drinks);
 
                         loots.AddRange(hansBloom);
 
@@ -1084,11 +1081,11 @@ LootNames.Watermelon
 
                         loots.AddRange(amadeus);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
                         loots.AddRange(oz);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(pharmacistNurseResearcher);
 
@@ -1104,13 +1101,13 @@ LootNames.Watermelon
 
                         loots.AddRange(sweets);
 
-                        loots.AddRange(blowntouthein);
+                        loots.AddRange(fastFood);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
-                        loots.AddRange(blow);
+                        loots.AddRange(drinks);
 
                         loots.AddRange(cheese);
 
@@ -1128,13 +1125,13 @@ LootNames.Watermelon
 
                         loots.AddRange(amadeus);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
                         loots.AddRange(nightWatchmen);
 
                         loots.AddRange(bilbo);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(hansBloom);
 
@@ -1150,7 +1147,7 @@ LootNames.Watermelon
                     case PersonType.BigRobot:
                     case PersonType.HugeRobotBoss:
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
                         loots.AddRange(nightWatchmen);
 
@@ -1169,9 +1166,9 @@ LootNames.Watermelon
                     case PersonType.KidnapperInSuit:
                     case PersonType.MaskedManInSuit:
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(mustacheManWineSipper);
 
@@ -1185,11 +1182,11 @@ LootNames.Watermelon
 
                         loots.AddRange(sweets);
 
-                        loots.AddRange(blowntouthein);
+                        loots.AddRange(fastFood);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(foodStuffs);
 
@@ -1205,15 +1202,15 @@ LootNames.Watermelon
 
                         loots.AddRange(jeffrey);
 
-                        loots.AddRange(blowntouthein);
+                        loots.AddRange(fastFood);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
                         loots.AddRange(huldaHornbloweeeeerrrr);
 
                         loots.AddRange(ivan);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(rage);
 
@@ -1230,11 +1227,11 @@ LootNames.Watermelon
 
                         loots.AddRange(sweets);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
-                        loots.AddRange(blow);
+                        loots.AddRange(drinks);
 
                         loots.AddRange(creedee);
 
@@ -1243,7 +1240,7 @@ LootNames.Watermelon
                         break;
                     case PersonType.FruitDropper:
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
                         loots.AddRange(rage);
 
@@ -1265,13 +1262,13 @@ LootNames.Watermelon
 
                         loots.AddRange(cheese);
 
-                        loots.AddRange(blowntouthein);
+                        loots.AddRange(fastFood);
 
-                        loots.AddRange(blow);
+                        loots.AddRange(drinks);
 
-                        loots.AddRange(thatching);
+                        loots.AddRange(fruit);
 
-                        loots.AddRange(jaiCelery);
+                        loots.AddRange(vegetables);
 
                         loots.AddRange(foodStuffs);
 
