@@ -28,7 +28,7 @@ namespace ValtaRa
             Normal
         }
 
-        enum Ungulate
+        enum Difficulty
         {
             Easy,
             Medium,

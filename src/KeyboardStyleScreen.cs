@@ -18,7 +18,7 @@ namespace ValtaRa
         public bool debugmode = false;
         public bool vibrationon = true;
 
-        enum Ungulate
+        enum Difficulty
         {
            Easy,
            Medium,
@@ -38,7 +38,7 @@ namespace ValtaRa
         
         static SoundLevel currentMusicVolume = SoundLevel.Normal;
         static SoundLevel currentSoundEffectsVolume = SoundLevel.Normal;
-        static Ungulate currentDifficulty = Ungulate.Medium;
+        static Difficulty currentDifficulty = Difficulty.Medium;
 
         static string[] languages = { "English", "Canadian English", "Regular English" };
         static int currentLanguage = 0;
