@@ -20,9 +20,9 @@ namespace ValtaRa
         public void InitiateMutantBoss()
         {
             bodysize = 1;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.SeaGreen * 0f, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.SeaGreen, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.SeaGreen * 0f, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.SeaGreen, this.shadow, this);
             this.loottype = 3;
             this.Strength = 40;
             this.maxhealth = 250;
@@ -41,9 +41,9 @@ namespace ValtaRa
 
         public void InitiateGreenCowl()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Green, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Green, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Green, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 30;
             this.StrikeDefense = 60;
@@ -55,9 +55,9 @@ namespace ValtaRa
 
         public void InitiateRedCowl()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Maroon, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Maroon, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Maroon, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Maroon, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 30;
             this.StrikeDefense = 10;
@@ -70,9 +70,9 @@ namespace ValtaRa
 
         public void InitiateBlueVestBoss()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 20;
             this.StrikeDefense = 10;
@@ -84,9 +84,9 @@ namespace ValtaRa
 
         public void InitiateGreenVestBoss()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.Yellow, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightGreen, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Yellow, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightGreen, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 30;
             this.StrikeDefense = 10;
@@ -96,9 +96,9 @@ namespace ValtaRa
 
         public void InitiateChemicalBoss()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Green, (int)vector2_1.X, (int)vector2_1.Y, Color.Orange, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Orange, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.Green, (int)randombody.X, (int)randombody.Y, Color.Orange, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Orange, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 50;
             this.StrikeDefense = 70;
@@ -122,9 +122,9 @@ namespace ValtaRa
         }
         public void InitiateCyborgChemicalBoss()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Green, (int)vector2_1.X, (int)vector2_1.Y, Color.Orange, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Orange, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.Green, (int)randombody.X, (int)randombody.Y, Color.Orange, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.Orange, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 50;
             this.StrikeDefense = 70;
@@ -205,9 +205,9 @@ namespace ValtaRa
                 fleshtonenum -= 10;
             Color FleshColor = fleshColors[fleshtonenum];
             Color HairColor = FleshColor;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), FleshColor, (int)vector2_2.X, (int)vector2_2.Y, FleshColor, (int)vector2_1.X, (int)vector2_1.Y, HairColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), FleshColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), FleshColor, (int)randomflesh.X, (int)randomflesh.Y, FleshColor, (int)randombody.X, (int)randombody.Y, HairColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), FleshColor, this.shadow, this);
             this.loottype = fightscene.GetRandom();
             while (this.loottype > 5)
                 this.loottype -= 5;
@@ -249,9 +249,9 @@ namespace ValtaRa
                 fleshtonenum -= 10;
             Color FleshColor = fleshColors[fleshtonenum];
             Color HairColor = FleshColor;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), FleshColor, (int)vector2_2.X, (int)vector2_2.Y, FleshColor, (int)vector2_1.X, (int)vector2_1.Y, HairColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), FleshColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), FleshColor, (int)randomflesh.X, (int)randomflesh.Y, FleshColor, (int)randombody.X, (int)randombody.Y, HairColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), FleshColor, this.shadow, this);
             this.loottype = fightscene.GetRandom();
             while (this.loottype > 5)
                 this.loottype -= 5;
@@ -262,9 +262,9 @@ namespace ValtaRa
         {
             Color TopColor = Color.White;
             Color BottomColor = Color.White;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)randomflesh.X, (int)randomflesh.Y, TopColor, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
         }
@@ -273,9 +273,9 @@ namespace ValtaRa
         {
             Color TopColor = Color.White;
             Color BottomColor = Color.White;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)randomflesh.X, (int)randomflesh.Y, TopColor, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.StrikeDefense = 2;
@@ -289,15 +289,15 @@ namespace ValtaRa
         {
             Color TopColor = Color.White;
             Color BottomColor = Color.White;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             if (this.fightscene.Type != 77)
             {
-                this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)vector2_2.X, (int)vector2_2.Y, TopColor, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+                this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), BottomColor, (int)randomflesh.X, (int)randomflesh.Y, TopColor, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             }
             else
             {
-                this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, 0, 40, Color.Yellow, 0, 31, Color.White, this.shadow, this);
+                this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, 0, 40, Color.Yellow, 0, 31, Color.White, this.shadow, this);
             }
             this.loottype = 4;
             this.CounterAttack = 5;
@@ -321,9 +321,9 @@ namespace ValtaRa
             else if (Number < 75)
                 TopColor = Color.SkyBlue;
             Color BottomColor = TopColor;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.StrikeDefense = 2;
@@ -340,9 +340,9 @@ namespace ValtaRa
         {
             Color TopColor = Color.Red;
             Color BottomColor = TopColor;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.StrikeDefense = 2;
@@ -378,9 +378,9 @@ namespace ValtaRa
                 BottomColor = Color.LightBlue;
             else if (Number < 75)
                 BottomColor = Color.SkyBlue;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, TopColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.StrikeDefense = 2;
@@ -395,9 +395,9 @@ namespace ValtaRa
         public void InitiateRiotCopBoss()
         {
             Color BottomColor = Color.Yellow;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.idleanimation = 22;
             this.loottype = 3;
             this.ProjectileDefense = 25;
@@ -424,9 +424,9 @@ namespace ValtaRa
             this.name = "Nurse Kung-Fu";
             this.throwsninjastars = true;
             Color BottomColor = Color.DeepPink;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 15;
             this.maxsenseTime = 0.45f;
@@ -458,9 +458,9 @@ namespace ValtaRa
             this.name = "Cyborg Nurse Kung-Fu";
             this.throwsninjastars = true;
             Color BottomColor = Color.White;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), BottomColor, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 15;
             this.maxsenseTime = 0.45f;
@@ -490,9 +490,9 @@ namespace ValtaRa
             name = "Tweety";
             altbodyblack = true;
                 this.bodysize = 1;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
             this.overridebossmultiplier = true;
             this.dropfruitbeforedeathchance = 3;
             this.loottype = 3;
@@ -514,10 +514,10 @@ namespace ValtaRa
                     Number -= 18;
             Color color2 = this.luchadorlegcolors[Number];
 
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
 
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.Tan, (int)vector2_1.X, (int)vector2_1.Y, Color.Tan, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.Tan, (int)randombody.X, (int)randombody.Y, Color.Tan, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, this.shadow, this);
             this.loottype = 4;
             this.CounterAttack = 5;
             this.spinkicks = true; 
@@ -540,18 +540,18 @@ namespace ValtaRa
                 this.explodesfar = true;
             }
             this.suicidebombingtriggersensitivity = this.fightscene.GetRandom() * 2;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
             this.loottype = 4;
             this.snipetendancy = 100;
             this.StrikeDefense = 40;
         }
         public void InitiateBikerBoss()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.DarkRed, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.SkyBlue, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.DarkRed, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.SkyBlue, this.shadow, this);
             this.loottype = 5;
             this.CounterAttack = 40;
             this.StrikeDefense = 20;
@@ -596,9 +596,9 @@ namespace ValtaRa
                 switchbodyheadcolor = Color.SaddleBrown;
             else
                 switchbodyheadcolor = Color.White;
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), switchbodyheadcolor, (int)vector2_2.X, (int)vector2_2.Y, switchbodyheadcolor, (int)vector2_1.X, (int)vector2_1.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), TopColor, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), switchbodyheadcolor, (int)randomflesh.X, (int)randomflesh.Y, switchbodyheadcolor, (int)randombody.X, (int)randombody.Y, BottomColor, 0, Global.AnimationManager.GetRandomLegs(this.Type), TopColor, this.shadow, this);
             this.loottype = 2;
             this.CounterAttack = 10;
             this.StrikeDefense = 5;
@@ -617,18 +617,18 @@ namespace ValtaRa
         }
         public void InitiateWarehouseWorker()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.LightBlue, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.LightBlue, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
             this.loottype = 4;
             this.callingforklifts = 100;
         }
 
         public void InitiateSuperFat()
         {
-            Vector2 vector2_1 = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 vector2_2 = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)vector2_2.X, (int)vector2_2.Y, Color.White, (int)vector2_1.X, (int)vector2_1.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, this.shadow, this);
             this.loottype = 4;
             this.maxhealth = 50;
             this.kodamagelimit = 10;

@@ -22,12 +22,12 @@ namespace ValtaRa
             // The random body and flesh picks come back as Vector2 pairs and are cast with (int),
             // which drops any fraction toward zero, so a component of 2.9 is passed as 2. Every
             // setup below that uses these picks does the same.
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, new Color(255, 105, 180),
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, new Color(255, 105, 180),
                 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.Black, shadow, this);
             loottype = 4;
@@ -38,12 +38,12 @@ namespace ValtaRa
         }
         public void InitiateOrderlyKarate()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.Teal,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.Teal,
                 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.Teal, shadow, this);
             loottype = 4;
@@ -57,12 +57,12 @@ namespace ValtaRa
         }
         public void InitiateBenjaminSpanklin()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.Khaki,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.Khaki,
                 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.DarkRed, shadow, this);
             loottype = 4;
@@ -73,12 +73,12 @@ namespace ValtaRa
         }
         public void InitiateGlassPuncher()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.Gray,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.Gray,
                 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.Blue, shadow, this);
             loottype = 4;
@@ -89,11 +89,11 @@ namespace ValtaRa
         }
         public void InitiateCarThrower()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                 Color.White, (int)k.X, (int)k.Y, Color.White, (int)v.X, (int)v.Y, Color.Olive,
+                 Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Olive,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.LightBlue,
                 shadow, this);
             loottype = 4;
@@ -104,11 +104,11 @@ namespace ValtaRa
         }
         public void InitiateDogThrower()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y, Color.White, (int)v.X, (int)v.Y, Color.DarkKhaki,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.DarkKhaki,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.LightBlue,
                 shadow, this);
             loottype = 4;
@@ -119,12 +119,12 @@ namespace ValtaRa
         }
         public void InitiateBean()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                  Color.White, (int)k.X, (int)k.Y,
-                  Color.White, (int)v.X, (int)v.Y, Color.Black,
+                  Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                  Color.White, (int)randombody.X, (int)randombody.Y, Color.Black,
                   0, Global.AnimationManager.GetRandomLegs(Type),
                   Color.Turquoise, shadow, this);
             loottype = 4;
@@ -143,11 +143,11 @@ namespace ValtaRa
         /// </summary>
         public void InitiatePageantContestant()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y, Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -168,12 +168,12 @@ namespace ValtaRa
 
         public void InitiateMissChina()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -195,12 +195,12 @@ namespace ValtaRa
         }
         public void InitiateMissCanada()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -222,12 +222,12 @@ namespace ValtaRa
         }
         public void InitiateMissFrance()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -249,12 +249,12 @@ namespace ValtaRa
         }
         public void InitiateMissRussia()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -276,12 +276,12 @@ namespace ValtaRa
         }
         public void InitiateMissJapan()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -303,12 +303,12 @@ namespace ValtaRa
         }
         public void InitiateMissUK()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -330,12 +330,12 @@ namespace ValtaRa
         }
         public void InitiateMissUSA()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -356,12 +356,12 @@ namespace ValtaRa
         }
         public void InitiateMissBrazil()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -383,12 +383,12 @@ namespace ValtaRa
         }
         public void InitiateMissMexico()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White,
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(Type), Color.White,
                 shadow, this);
             loottype = 4;
@@ -415,12 +415,12 @@ namespace ValtaRa
             // The riot cop is flagged with isRiotCop but not as an enemy, and its life bar is
             // hidden. It gets loot type 3 and idles on animation 22, the same index the armed
             // wraith uses for idle.
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.Red, 0, Global.AnimationManager.GetRandomLegs(Type),
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.Red, 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.Red, shadow, this);
             idleanimation = 22;
             loottype = 3;
@@ -468,13 +468,13 @@ namespace ValtaRa
             // protesterbodyColors needs at least twenty entries.
             Color body = protesterbodyColors[rando];
 
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             // The same flesh colour goes into both tint slots that the other setups leave white,
             // so the head and the skin match.
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                flesh, (int)k.X, (int)k.Y, flesh, (int)v.X, (int)v.Y, body, 0, Global.AnimationManager.GetRandomLegs(Type), leg, shadow, this);
+                flesh, (int)randomflesh.X, (int)randomflesh.Y, flesh, (int)randombody.X, (int)randombody.Y, body, 0, Global.AnimationManager.GetRandomLegs(Type), leg, shadow, this);
 
             // The loop below brings the draw down in steps of 5 into 1–5. For example, 17 becomes
             // 12, 7, then 2, and 10 stops at 5. A draw of 0 is never raised, so it stays 0.
@@ -567,14 +567,14 @@ namespace ValtaRa
             // All the Hizbollia setups share CounterAttack 30, StrikeDefense 10 and kodamagelimit
             // 12, and differ in health, defences and special attacks. This youth has the lowest
             // values, with 15 health and no jump-kick or projectile defence.
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             Color tshirt = new Color(7, 7, 9);
             Color head = new Color(190, 127, 63);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                head, (int)v.X, (int)v.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                head, (int)randombody.X, (int)randombody.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
             loottype = 5;//shared by all Hizbollia men;
             CounterAttack = 30;
             StrikeDefense = 10;
@@ -591,14 +591,14 @@ namespace ValtaRa
         /// </summary>
         public void InitiateHizbolliaZombieYouth()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             Color tshirt = new Color(7, 7, 9);
             Color head = new Color(150, 150, 150);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                head, (int)v.X, (int)v.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                head, (int)randombody.X, (int)randombody.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
             loottype = 5;//shared by all Hizbollia men;
             CounterAttack = 30;
             StrikeDefense = 10;
@@ -625,12 +625,12 @@ namespace ValtaRa
 
             Color head = new Color(150, 150, 150);
 
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                head, (int)v.X, (int)v.Y, shoe, 0, Global.AnimationManager.GetRandomLegs(Type), pant, shadow, this);
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                head, (int)randombody.X, (int)randombody.Y, shoe, 0, Global.AnimationManager.GetRandomLegs(Type), pant, shadow, this);
             loottype = 5;//shared by all Hizbollia men;
             CounterAttack = 30;
             StrikeDefense = 10;
@@ -657,14 +657,14 @@ namespace ValtaRa
 
         public void InitiateHizbolliaZombieCocktailThrower()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             Color tshirt = new Color(7, 7, 9);
             Color head = new Color(150, 150, 150);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                head, (int)v.X, (int)v.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                head, (int)randombody.X, (int)randombody.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
             // HeldObject is read on the next line, so this AddObject call must stay before it. The
             // object is then marked inactive straight away.
             fightscene.AddObject(position, 29, null, this);
@@ -684,14 +684,14 @@ namespace ValtaRa
 
         public void InitiateHizbolliaCocktailThrower()
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             Color tshirt = new Color(7, 7, 9);
             Color head = new Color(190, 127, 63);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                head, (int)v.X, (int)v.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                head, (int)randombody.X, (int)randombody.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
             fightscene.AddObject(position, 29, null, this);
             HeldObject.IsActive = false;
             snipetendancy = 100;
@@ -713,14 +713,14 @@ namespace ValtaRa
         /// </summary>
         public void InitiateHizbolliaBeret() //the beret
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             Color tshirt = new Color(7, 7, 9);
             Color head = new Color(190, 127, 63);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                head, (int)v.X, (int)v.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                head, (int)randombody.X, (int)randombody.Y, tshirt, 0, Global.AnimationManager.GetRandomLegs(Type), tshirt, shadow, this);
             loottype = 5;//shared by all Hizbollia men;
             CounterAttack = 30;
             StrikeDefense = 10;
@@ -735,13 +735,13 @@ namespace ValtaRa
         // Hizbollia wraiths
         public void InitiateHizbolliaWraith() // The Wraith
         {
-            Vector2 v = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 k = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             Color ghost_flesh = new Color(135, 35, 9);
             fightAnimation = new PersonAnimation(
                 bodysize, 0, Global.AnimationManager.GetRandomHead(Type),
-                Color.White, (int)k.X, (int)k.Y,
-                Color.White, (int)v.X, (int)v.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+                Color.White, (int)randomflesh.X, (int)randomflesh.Y,
+                Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             loottype = 5;//shared by all Hizbollia men;
             CounterAttack = 30;
             StrikeDefense = 10;

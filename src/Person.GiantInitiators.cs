@@ -137,10 +137,10 @@ namespace ValtaRa
             }
             Color leg = SkinheadLegColors[rand];
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0,
                  Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                 (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                 (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                  (int)randombody.X, (int)randombody.Y, Color.White,
                  0, Global.AnimationManager.GetRandomLegs(this.Type), leg, shadow, this);
             // This is not a modulo. It subtracts 5 while the value is above 5, so 17 gives 12, 7,
@@ -168,10 +168,10 @@ namespace ValtaRa
         public void InitiateKKKMember()
         {
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0,
                  Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                 (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                 (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                  (int)randombody.X, (int)randombody.Y, Color.White,
                  0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 5;
@@ -190,10 +190,10 @@ namespace ValtaRa
         public void InitiateKidnapperInSuit()
         {
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                  0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 4;
@@ -214,10 +214,10 @@ namespace ValtaRa
         public void InitiateMaskedManInSuit()
         {
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                  0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 4;
@@ -242,10 +242,10 @@ namespace ValtaRa
             this.bodysize = 1;
             this.name = bigheadPaths[number, 1];
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 1,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                  0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 4;
@@ -263,10 +263,10 @@ namespace ValtaRa
         public void InitiateIndustrialButcher()
         {
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                 (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.RoyalBlue,
+                 (int)randomflesh.X, (int)randomflesh.Y, Color.RoyalBlue,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                  0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 5;
@@ -287,10 +287,10 @@ namespace ValtaRa
             // Set before the constructor, which takes bodysize as its first argument.
             bodysize = 1;
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 1,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.Gold,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.Gold,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 3;
@@ -315,10 +315,10 @@ namespace ValtaRa
         {
             bodysize = 1;
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 1,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.Gold,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.Gold,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 3;
@@ -351,10 +351,10 @@ namespace ValtaRa
             }
             string fileName = SkinheadHeadPaths[head];
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y, Color.Yellow,
                 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightGreen, shadow, this);
             loottype = 5;
@@ -418,10 +418,10 @@ namespace ValtaRa
         public void InitiateTallGiant()
         {
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 3;
@@ -438,10 +438,10 @@ namespace ValtaRa
             this.bodysizedrawoffset = 4;
             name = "Big Psycho";
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y,
                 Color.Olive, 1, Global.AnimationManager.GetRandomLegs(this.Type), Color.Olive, shadow, this);
             loottype = 3;
@@ -497,10 +497,10 @@ namespace ValtaRa
             this.bodysizedrawoffset = 4;
             name = "Angry Roger";
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y,
                 Color.White, 1, Global.AnimationManager.GetRandomLegs(this.Type), Color.DarkRed, shadow, this);
             loottype = 3;
@@ -600,10 +600,10 @@ namespace ValtaRa
             this.bodysizedrawoffset = 4;
             name = "Mr. Green";
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.Green,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.Green,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.Green,
                 (int)randombody.X, (int)randombody.Y,
                 Color.Green, 1, Global.AnimationManager.GetRandomLegs(this.Type), Color.Green, shadow, this);
             loottype = 3;
@@ -661,10 +661,10 @@ namespace ValtaRa
             // A near-black grey, RGB 19, 19, 19, used for the legs.
             Color legColor = new Color(19,19,19);
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y,
                 Color.White, 1, Global.AnimationManager.GetRandomLegs(this.Type), legColor, shadow, this);
             loottype = 3;
@@ -746,10 +746,10 @@ namespace ValtaRa
             this.bodysizedrawoffset = 4;
             name = "Swami";
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y, Color.Yellow,
                 1, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow, this);
             loottype = 3;
@@ -815,10 +815,10 @@ namespace ValtaRa
             this.bodysize = 3;
             this.bodysizedrawoffset = 4;
             Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 randomfleshtorso = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2,
                 Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)randomfleshtorso.X, (int)randomfleshtorso.Y, Color.White,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White,
                 (int)randombody.X, (int)randombody.Y, Color.White,
                 1, Global.AnimationManager.GetRandomLegs(this.Type), new Color(25, 25, 25), shadow, this);
             loottype = 3;

@@ -16,11 +16,11 @@ namespace ValtaRa
         /// </summary>
         public void InitiateHizbolliaSkeletonHizbollian()
         {
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             Color color1 = new Color(135, 35, 9);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, Color.White, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, shadow,
                 this);
             loottype = 5;
             CounterAttack = 30;
@@ -47,11 +47,11 @@ namespace ValtaRa
         public void InitiateHizbolliaWanderer()
         {
 
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             Color color1 = new Color(135, 35, 9);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, Color.White, 3, 6, Color.White, 0, 30, Color.White, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, 3, 6, Color.White, 0, 30, Color.White, shadow,
                 this);
             loottype = 5;
             CounterAttack = 10;
@@ -67,8 +67,8 @@ namespace ValtaRa
         public void InitiateHizbolliaGhostWanderer()
         {
 
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             Color color1 = new Color(135, 35, 9);
             // Multiplying a Color by 0.4f scales all four channels, so White becomes (102, 102,
             // 102, 102) and every layer fades to the same translucency.
@@ -89,11 +89,11 @@ namespace ValtaRa
         /// </summary>
         public void InitiateHizbolliaWandererDead()
         {
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             Color color1 = new Color(135, 35, 9);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, Color.White, 3, 6, Color.White, 0, 30, Color.White, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, 3, 6, Color.White, 0, 30, Color.White, shadow,
                 this);
             loottype = 5;
             CounterAttack = 10;
@@ -111,14 +111,14 @@ namespace ValtaRa
         /// </summary>
         public void InitiateHizbolliaBigWanderer()
         {
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             Color color1 = new Color(135, 35, 9);
             // bodysize has to be set before the PersonAnimation is built, because the constructor
             // receives it.
             this.bodysize = 1;
             fightAnimation = new PersonAnimation(this.bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, Color.White, 3, 6, Color.White, 0, 30, Color.White, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, 3, 6, Color.White, 0, 30, Color.White, shadow,
                 this);
             loottype = 3;
             Strength = 8;
@@ -147,10 +147,10 @@ namespace ValtaRa
 
             Color color3 = new Color(190, 127, 63);
 
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                            (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, color3, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, color1, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, shadow,
+                            (int)randomflesh.X, (int)randomflesh.Y, color3, (int)randombody.X, (int)randombody.Y, color1, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, shadow,
                             this);
             loottype = 5;
             CounterAttack = 20;
@@ -186,10 +186,10 @@ namespace ValtaRa
                 color2 = Color.Olive;
 
             Color color3 = new Color(190, 127, 63);
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-            (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, color3, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, color1, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, shadow,
+            (int)randomflesh.X, (int)randomflesh.Y, color3, (int)randombody.X, (int)randombody.Y, color1, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, shadow,
             this);
             loottype = 5;
             CounterAttack = 30;
@@ -228,12 +228,12 @@ namespace ValtaRa
                 color2 = Color.Olive;
 
             Color color3 = new Color(190, 127, 63);
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             // Set before the constructor call below, which reads bodysize.
             bodysize = 1;
             fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, color3, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, color1, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, color3, (int)randombody.X, (int)randombody.Y, color1, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, shadow,
                 this);
             loottype = 5;
             CounterAttack = 30;
@@ -269,10 +269,10 @@ namespace ValtaRa
 
             Color color3 = Color.White;
 
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), color3,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, color3, 3, 6, Color.White, 0, 30, Color.White, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, color3, 3, 6, Color.White, 0, 30, Color.White, shadow,
                 this);
             loottype = 2;
             CounterAttack = 10;
@@ -295,12 +295,12 @@ namespace ValtaRa
         public void InitiateHizbolliaZombieMotorcycleRider()
         {
 
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             Color color1 = new Color(7, 7, 9);
             Color color2 = new Color(150, 150, 150);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                              (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, color2, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, Color.Gray, 0, Global.AnimationManager.GetRandomLegs(this.Type), color1, shadow,
+                              (int)randomflesh.X, (int)randomflesh.Y, color2, (int)randombody.X, (int)randombody.Y, Color.Gray, 0, Global.AnimationManager.GetRandomLegs(this.Type), color1, shadow,
                               this);
             loottype = 2;
             CounterAttack = 10;
@@ -343,10 +343,10 @@ namespace ValtaRa
             // The sensitivity is twice a fresh roll, independent of the style roll: a roll of 30
             // gives 60.
             suicidebombingtriggersensitivity = fightscene.GetRandom() * 2;
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                              (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, color3, 3, 7, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), color1, shadow,
+                              (int)randomflesh.X, (int)randomflesh.Y, color3, 3, 7, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), color1, shadow,
                               this);
             loottype = 4;
             snipetendancy = 100;
@@ -372,10 +372,10 @@ namespace ValtaRa
                 explodesfar = true;
             }
             suicidebombingtriggersensitivity = fightscene.GetRandom() * 2;
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                              (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, color3, 3, 7, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), color1, shadow,
+                              (int)randomflesh.X, (int)randomflesh.Y, color3, 3, 7, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), color1, shadow,
                               this);
             loottype = 4;
             snipetendancy = 100;
@@ -392,10 +392,10 @@ namespace ValtaRa
         {
             bodysize = 1;
             name = "Green Sheik";
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(1, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, Color.White, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, shadow,
                 this);
             loottype = 4;
             maxhealth = 95;
@@ -413,10 +413,10 @@ namespace ValtaRa
         {
             bodysize = 1;
             name = "White Sheik";
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(1, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, Color.White, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, shadow,
                 this);
             loottype = 4;
             maxhealth = 50;
@@ -433,10 +433,10 @@ namespace ValtaRa
         {
             bodysize = 1;
             name = "Zombie Sheik";
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(1, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, Color.White, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, shadow,
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.LightBlue, shadow,
                 this);
             loottype = 4;
             maxhealth = 70;
@@ -457,8 +457,8 @@ namespace ValtaRa
             name = "Doom Ham";
             // The constructor call below reads bodysize, so it has to be set before it.
             bodysize = 4;
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
 
 
             bodysize = 4;
@@ -503,8 +503,8 @@ namespace ValtaRa
             Color color3 = new Color(119, 57, 16);
             Color color4 = new Color(163, 113, 44);
             bodysize = 1;
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(1, 1, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
                 3, 1, Color.White, 3, 90, Color.Tan, 0, 29, Color.White, shadow,
                 this);
@@ -550,8 +550,8 @@ namespace ValtaRa
             Color color3 = new Color(119, 57, 16);
             Color color4 = new Color(163, 113, 44);
             bodysize = 4;
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2, 16, Color.White,
                 3, 2, Color.White, 3, 4, Color.White, 0, 18, color2, shadow,
                 this);
@@ -592,10 +592,10 @@ namespace ValtaRa
 
             name = "Grand Hizbollian";
 
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(this.Type), Color.White,
-                (int)fleshDrawOffset.X, (int)fleshDrawOffset.Y, Color.White, (int)bodyDrawOffset.X, (int)bodyDrawOffset.Y, Color.Yellow, 1, Global.AnimationManager.GetRandomLegs(this.Type),
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Yellow, 1, Global.AnimationManager.GetRandomLegs(this.Type),
                 Color.White, shadow,
                 this);
             loottype = 3;
@@ -655,8 +655,8 @@ namespace ValtaRa
 
             name = "Mullah Doom";
 
-            Vector2 bodyDrawOffset = Global.AnimationManager.GetRandomBody(this.Type);
-            Vector2 fleshDrawOffset = Global.AnimationManager.GetRandomFlesh(this.Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(this.Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             fightAnimation = new PersonAnimation(bodysize, 2, 18, Color.White,
                 2, 9, Color.White, 2, 9, Color.White, 1, Global.AnimationManager.GetRandomLegs(this.Type),
                 Color.Green, shadow,

@@ -26,10 +26,10 @@ namespace ValtaRa
             
             // The body and flesh picks come back as Vector2 and are cast to int, which drops any
             // fraction. All picks go by this person's Type, so Type must be set before this runs.
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White,
-                (int)temp2.X, (int)temp2.Y, Color.White, (int)temp.X, (int)temp.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type),
                 Color.White, shadow, this);
             
             loottype = 3;
@@ -83,10 +83,10 @@ namespace ValtaRa
             bodysize = 3;
             bodysizedrawoffset = 4;
             name = "Hammer";
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White,
-                (int)temp2.X, (int)temp2.Y, Color.White, (int)temp.X, (int)temp.Y, Color.HotPink, 1, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.HotPink, 1, Global.AnimationManager.GetRandomLegs(Type),
                 Color.White, shadow, this);
             loottype = 3;
             maxhealth = 350;
@@ -141,10 +141,10 @@ namespace ValtaRa
         public void InitiateSkullMaskBiker()
         {
             name = "Skull Face";
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White,
-                (int)temp2.X, (int)temp2.Y, Color.White, (int)temp.X, (int)temp.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.Turquoise, shadow, this);
             loottype = 2;
             
@@ -205,10 +205,10 @@ namespace ValtaRa
             else
                 skintone = Color.White;
 
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), skintone,
-                (int)temp2.X, (int)temp2.Y, skintone, (int)temp.X, (int)temp.Y, headcolor, 0, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, skintone, (int)randombody.X, (int)randombody.Y, headcolor, 0, Global.AnimationManager.GetRandomLegs(Type),
                 bootscolor, shadow, this);
             loottype = 2;
             
@@ -254,10 +254,10 @@ namespace ValtaRa
             else
                 skintone = Color.White;
 
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), skintone,
-                (int)temp2.X, (int)temp2.Y, skintone, (int)temp.X, (int)temp.Y, headcolor, 0, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, skintone, (int)randombody.X, (int)randombody.Y, headcolor, 0, Global.AnimationManager.GetRandomLegs(Type),
                 bootscolor, shadow, this);
             loottype = 2;
             
@@ -349,10 +349,10 @@ namespace ValtaRa
             name = "Blip";
             bodysize = 3;
             bodysizedrawoffset = 4;
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White,
-                (int)temp2.X, (int)temp2.Y, robotcolor, (int)temp.X, (int)temp.Y, robotcolor, 1, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, robotcolor, (int)randombody.X, (int)randombody.Y, robotcolor, 1, Global.AnimationManager.GetRandomLegs(Type),
           skincolor, shadow, this);
             maxhealth = 200;
             Strength = 35;
@@ -412,10 +412,10 @@ namespace ValtaRa
             name = "Hideously Deformed Roger";
             bodysize = 3;
             bodysizedrawoffset = 4;
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White,
-                (int)temp2.X, (int)temp2.Y, Color.White, (int)temp.X, (int)temp.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type),
           skincolor, shadow, this);
             maxhealth = 400;
             MaxPain = 20;
@@ -510,10 +510,10 @@ namespace ValtaRa
             name = "Nailz";
             bodysize = 3;
             bodysizedrawoffset = 4;
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), robotcolor,
-                (int)temp2.X, (int)temp2.Y, robotcolor, (int)temp.X, (int)temp.Y, robotcolor, 1, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, robotcolor, (int)randombody.X, (int)randombody.Y, robotcolor, 1, Global.AnimationManager.GetRandomLegs(Type),
           skincolor, shadow, this);
             loottype = 3;
             maxhealth = 350;
@@ -599,10 +599,10 @@ namespace ValtaRa
             else
                 skintone = Color.White;
 
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), skintone,
-                (int)temp2.X, (int)temp2.Y, skintone, (int)temp.X, (int)temp.Y, headcolor, 0, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, skintone, (int)randombody.X, (int)randombody.Y, headcolor, 0, Global.AnimationManager.GetRandomLegs(Type),
                 bootscolor, shadow, this);
             loottype = 2;
             
@@ -670,10 +670,10 @@ namespace ValtaRa
             else
                 skintone = Color.White;
 
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), skintone,
-                (int)temp2.X, (int)temp2.Y, skintone, (int)temp.X, (int)temp.Y, headcolor, 0, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, skintone, (int)randombody.X, (int)randombody.Y, headcolor, 0, Global.AnimationManager.GetRandomLegs(Type),
                 bootscolor, shadow, this);
             loottype = 2;
 
@@ -760,10 +760,10 @@ namespace ValtaRa
         /// </summary>
         public void InitiateCultWife1()
         {
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White,
-                (int)temp2.X, (int)temp2.Y, Color.White, (int)temp.X, (int)temp.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.White, shadow, this);
             // These second colours live on the animation object, so they must come after it is
             // built. They give black secondary body and leg colours over the white passed in.
@@ -782,10 +782,10 @@ namespace ValtaRa
         /// </summary>
         public void InitiateCultWife2()
         {
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White,
-                (int)temp2.X, (int)temp2.Y, Color.White, (int)temp.X, (int)temp.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.White, shadow, this);
             fightAnimation.BodyColor2 = Color.Black;
             fightAnimation.LegColor2 = Color.Black;
@@ -810,10 +810,10 @@ namespace ValtaRa
             else if (c < 50)
                 top = Color.DarkRed;
 
-            Vector2 temp = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 temp2 = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White,
-                (int)temp2.X, (int)temp2.Y, Color.White, (int)temp.X, (int)temp.Y, top, 0, Global.AnimationManager.GetRandomLegs(Type),
+                (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, top, 0, Global.AnimationManager.GetRandomLegs(Type),
                 Color.White, shadow, this);
             loottype = 4;
             CounterAttack = 5;

@@ -894,9 +894,9 @@ namespace ValtaRa
         /// </summary>
         public void InitiateGeneric()
         {
-            Vector2 torsoanimationandcollidable = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 fleshanimationandcollidable = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshanimationandcollidable.X, (int)fleshanimationandcollidable.Y, Color.White, (int)torsoanimationandcollidable.X, (int)torsoanimationandcollidable.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             bodysize = 1;
             collisionsize = 1;
             idleanimation = 0;
@@ -1003,11 +1003,11 @@ namespace ValtaRa
             }
             Color torsocolor = bodyColors[r];
 
-            Vector2 torsoanimationandcollidable = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
             // The X and Y of each Vector2 are truncated to int and passed as two separate
             // PersonAnimation arguments.
-            Vector2 fleshanimationandcollidable = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), fleshcolor, (int)fleshanimationandcollidable.X, (int)fleshanimationandcollidable.Y, fleshcolor, (int)torsoanimationandcollidable.X, (int)torsoanimationandcollidable.Y, torsocolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), fleshcolor, (int)randomflesh.X, (int)randomflesh.Y, fleshcolor, (int)randombody.X, (int)randombody.Y, torsocolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
             loottype = fightscene.GetRandom();
             // This is not a modulo. Values above 5 fold down into 1..5, and 0 stays 0, so loottype
             // ends up in 0..5. Example: 12 becomes 7 and then 2, and 10 becomes 5.
@@ -1082,9 +1082,9 @@ namespace ValtaRa
             }
             Color torsocolor = RedBandanaBodyColors[r5];
 
-            Vector2 torsoanimationandcollidable = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 fleshanimationandcollidable = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), fleshcolor, (int)fleshanimationandcollidable.X, (int)fleshanimationandcollidable.Y, fleshcolor, (int)torsoanimationandcollidable.X, (int)torsoanimationandcollidable.Y, torsocolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), fleshcolor, (int)randomflesh.X, (int)randomflesh.Y, fleshcolor, (int)randombody.X, (int)randombody.Y, torsocolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
             // This is the same 0..5 folding as in InitiateRandomThug.
             loottype = fightscene.GetRandom();
             while (loottype > 5)
@@ -1142,9 +1142,9 @@ namespace ValtaRa
             }
             Color torsocolor = RedBandanaBodyColors[r5];
 
-            Vector2 torsoanimationandcollidable = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 fleshanimationandcollidable = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), fleshcolor, (int)fleshanimationandcollidable.X, (int)fleshanimationandcollidable.Y, fleshcolor, (int)torsoanimationandcollidable.X, (int)torsoanimationandcollidable.Y, torsocolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), fleshcolor, (int)randomflesh.X, (int)randomflesh.Y, fleshcolor, (int)randombody.X, (int)randombody.Y, torsocolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
             loottype = fightscene.GetRandom();
             while (loottype > 5)
             {
@@ -1216,9 +1216,9 @@ namespace ValtaRa
             }
             Color torsocolor = RedBandanaBodyColors[r5];
 
-            Vector2 torsoanimationandcollidable = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 fleshanimationandcollidable = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), fleshcolor, (int)fleshanimationandcollidable.X, (int)fleshanimationandcollidable.Y, fleshcolor, (int)torsoanimationandcollidable.X, (int)torsoanimationandcollidable.Y, torsocolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), fleshcolor, (int)randomflesh.X, (int)randomflesh.Y, fleshcolor, (int)randombody.X, (int)randombody.Y, torsocolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
             loottype = fightscene.GetRandom();
             while (loottype > 5)
             {
@@ -1231,9 +1231,9 @@ namespace ValtaRa
         /// </summary>
         public void InitiateEvilDoctor()
         {
-            Vector2 torsoanimationandcollidable = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 fleshanimationandcollidable = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)fleshanimationandcollidable.X, (int)fleshanimationandcollidable.Y, Color.White, (int)torsoanimationandcollidable.X, (int)torsoanimationandcollidable.Y, Color.Teal, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Teal, shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Teal, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Teal, shadow, this);
             talkanimation = 64;
             attack_jumpkick = 10;
         }
@@ -1243,10 +1243,10 @@ namespace ValtaRa
             // LoadContent's size-1 block later adds strikeheight 45, held-object offset -10 and 12
             // more life-bar offset.
             bodysize = 1;
-            Vector2 torsoanimationandcollidable = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 fleshanimationandcollidable = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
             Color bandanamask = new Color(33, 33, 33);
-            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), (Color.White), (int)fleshanimationandcollidable.X, (int)fleshanimationandcollidable.Y, Color.DarkGray, (int)torsoanimationandcollidable.X, (int)torsoanimationandcollidable.Y, Color.SeaGreen, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, shadow, this);
+            fightAnimation = new PersonAnimation(bodysize, 1, Global.AnimationManager.GetRandomHead(Type), (Color.White), (int)randomflesh.X, (int)randomflesh.Y, Color.DarkGray, (int)randombody.X, (int)randombody.Y, Color.SeaGreen, 0, Global.AnimationManager.GetRandomLegs(Type), Color.SeaGreen, shadow, this);
             talkanimation = 64;
             attack_jumpkick = 10;
             maxhealth = 40;
@@ -1260,9 +1260,9 @@ namespace ValtaRa
         /// </summary>
         public void InitiateRatMan()
         {
-            Vector2 torsoanimationandcollidable = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 fleshanimationandcollidable = Global.AnimationManager.GetRandomFlesh(Type);
-            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), (Color.White), (int)fleshanimationandcollidable.X, (int)fleshanimationandcollidable.Y, Color.Gray, (int)torsoanimationandcollidable.X, (int)torsoanimationandcollidable.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
+            fightAnimation = new PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), (Color.White), (int)randomflesh.X, (int)randomflesh.Y, Color.Gray, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
             talkanimation = 64;
             attack_jumpkick = 60;
             maxhealth = 40;

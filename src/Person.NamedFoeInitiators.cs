@@ -120,12 +120,12 @@ namespace ValtaRa
 
         public void InitiateLeaker()
         {
-            // The random UV pairs are Vector2, and the (int) casts below truncate any fractional
-            // part.
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            // The random sheet and block pairs are Vector2, and the (int) casts below truncate any
+            // fractional part.
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), new Color(0, 128, 128), shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), new Color(0, 128, 128), shadow, this);
 
             lifebaryextraoffset = 2;
 
@@ -241,10 +241,10 @@ namespace ValtaRa
 
         public void InitiateBobjuzz()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.HotPink, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Turquoise, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.HotPink, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Turquoise, shadow, this);
 
             collisionsize = 1;
 
@@ -353,10 +353,10 @@ namespace ValtaRa
 
         public void InitiateJill()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.Yellow, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Blue, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.Yellow, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Blue, shadow, this);
 
             loottype = 4;
 
@@ -409,10 +409,10 @@ namespace ValtaRa
 
         public void InitiateChetDoable()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Teal, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Teal, shadow, this);
 
             lifebaryextraoffset = 2;
 
@@ -526,10 +526,10 @@ namespace ValtaRa
 
         public void InitiateHipHop()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Teal, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Teal, shadow, this);
 
             lifebaryextraoffset = 2;
 
@@ -646,10 +646,10 @@ namespace ValtaRa
 
         public void InitiateDarkAssaultRifleShooter()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.Black, (int)flesh_uv.X, (int)flesh_uv.Y, Color.Black, (int)body_uv.X, (int)body_uv.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Black, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.Black, (int)randomflesh.X, (int)randomflesh.Y, Color.Black, (int)randombody.X, (int)randombody.Y, Color.Black, 0, Global.AnimationManager.GetRandomLegs(Type), Color.Black, shadow, this);
 
             loottype = 4;
 
@@ -689,10 +689,10 @@ namespace ValtaRa
             // Must stay above the PersonAnimation construction, which reads bodysize.
             bodysize = 3;
 
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.Black, (int)flesh_uv.X, (int)flesh_uv.Y, Color.Black, (int)body_uv.X, (int)body_uv.Y, Color.Black, 1, Global.AnimationManager.GetRandomLegs(Type), Color.Black, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.Black, (int)randomflesh.X, (int)randomflesh.Y, Color.Black, (int)randombody.X, (int)randombody.Y, Color.Black, 1, Global.AnimationManager.GetRandomLegs(Type), Color.Black, shadow, this);
 
             loottype = 3;
 
@@ -750,10 +750,10 @@ namespace ValtaRa
 
         public void InitiateMilkmanDouble()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
 
             loottype = 5;
 
@@ -776,10 +776,10 @@ namespace ValtaRa
 
         public void InitiateMilkman()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
 
             loottype = 5;
 
@@ -822,10 +822,10 @@ namespace ValtaRa
             bodysize = 3;
             bodysizedrawoffset = 4;
 
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 2, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 1, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
 
             maxhealth = 600;
 
@@ -921,10 +921,10 @@ namespace ValtaRa
             while (r >= 20) { r -= 20; }
             Color bodycolor = bodyColors[r];
 
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, hairColor, (int)body_uv.X, (int)body_uv.Y, bodycolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, hairColor, (int)randombody.X, (int)randombody.Y, bodycolor, 0, Global.AnimationManager.GetRandomLegs(Type), legcolor, shadow, this);
 
             loottype = fightscene.GetRandom();
             // The test is "greater than 5", not "at least", so a positive roll ends in 1..5 and 5
@@ -952,10 +952,10 @@ namespace ValtaRa
 
         public void InitiateVampire()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, new Color(150, 150, 150), (int)body_uv.X, (int)body_uv.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), new Color(32, 32, 32), shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, new Color(150, 150, 150), (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), new Color(32, 32, 32), shadow, this);
 
             collisionsize = 1;
 
@@ -1071,10 +1071,10 @@ namespace ValtaRa
 
         public void InitiateGreenSkull()
         {
-            Vector2 body_uv = Global.AnimationManager.GetRandomBody(Type);
-            Vector2 flesh_uv = Global.AnimationManager.GetRandomFlesh(Type);
+            Vector2 randombody = Global.AnimationManager.GetRandomBody(Type);
+            Vector2 randomflesh = Global.AnimationManager.GetRandomFlesh(Type);
 
-            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)flesh_uv.X, (int)flesh_uv.Y, Color.White, (int)body_uv.X, (int)body_uv.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
+            fightAnimation = new ValtaRa.PersonAnimation(bodysize, 0, Global.AnimationManager.GetRandomHead(Type), Color.White, (int)randomflesh.X, (int)randomflesh.Y, Color.White, (int)randombody.X, (int)randombody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(Type), Color.White, shadow, this);
 
             loottype = 5;
 
