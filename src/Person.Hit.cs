@@ -1375,7 +1375,7 @@ namespace ValtaRa
             }
 
             // One roll decides the drop, so the chances below compare against the same number.
-            int losound = fightscene.GetRandom();
+            int lootroll = fightscene.GetRandom();
 
             //bosses probably all drop something
             if (type == 108 || type == 110 || type == 131 || type == 126 || type == 105 || type == 117 || type == 31 || type == 90 || type == 129 || type == 111 || type == 112 || type == 181 || type == 108) //anority bosses, orange juice boss and Gagglezoes
@@ -1389,7 +1389,7 @@ namespace ValtaRa
                 // Survival levels drop only fruit at 25%, overriding both the perk and the boss
                 // rule.
                 lootratio = 25; //less loot in survival modes
-                if (losound < lootratio)
+                if (lootroll < lootratio)
                 {
                     fightscene.AddLoot(position, -1, movementx, 240);
                 }
@@ -1415,7 +1415,7 @@ namespace ValtaRa
             }
             else
             {
-                if (losound < lootratio)
+                if (lootroll < lootratio)
                 {
                     fightscene.AddLoot(position, -1, movementx, type);
                 }
@@ -1496,15 +1496,15 @@ namespace ValtaRa
 
                 // Test if the player got a new card
 
-                bool laststandkill = false;
+                bool earnedcard = false;
 
                 if (KilledByStrike == 5 && fightscene.Type == 10)
                 {
-                    laststandkill = Global.playerglobals[KilledBy.logicalGamerIndex].DefeatEnemyInGraveyardWithShovel();
+                    earnedcard = Global.playerglobals[KilledBy.logicalGamerIndex].DefeatEnemyInGraveyardWithShovel();
                 }
 
 
-                if (laststandkill == true)
+                if (earnedcard == true)
                 {
                     int currentplayers = 0;
                     foreach (Player player1 in fightscene.Players)
@@ -1516,16 +1516,16 @@ namespace ValtaRa
                     }
 
                     Vector2 titlesafepos = new Vector2(Global.ForcedTitleSafeAreaX + (fightscene.TitleSafeArea.Width / 2), Global.ForcedTitleSafeAreaX + 525);
-                    string playercount = "P1 ";
+                    string playerlabel = "P1 ";
                     // Index 0 or any other value shows P1.
-                    if (KilledBy.logicalGamerIndex == 1) { playercount = "P2 "; }
-                    else if (KilledBy.logicalGamerIndex == 2) { playercount = "P3 "; }
-                    else if (KilledBy.logicalGamerIndex == 3) { playercount = "P4 "; }
+                    if (KilledBy.logicalGamerIndex == 1) { playerlabel = "P2 "; }
+                    else if (KilledBy.logicalGamerIndex == 2) { playerlabel = "P3 "; }
+                    else if (KilledBy.logicalGamerIndex == 3) { playerlabel = "P4 "; }
                   
                     // A single living player sees no player label.
-                    if (currentplayers == 1) { playercount = ""; }
+                    if (currentplayers == 1) { playerlabel = ""; }
 
-                    level.GamePlayScreen.AddDynamicTextObject(2, titlesafepos, playercount + "NEW CARD!", "", Global.ScreenManager.levelup, 0.5F * Global.SoundEffectsVolume, 0.25F, 0.0F);
+                    level.GamePlayScreen.AddDynamicTextObject(2, titlesafepos, playerlabel + "NEW CARD!", "", Global.ScreenManager.levelup, 0.5F * Global.SoundEffectsVolume, 0.25F, 0.0F);
                 }
             }
 
