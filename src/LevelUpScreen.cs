@@ -823,12 +823,12 @@ namespace ValtaRa
                                 }
                             } while (Global.playerglobals[((int)logicalGamerIndex)].CharactersUnlocked[((int)CharacterNum)] == 0);
                             // The new choice is pushed to the animation, to Global.playercharacter
-                            // and to GameConditions[34], so the choice stays selected after
+                            // and to LastCharacterPlayed, so the choice stays selected after
                             // leaving this screen. Unsaved point edits are kept in the arrays and
                             // are not lost by switching fighters.
                             animation.CharacterNumber = (int)CharacterNum;
                             Global.playercharacter[((int)logicalGamerIndex)] = (int)CharacterNum;
-                            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)CharacterNum;
+                            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)CharacterNum;
                         }
                         holdingleftbumper = true;
                     }
@@ -857,7 +857,7 @@ namespace ValtaRa
                             } while (Global.playerglobals[((int)logicalGamerIndex)].CharactersUnlocked[((int)CharacterNum)] == 0);
                             animation.CharacterNumber = (int)CharacterNum;
                             Global.playercharacter[((int)logicalGamerIndex)] = (int)CharacterNum;
-                            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)CharacterNum;
+                            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)CharacterNum;
                         }
                         holdingrightbumper = true;
                     }

@@ -474,7 +474,7 @@ namespace ValtaRa
                 // notice.
                 MessageBoxScreen notifier = new MessageBoxScreen
                 (
-                    "A display resolution of at least 1280x720\n\nis required to enter fullscreen mode", 1
+                    "A display resolution of at least 1280x720\n\nis required to enter fullscreen mode", MessageBoxButtons.ACCEPT
                 );
 
                 ScreenManager.AddScreen(

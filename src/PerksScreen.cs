@@ -336,7 +336,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 1] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 1] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -347,7 +347,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 21] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 21] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -361,7 +361,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 21] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 21] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -374,7 +374,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 21] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 21] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -388,7 +388,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 21] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 21] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -401,7 +401,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 21] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 21] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -416,7 +416,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 20] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 20] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -429,7 +429,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 20] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 20] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -443,7 +443,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 20] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 20] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -453,7 +453,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 21] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 21] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -466,7 +466,7 @@ namespace ValtaRa
                     if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 21] == 0)
                     {
                         string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 21] + ".";
-                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                        MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                         ScreenManager.AddScreen(popup, e.PlayerIndex);
                         return;
                     }
@@ -480,7 +480,7 @@ namespace ValtaRa
                 if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 7] == 0)
                 {
                     string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 7] + ".";
-                    MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                    MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                     ScreenManager.AddScreen(popup, e.PlayerIndex);
                     return;
                 }
@@ -491,7 +491,7 @@ namespace ValtaRa
                 if (Global.playerglobals[(int)logicalGamerIndex].PerksUnlocked[(int)this.CharacterNum, 9] == 0)
                 {
                     string shownItem = "You must first purchase " + Global.PerkNames[(int)this.CharacterNum, 9] + ".";
-                    MessageBoxScreen popup = new MessageBoxScreen(shownItem, 1);
+                    MessageBoxScreen popup = new MessageBoxScreen(shownItem, MessageBoxButtons.ACCEPT);
                     ScreenManager.AddScreen(popup, e.PlayerIndex);
                     return;
                 }
@@ -613,7 +613,7 @@ namespace ValtaRa
                     // The choice is stored both here and in game condition 34 so LoadContent
                     // reopens on this character.
                     Global.playercharacter[(int)logicalGamerIndex] = (int)CharacterNum;
-                    Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)CharacterNum;
+                    Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)CharacterNum;
                 }
                 holdingleftbumper = true;
             }
@@ -639,7 +639,7 @@ namespace ValtaRa
                     this.RecalculatePerkInfo();
                     animation.CharacterNumber = (int)CharacterNum;
                     Global.playercharacter[(int)logicalGamerIndex] = (int)CharacterNum;
-                    Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)CharacterNum;
+                    Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)CharacterNum;
                 }
                 holdingrightbumper = true;
             }

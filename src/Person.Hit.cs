@@ -1525,7 +1525,7 @@ namespace ValtaRa
                     // A single living player sees no player label.
                     if (currentplayers == 1) { playerlabel = ""; }
 
-                    level.GamePlayScreen.AddDynamicTextObject(2, titlesafepos, playerlabel + "NEW CARD!", "", Global.ScreenManager.levelup, 0.5F * Global.SoundEffectsVolume, 0.25F, 0.0F);
+                    level.GamePlayScreen.AddDynamicTextObject(TextObjectType.DYNAMIC_COLLECT_TEXT, titlesafepos, playerlabel + "NEW CARD!", "", Global.ScreenManager.levelup, 0.5F * Global.SoundEffectsVolume, 0.25F, 0.0F);
                 }
             }
 

@@ -905,7 +905,7 @@ namespace ValtaRa
                             // With only one player alive, the "P1".."P4" prefix is dropped.
                             if (alive == 1) text = "";
 
-                            level.GamePlayScreen.AddDynamicTextObject(2, textposition, text + "NEW CARD!",
+                            level.GamePlayScreen.AddDynamicTextObject(TextObjectType.DYNAMIC_COLLECT_TEXT, textposition, text + "NEW CARD!",
                                     "", Global.ScreenManager.levelup, 0.5f * Global.SoundEffectsVolume, RollTime, 0f);
                             }
                             return true;

@@ -90,7 +90,7 @@ namespace ValtaRa
                 // The player tag is dropped when only one player is alive, so the notice then
                 // reads just NEW CARD!.
                 if (playerCount == 1) header = "";
-            	this.level.GamePlayScreen.AddDynamicTextObject(2, pos, header + "NEW CARD!", "", Global.ScreenManager.levelup, 0.5f * Global.SoundEffectsVolume, 0.25f, 0f);
+            	this.level.GamePlayScreen.AddDynamicTextObject(TextObjectType.DYNAMIC_COLLECT_TEXT, pos, header + "NEW CARD!", "", Global.ScreenManager.levelup, 0.5f * Global.SoundEffectsVolume, 0.25f, 0f);
             }
         }
        

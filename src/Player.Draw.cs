@@ -127,8 +127,8 @@ namespace ValtaRa
                 }
             }
             Global.playercharacter[(int)logicalgamerindex] = (int)type;
-            // Game condition slot 34 mirrors the chosen character.
-            Global.playerglobals[this.logicalGamerIndex].GameConditions[34] = (int)type;
+            // LastCharacterPlayed mirrors the chosen character.
+            Global.playerglobals[this.logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)type;
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace ValtaRa
                 }
             }
             Global.playercharacter[(int)logicalgamerindex] = (int)type;
-            Global.playerglobals[this.logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[this.logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)type;
         }
 
         public void SwitchHUD(GameTime gameTime)

@@ -206,7 +206,7 @@ namespace ValtaRa
                             // Only living players are counted, so a lone survivor in a multiplayer
                             // game also gets the message without a prefix.
                             if (playercount == 1) playertext = ""; //single player message has no player arrow picture
-                            level.GamePlayScreen.AddDynamicTextObject(2, textposition, playertext + "NEW CARD!", "", Global.ScreenManager.levelup, 0.5f * Global.SoundEffectsVolume, RollTime, 0f);
+                            level.GamePlayScreen.AddDynamicTextObject(TextObjectType.DYNAMIC_COLLECT_TEXT, textposition, playertext + "NEW CARD!", "", Global.ScreenManager.levelup, 0.5f * Global.SoundEffectsVolume, RollTime, 0f);
                         }
                     }
                 } else

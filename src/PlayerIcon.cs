@@ -155,11 +155,11 @@ namespace ValtaRa
 
              frame = (int)type;
 
-            // The animation, the global selection and condition slot 34 must all change together,
+            // The animation, the global selection and LastCharacterPlayed must all change together,
             // or the drawn fighter, the chosen fighter and the saved choice disagree.
             animation.CharacterNumber = (int)type;
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)type;
         }
 
         public void CharacterBack()
@@ -194,7 +194,7 @@ namespace ValtaRa
 
             animation.CharacterNumber = (int)type;
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)type;
         }
 
         public void MoveAdvance()

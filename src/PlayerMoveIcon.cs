@@ -117,10 +117,10 @@ namespace ValtaRa
 
             frame = (int)type;
             animation.CharacterNumber = (int)type;
-            // The choice is written both to playercharacter and to GameConditions[34] of this
+            // The choice is written both to playercharacter and to LastCharacterPlayed of this
             // player's globals, keeping the two in step.
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)type;
             // The move window must be rebuilt because visibility is per fighter and the old
             // indices may be hidden for the new one.
             resetmoves();
@@ -133,7 +133,7 @@ namespace ValtaRa
             frame = (int)type;
             animation.CharacterNumber = (int)type;
             Global.playercharacter[(int)logicalGamerIndex] = (int)type;
-            Global.playerglobals[(int)logicalGamerIndex].GameConditions[34] = (int)type;
+            Global.playerglobals[(int)logicalGamerIndex].GameConditions[(int)PersistentGameConditionName.LastCharacterPlayed] = (int)type;
             resetmoves();
         }
 
