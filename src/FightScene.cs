@@ -212,31 +212,31 @@ namespace ValtaRa
                     {
                         // The add happens first and the clamp after, so a value already above 20
                         // is pulled down to 20 as well.
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 4] += 2;
-                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 4];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpeed] += 2;
+                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpeed];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 4] = count;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpeed] = count;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 4] += 2;
-                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 4];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpeed] += 2;
+                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpeed];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 4] = count;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpeed] = count;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 4] += 2;
-                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 4];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpeed] += 2;
+                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpeed];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 4] = count;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpeed] = count;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 4] += 2;
-                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 4];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpeed] += 2;
+                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpeed];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 4] = count;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpeed] = count;
                     }
                     // Player one's slot always records the level as beaten with the survival flag
                     // true. The other slots record it only when active, and pass whether that
@@ -271,31 +271,31 @@ namespace ValtaRa
                 case CutSceneEventType.crypthostage1free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 5] += 3;
-                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 5];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caDefense] += 3;
+                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caDefense];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 5] = count;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caDefense] = count;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 5] += 3;
-                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 5];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caDefense] += 3;
+                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caDefense];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 5] = count;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caDefense] = count;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 5] += 3;
-                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 5];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caDefense] += 3;
+                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caDefense];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 5] = count;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caDefense] = count;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 5] += 3;
-                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 5];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caDefense] += 3;
+                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caDefense];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 5] = count;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caDefense] = count;
                     }
                     Global.playerglobals[0].LevelBeaten((int)type, players[0].Type, membersAlreadyTargeted[1], membersAlreadyTargeted[2], membersAlreadyTargeted[3], true);
                     if (players[1].IsActive)
@@ -323,31 +323,31 @@ namespace ValtaRa
                 case CutSceneEventType.crypthostage2free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 6] += 3;
-                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 6];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpecial] += 3;
+                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpecial];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 6] = count;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpecial] = count;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 6] += 3;
-                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 6];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpecial] += 3;
+                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpecial];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 6] = count;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpecial] = count;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 6] += 3;
-                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 6];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpecial] += 3;
+                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpecial];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 6] = count;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpecial] = count;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 6] += 3;
-                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 6];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpecial] += 3;
+                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpecial];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 6] = count;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpecial] = count;
                     }
                     Global.playerglobals[0].LevelBeaten((int)type, players[0].Type, membersAlreadyTargeted[1], membersAlreadyTargeted[2], membersAlreadyTargeted[3], true);
                     if (players[1].IsActive)
@@ -375,31 +375,31 @@ namespace ValtaRa
                 case CutSceneEventType.crypthostage4free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 7] += 3;
-                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 7];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caUnique] += 3;
+                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caUnique];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 7] = count;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caUnique] = count;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 7] += 3;
-                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 7];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caUnique] += 3;
+                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caUnique];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 7] = count;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caUnique] = count;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 7] += 3;
-                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 7];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caUnique] += 3;
+                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caUnique];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 7] = count;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caUnique] = count;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 7] += 3;
-                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 7];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caUnique] += 3;
+                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caUnique];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 7] = count;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caUnique] = count;
                     }
                     Global.playerglobals[0].LevelBeaten((int)type, players[0].Type, membersAlreadyTargeted[1], membersAlreadyTargeted[2], membersAlreadyTargeted[3], true);
                     if (players[1].IsActive)
@@ -428,91 +428,91 @@ namespace ValtaRa
                 case CutSceneEventType.crypthostage5free:
                     if (players[0].IsAlive)
                     {
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 6] += 1;
-                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 6];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpecial] += 1;
+                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpecial];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 6] = count;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpecial] = count;
 
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 7] += 1;
-                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 7];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caUnique] += 1;
+                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caUnique];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 7] = count;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caUnique] = count;
 
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 4] += 1;
-                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 4];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpeed] += 1;
+                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpeed];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 4] = count;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caSpeed] = count;
 
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 5] += 1;
-                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 5];
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caDefense] += 1;
+                        count = Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caDefense];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, 5] = count;
+                        Global.playerglobals[0].CharacterAttributes[(int)players[0].Type, (int)CharacterAttribute.caDefense] = count;
                     }
                     if (players[1].IsAlive)
                     {
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 6] += 1;
-                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 6];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpecial] += 1;
+                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpecial];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 6] = count;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpecial] = count;
 
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 7] += 1;
-                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 7];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caUnique] += 1;
+                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caUnique];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 7] = count;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caUnique] = count;
 
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 4] += 1;
-                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 4];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpeed] += 1;
+                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpeed];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 4] = count;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caSpeed] = count;
 
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 5] += 1;
-                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 5];
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caDefense] += 1;
+                        count = Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caDefense];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, 5] = count;
+                        Global.playerglobals[1].CharacterAttributes[(int)players[1].Type, (int)CharacterAttribute.caDefense] = count;
                     }
                     if (players[2].IsAlive)
                     {
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 6] += 1;
-                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 6];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpecial] += 1;
+                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpecial];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 6] = count;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpecial] = count;
 
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 7] += 1;
-                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 7];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caUnique] += 1;
+                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caUnique];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 7] = count;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caUnique] = count;
 
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 4] += 1;
-                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 4];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpeed] += 1;
+                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpeed];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 4] = count;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caSpeed] = count;
 
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 5] += 1;
-                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 5];
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caDefense] += 1;
+                        count = Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caDefense];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, 5] = count;
+                        Global.playerglobals[2].CharacterAttributes[(int)players[2].Type, (int)CharacterAttribute.caDefense] = count;
                     }
                     if (players[3].IsAlive)
                     {
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 6] += 1;
-                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 6];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpecial] += 1;
+                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpecial];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 6] = count;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpecial] = count;
 
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 7] += 1;
-                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 7];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caUnique] += 1;
+                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caUnique];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 7] = count;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caUnique] = count;
 
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 4] += 1;
-                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 4];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpeed] += 1;
+                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpeed];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 4] = count;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caSpeed] = count;
 
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 5] += 1;
-                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 5];
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caDefense] += 1;
+                        count = Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caDefense];
                         if (count > 20) { count = 20; }
-                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, 5] = count;
+                        Global.playerglobals[3].CharacterAttributes[(int)players[3].Type, (int)CharacterAttribute.caDefense] = count;
                     }
                     Global.playerglobals[0].LevelBeaten((int)type, players[0].Type, membersAlreadyTargeted[1], membersAlreadyTargeted[2], membersAlreadyTargeted[3], true);
                     if (players[1].IsActive)

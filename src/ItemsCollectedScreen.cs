@@ -557,7 +557,7 @@ namespace ValtaRa
                 flashperklevels = true;
             }
 
-            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)tfm, 2] > 0)
+            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)tfm, (int)CharacterAttribute.caPointsToAssign] > 0)
             {
                 flashexplevels = true;
             }

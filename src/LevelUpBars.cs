@@ -136,17 +136,17 @@ namespace ValtaRa
             // the save writes all twelve back unchanged.
             for (int i = 0; i < 12; i++)
             {           
-                RPGPointsToAssign[i] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 2];
-                RPGAdjustedLevels[i,0] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 3];
-                RPGStartLevels[i,0] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 3];
-                RPGAdjustedLevels[i,1] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 4];
-                RPGStartLevels[i,1] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 4];
-                RPGAdjustedLevels[i,2] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 5];
-                RPGStartLevels[i,2] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 5];
-                RPGAdjustedLevels[i,3] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 6];
-                RPGStartLevels[i,3] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 6];
-                RPGAdjustedLevels[i,4] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 7];
-                RPGStartLevels[i,4] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, 7];
+                RPGPointsToAssign[i] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caPointsToAssign];
+                RPGAdjustedLevels[i,0] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caStrength];
+                RPGStartLevels[i,0] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caStrength];
+                RPGAdjustedLevels[i,1] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caSpeed];
+                RPGStartLevels[i,1] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caSpeed];
+                RPGAdjustedLevels[i,2] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caDefense];
+                RPGStartLevels[i,2] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caDefense];
+                RPGAdjustedLevels[i,3] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caSpecial];
+                RPGStartLevels[i,3] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caSpecial];
+                RPGAdjustedLevels[i,4] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caUnique];
+                RPGStartLevels[i,4] = Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caUnique];
             }
 
            
@@ -364,12 +364,12 @@ namespace ValtaRa
             // columns 3 to 7.
             for (int i = 0; i < 12; i++)
             {
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 2] = RPGPointsToAssign[i];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 3] = RPGAdjustedLevels[i, 0];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 4] = RPGAdjustedLevels[i, 1];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 5] = RPGAdjustedLevels[i, 2];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 6] = RPGAdjustedLevels[i, 3];
-                Global.playerglobals[(int)playerindex].CharacterAttributes[i, 7] = RPGAdjustedLevels[i, 4];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caPointsToAssign] = RPGPointsToAssign[i];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caStrength] = RPGAdjustedLevels[i, 0];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caSpeed] = RPGAdjustedLevels[i, 1];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caDefense] = RPGAdjustedLevels[i, 2];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caSpecial] = RPGAdjustedLevels[i, 3];
+                Global.playerglobals[(int)playerindex].CharacterAttributes[i, (int)CharacterAttribute.caUnique] = RPGAdjustedLevels[i, 4];
             }
             Global.SaveProgress();
 

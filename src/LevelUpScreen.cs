@@ -459,17 +459,17 @@ namespace ValtaRa
 
             for (int i = 0; i < numberOfActiveCharacters; i++)
             {
-                RPGPointsToAssign[i] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 2];
-                RPGAdjustedLevels[i, 0] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 3];
-                RPGStartLevels[i, 0] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 3];
-                RPGAdjustedLevels[i, 1] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 4];
-                RPGStartLevels[i, 1] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 4];
-                RPGAdjustedLevels[i, 2] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 5];
-                RPGStartLevels[i, 2] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 5];
-                RPGAdjustedLevels[i, 3] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 6];
-                RPGStartLevels[i, 3] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 6];
-                RPGAdjustedLevels[i, 4] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 7];
-                RPGStartLevels[i, 4] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 7];
+                RPGPointsToAssign[i] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caPointsToAssign];
+                RPGAdjustedLevels[i, 0] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caStrength];
+                RPGStartLevels[i, 0] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caStrength];
+                RPGAdjustedLevels[i, 1] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caSpeed];
+                RPGStartLevels[i, 1] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caSpeed];
+                RPGAdjustedLevels[i, 2] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caDefense];
+                RPGStartLevels[i, 2] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caDefense];
+                RPGAdjustedLevels[i, 3] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caSpecial];
+                RPGStartLevels[i, 3] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caSpecial];
+                RPGAdjustedLevels[i, 4] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caUnique];
+                RPGStartLevels[i, 4] = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caUnique];
 
             }
         }
@@ -1160,7 +1160,7 @@ namespace ValtaRa
             bool torf = false;
             for (int i = 0; i < numberOfActiveCharacters; i++)
             {
-                if (RPGPointsToAssign[i] != Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 2])
+                if (RPGPointsToAssign[i] != Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caPointsToAssign])
                 {
                     torf = true;
                     break;
@@ -1222,12 +1222,12 @@ namespace ValtaRa
         {
             for (int i = 0; i < numberOfActiveCharacters; i++)
             {
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 2] = RPGPointsToAssign[i];
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 3] = RPGAdjustedLevels[i, 0];
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 4] = RPGAdjustedLevels[i, 1];
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 5] = RPGAdjustedLevels[i, 2];
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 6] = RPGAdjustedLevels[i, 3];
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, 7] = RPGAdjustedLevels[i, 4];
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caPointsToAssign] = RPGPointsToAssign[i];
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caStrength] = RPGAdjustedLevels[i, 0];
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caSpeed] = RPGAdjustedLevels[i, 1];
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caDefense] = RPGAdjustedLevels[i, 2];
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caSpecial] = RPGAdjustedLevels[i, 3];
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[i, (int)CharacterAttribute.caUnique] = RPGAdjustedLevels[i, 4];
             }
             Global.SaveProgress();
             Global.ScreenManager.PlaySound(Global.ScreenManager.savecomplete, 0.33f * Global.SoundEffectsVolume, 0.0f, 0.0f, false, false, false, false);
@@ -1669,14 +1669,14 @@ namespace ValtaRa
             string mycharlevel;
             // Level (column 0) and experience (column 1) come straight from the saved attribute
             // table. Unsaved edits do not change them.
-            mycharlevel = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 0].ToString();
+            mycharlevel = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)CharacterAttribute.caLevel].ToString();
             Vector2 mycharlevelVector;
             int characterwindowswidths2 = 160;
             float center3xpp = (int)(ScreenManager.GraphicsDevice.Viewport.Width * 0.1f) + characterwindowswidths2 / 2+15;
             mycharlevelVector = new Vector2(center3xpp - this.ScreenManager.Font.MeasureString(mycharlevel).X / 2+50, character2nameVector.Y + 40);
             spriteBatch.DrawString(this.ScreenManager.SmallFont, mycharlevel, mycharlevelVector, Color.White * transparency);
             string mycharexperience;
-            mycharexperience = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 1].ToString();
+            mycharexperience = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)CharacterAttribute.caExperience].ToString();
             Vector2 mycharexperienceVector;
             float center4xpp = (int)(ScreenManager.GraphicsDevice.Viewport.Width * 0.1f) + characterwindowswidths2 / 2 + 15;
             mycharexperienceVector = new Vector2(center4xpp - this.ScreenManager.Font.MeasureString(mycharexperience).X / 2+50, mycharlevelVector.Y + 25);

@@ -68,7 +68,7 @@ namespace ValtaRa
             if (Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)characternum] > 0)
                 unhiddencharacter = true;
 
-            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 2] > 0)
+            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)CharacterAttribute.caPointsToAssign] > 0)
             {
                 if (flashingshow == true)
                 {
@@ -256,12 +256,12 @@ namespace ValtaRa
             nextvec = new Vector2((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + (xdispcharead / 2) - (ScreenManager.Font.MeasureString(secondnamestring)).X / 2 + 50, finalscorevector.Y + 25);
             spriteBatch.DrawString(ScreenManager.Font, secondnamestring, nextvec, Color.White * transparency);
 
-            string playerlevelstring = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 0].ToString();
+            string playerlevelstring = "LEVEL:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)CharacterAttribute.caLevel].ToString();
             Vector2 playerlevelvector;
             playerlevelvector = new Vector2((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + (xdispcharead / 2) + 15 - (ScreenManager.Font.MeasureString(playerlevelstring)).X / 2 + 50, nextvec.Y + 40);
             spriteBatch.DrawString(ScreenManager.SmallFont, playerlevelstring, playerlevelvector, Color.White * transparency);
 
-            string playerexpstring = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 1].ToString();
+            string playerexpstring = "EXP:" + Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)CharacterAttribute.caExperience].ToString();
             Vector2 playerexpvector;
             playerexpvector = new Vector2((int)(spriteBatch.GraphicsDevice.Viewport.Width * 0.1) + (xdispcharead / 2) + 15 - (ScreenManager.Font.MeasureString(playerexpstring)).X / 2 + 50, playerlevelvector.Y + 25);
             spriteBatch.DrawString(ScreenManager.SmallFont, playerexpstring, playerexpvector, Color.White * transparency);

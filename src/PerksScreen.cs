@@ -151,7 +151,7 @@ namespace ValtaRa
                         Global.playerglobals[(int)logicalGamerIndex].PerksHidden[j, l] = 0;
                     }
                 }
-                int oldNumPoints = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[j, 0];
+                int oldNumPoints = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[j, (int)CharacterAttribute.caLevel];
                 if (oldNumPoints >= 3)
                 {
                     perknum = Global.PerkOrder[j, 3];
@@ -530,7 +530,7 @@ namespace ValtaRa
             }
             if (currHighlightedPerkNumOutOfAllPerks == 13)
             {
-                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, 2] += 2;
+                Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)characternum, (int)CharacterAttribute.caPointsToAssign] += 2;
             }
             if (currHighlightedPerkNumOutOfAllPerks == 12)
             {

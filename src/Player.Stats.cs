@@ -43,7 +43,7 @@ namespace ValtaRa
             flashpunchcolor = 124;
 
             // The level lookup and the attributes below are indexed by the playertype parameter.
-            int attval = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, 0];
+            int attval = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, (int)CharacterAttribute.caLevel];
             // The level-up test in AddExperience compares against this cached threshold, so it has
             // to be set here from the saved level. Example: a saved level of 2 stores
             // experienceNeededForLevel(3) = 3000.
@@ -62,11 +62,11 @@ namespace ValtaRa
             knockbackTime = 0;
 
 
-            strengthattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, 3];
-            speedattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, 4];
-            defenseattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, 5];
-            specialattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, 6];
-            uniqueattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, 7];
+            strengthattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, (int)CharacterAttribute.caStrength];
+            speedattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, (int)CharacterAttribute.caSpeed];
+            defenseattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, (int)CharacterAttribute.caDefense];
+            specialattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, (int)CharacterAttribute.caSpecial];
+            uniqueattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)playertype, (int)CharacterAttribute.caUnique];
 
 
 
@@ -527,11 +527,11 @@ namespace ValtaRa
         /// </summary>
         public void UpdateCharacteristics()
         {
-            strengthattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 3];
-            speedattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 4];
-            defenseattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 5];
-            specialattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 6];
-            uniqueattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 7];
+            strengthattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caStrength];
+            speedattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caSpeed];
+            defenseattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caDefense];
+            specialattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caSpecial];
+            uniqueattributevalue = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caUnique];
         }
 
         public void LoadContent()
@@ -934,7 +934,7 @@ namespace ValtaRa
             return;
             
             
-            int attval = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 0];
+            int attval = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caLevel];
             
 
             if (this.isEnemy || IsAICharacter || Global.CurrentGameMode != GameMode.Arcade || this.fightscene.Type == 35)
@@ -947,14 +947,14 @@ namespace ValtaRa
                 expmult = 1.10f;
 
             // Experience is still added at level 50; only the level-up and loot steps are skipped.
-            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 1] += (int)(exp*expmult);
+            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caExperience] += (int)(exp*expmult);
 
             if (attval == 50)
                 return;
             // The test is strictly greater than, so landing exactly on the threshold does not
             // level up until more experience arrives. Only one LevelUp happens per call, even if
             // several thresholds are crossed.
-            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 1] > experience_nextlevel)
+            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caExperience] > experience_nextlevel)
             {
                 LevelUp();
             }
@@ -1028,7 +1028,7 @@ namespace ValtaRa
         if (Global.HIZBOLLIAMODE)
             return;
         
-            int attval = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 0];
+            int attval = Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caLevel];
             
 
             if (this.isEnemy || IsAICharacter || Global.CurrentGameMode != GameMode.Arcade || this.fightscene.Type == 35)
@@ -1038,11 +1038,11 @@ namespace ValtaRa
             if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 8] == 1)
                 expmult = 1.10f;
 
-            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 1] += (int)(exp * expmult);
+            Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caExperience] += (int)(exp * expmult);
 
             if (attval == 50)
                 return;
-            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, 1] > experience_nextlevel)
+            if (Global.playerglobals[(int)logicalgamerindex].CharacterAttributes[(int)type, (int)CharacterAttribute.caExperience] > experience_nextlevel)
             {
                 LevelUp();
             }

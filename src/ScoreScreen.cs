@@ -1447,7 +1447,7 @@ namespace ValtaRa
             }
 
             bool havelevelups = false;
-            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)mychar, 2] > 0)
+            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)mychar, (int)CharacterAttribute.caPointsToAssign] > 0)
             {
                 havelevelups = true;
             }

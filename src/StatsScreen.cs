@@ -1641,7 +1641,7 @@ namespace ValtaRa
             bool perkAvailable = Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)character] > 0;
             // Indexed by the character's enum value. Column 2 of CharacterAttributes is what makes
             // the LEVELUP label flash.
-            bool lootAvailable = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)character, 2] > 0;
+            bool lootAvailable = Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)character, (int)CharacterAttribute.caPointsToAssign] > 0;
 
 
 
