@@ -206,7 +206,7 @@ namespace ValtaRa
 
             // Difficulty 3 recolours the scrolling background green. Draw also switches the
             // alphabet row and text colour for the same setting.
-            if (Global.Difficulty == 3)
+            if (Global.Difficulty == (int)GameLevel.TimeLord)
             {
                 bitstreamColor1 = Color.Lime;
                 bitstreamColor2 = Color.Green;
@@ -1990,7 +1990,7 @@ namespace ValtaRa
             int row = 0;
             int alphabetrowheight = 20;
 
-            if (Global.Difficulty == 3)
+            if (Global.Difficulty == (int)GameLevel.TimeLord)
             {
                 row = 84;
                 alphabetrowheight = 84;

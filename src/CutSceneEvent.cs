@@ -1908,7 +1908,7 @@ namespace ValtaRa
                 case 500:
                     // Difficulty is read when the event is built. A later change of
                     // Global.Difficulty does not alter an event that already exists.
-                    if (Global.Difficulty == 2 || Global.Difficulty == 3)
+                    if (Global.Difficulty == (int)GameLevel.Hardcore || Global.Difficulty == (int)GameLevel.TimeLord)
                     {
                         d = new DialogLine("Aw, you didn't die.", -1, true, ValtaRaMember.any, ValtaRaMember.any, otherperson);
                         dialoglines.Add(d);
@@ -1926,7 +1926,7 @@ namespace ValtaRa
 
 //********************* Roger At The Orphanage
                 case 501:
-                    if (Global.Difficulty == 2 || Global.Difficulty == 3)
+                    if (Global.Difficulty == (int)GameLevel.Hardcore || Global.Difficulty == (int)GameLevel.TimeLord)
                     {
                         d = new DialogLine("Rein up there, bronco.", -1, true, ValtaRaMember.any, ValtaRaMember.any, otherperson);
                         dialoglines.Add(d);

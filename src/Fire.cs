@@ -85,7 +85,7 @@ namespace ValtaRa
             }
 
             // On difficulty 3 the flame is tinted green instead of white and yellow.
-            if (Global.Difficulty == 3)
+            if (Global.Difficulty == (int)GameLevel.TimeLord)
             {
                 color1 = Color.Lime;
                 color2 = Color.Green;

@@ -583,7 +583,7 @@ namespace ValtaRa
                 // integer division. For example, with maxhealth 48: 2 attempts give 28, which is
                 // above 24, so 28 is used. 3 attempts give 18, which is not above 24, so 48 is
                 // kept.
-                if (Global.Difficulty == 1 || Global.Difficulty == 0)
+                if (Global.Difficulty == (int)GameLevel.Normal || Global.Difficulty == (int)GameLevel.Baby)
                 {
                     int reducedhealth = maxhealth - Global.AttemptsToBeatBoss * 10;
                     if (reducedhealth > maxhealth / 2)
@@ -595,7 +595,7 @@ namespace ValtaRa
             // This runs after the boss adjustments, so it multiplies boss values that have already
             // been doubled or eased. On these difficulties a boss ends up with Strength times 4
             // and JumpKickDefense times 4. The casts to int truncate the float products.
-            if (Global.Difficulty == 2 || Global.Difficulty == 3)
+            if (Global.Difficulty == (int)GameLevel.Hardcore || Global.Difficulty == (int)GameLevel.TimeLord)
             {
                 maxhealth = (int)(maxhealth * MaxStateTime);
                 Strength *= 2;

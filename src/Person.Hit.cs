@@ -70,7 +70,7 @@ namespace ValtaRa
             {
                 // The MaxPain cap applies only on difficulties 1 to 3. Any other difficulty value
                 // leaves power uncapped.
-                if (((Global.Difficulty == 1) || (Global.Difficulty == 2) || (Global.Difficulty == 3)))
+                if (((Global.Difficulty == (int)GameLevel.Normal) || (Global.Difficulty == (int)GameLevel.Hardcore) || (Global.Difficulty == (int)GameLevel.TimeLord)))
                 {
                     power = this.MaxPain;
                 }

@@ -396,7 +396,7 @@ namespace ValtaRa
 		
 		public void ReduceLifeAtAirfield()
 		{
-			if(Global.Difficulty == 0 || Global.Difficulty == 1 || Global.Difficulty == 4) return;
+			if(Global.Difficulty == (int)GameLevel.Baby || Global.Difficulty == (int)GameLevel.Normal || Global.Difficulty == (int)GameLevel.DebugEasy) return;
 			if(isAlive == false || health < 0) return;
 			// Applies only on some difficulty settings. It leaves a living player at 10% health
 			// and zero skill.
