@@ -128,7 +128,7 @@ namespace ValtaRa
                 projectiles.Add(item);
             }
 
-            if (type == 82)
+            if (type == (int)FightSceneType.FinalBattle)
             {
                 count = 20;
             }

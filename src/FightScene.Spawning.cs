@@ -409,7 +409,7 @@ namespace ValtaRa
 			{
 				spawncount += 200;
 			}
-			if (type == 82)
+			if (type == (int)FightSceneType.FinalBattle)
 			{
 				spawncount += 100;
 			}
