@@ -47,7 +47,7 @@ namespace ValtaRa
                 // do nothing
                 return;
             }
-            Hit(hitby, null, null, 10, .2f, 1, false, 20);
+            Hit(hitby, null, null, 10, .2f, 1, false, (int)StrikeMethod.superstomp);
         }
 
 
@@ -116,7 +116,7 @@ namespace ValtaRa
         {
             // Damage is half the power given to StartChainStun, so a power of 30 deals 15 here;
             // the flag is cleared only after the hit is applied.
-            Hit(chaintaserplayer, null, null, this.chaintaserdamage, Person.MaxJumpTime, 1, false, 15);
+            Hit(chaintaserplayer, null, null, this.chaintaserdamage, Person.MaxJumpTime, 1, false, (int)StrikeMethod.stungun);
             this.IsElectrified = false;
         }
 

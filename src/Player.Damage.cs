@@ -1283,7 +1283,7 @@ namespace ValtaRa
 			// The victim is released before the damage hit is applied, then the electrified flag
 			// is cleared.
 			holdingthisperson.ReleasedByPlayer();
-			holdingthisperson.Hit(this, null, null, dmg, 0.1f, 1, true, 15);
+			holdingthisperson.Hit(this, null, null, dmg, 0.1f, 1, true, (int)StrikeMethod.stungun);
 			holdingthisperson.IsElectrified = false;
 		}
 		

@@ -24,7 +24,7 @@ namespace ValtaRa
             int damage = GetCharacterStrikeDamage(StrikeMethod.backbreaker, 0);
             // holdingthisperson is still set here because ReleasePerson clears only the flags, not
             // the reference. The stomp lands after the release.
-            holdingthisperson.HitByStomp(this, damage, 19);
+            holdingthisperson.HitByStomp(this, damage, (int)StrikeMethod.backbreaker);
         }
 
         public void EndJumpSlam()

@@ -306,7 +306,7 @@ namespace ValtaRa
                     // confused but not hit.
                     if (randval > 10)
                     {
-                        g.Hit(this, null, null, dmg, launch, 1, false, 20);
+                        g.Hit(this, null, null, dmg, launch, 1, false, (int)StrikeMethod.superstomp);
                     }
                 }
             }
@@ -373,7 +373,7 @@ namespace ValtaRa
                     // The push always launches to the full jump height and hits every enemy
                     // caught, with no random roll.
                     float launch = MaxJumpTime;
-                    g.Hit(this, null, null, dmg, launch, 1, false, 61);
+                    g.Hit(this, null, null, dmg, launch, 1, false, (int)StrikeMethod.psychicpush);
                 }
             }
             // look for objects to break
@@ -461,7 +461,7 @@ namespace ValtaRa
                 {
                     int dmgsplash = 1;
                     dmgsplash = GetCharacterStrikeDamage(StrikeMethod.splash,0);
-                    g.Hit(this, null, null, dmgsplash, 0.2f, 1, false, 66);
+                    g.Hit(this, null, null, dmgsplash, 0.2f, 1, false, (int)StrikeMethod.splash);
                 }
             }
             // look for objects to break
