@@ -90,37 +90,37 @@ namespace ValtaRa
             // The heading starts 350 pixels left of centre. Each 22x20 glyph cell is drawn at
             // 44x40, which is double size. The glyphs advance 44 apiece, and a step of 64 leaves a
             // 20 pixel gap between words.
-            int accessa = -350;
+            int letteroffset = -350;
 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(242, 0, 22, 20), Color.White * fade); 
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(88, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(462, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(88, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(242, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(440, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(330, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 64; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(0, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(286, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(66, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 64; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(330, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(88, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(374, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(220, 0, 22, 20), Color.White * fade);
-            accessa = accessa + 44; 
-            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + accessa, (int)y, 44, 40), new Rectangle(396, 0, 22, 20), Color.White * fade);
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(242, 0, 22, 20), Color.White * fade); 
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(88, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(462, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(88, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(242, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(440, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(330, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 64; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(0, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(286, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(66, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 64; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(330, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(88, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(374, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(220, 0, 22, 20), Color.White * fade);
+            letteroffset = letteroffset + 44; 
+            sprite_batch.Draw(ScreenManager.DynamicTextAlphabet, new Rectangle(x + letteroffset, (int)y, 44, 40), new Rectangle(396, 0, 22, 20), Color.White * fade);
 
             y = y + 100;
 
@@ -131,8 +131,8 @@ namespace ValtaRa
             Vector2 titleSize = this.ScreenManager.SmallFont.MeasureString(line);
             // The line is centred by starting half its measured width left of the middle. The same
             // pattern is used for every text line below.
-            accessa = ((int)titleSize.X) / 2;
-            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - accessa, y), Color.Yellow * fade);
+            letteroffset = ((int)titleSize.X) / 2;
+            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - letteroffset, y), Color.Yellow * fade);
 
             y = y + 35;
 
@@ -141,51 +141,51 @@ namespace ValtaRa
             x = (int)((sprite_batch.GraphicsDevice.Viewport.Width) * 0.5);
             line = "At each level, a fighter gets 2 level points and (sometimes) 1 perk point";
             titleSize = this.ScreenManager.SmallFont.MeasureString(line);
-            accessa = ((int)titleSize.X) / 2;
-            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - accessa, y), Color.Yellow * fade);
+            letteroffset = ((int)titleSize.X) / 2;
+            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - letteroffset, y), Color.Yellow * fade);
 
             // These two 40 pixel steps leave an 80 pixel gap between groups of lines. Nothing is
             // drawn with the measured filler string.
             y = y + 40;
             line = "..........";
             Vector2 filler = this.ScreenManager.SmallFont.MeasureString(line);
-            accessa = ((int)filler.X) / 2;
+            letteroffset = ((int)filler.X) / 2;
             y = y + 40;
 
             x = (int)((sprite_batch.GraphicsDevice.Viewport.Width) * 0.5);
             line = "Use level points to sculpt attributes like speed and strength";
             titleSize = this.ScreenManager.SmallFont.MeasureString(line);
-            accessa = ((int)titleSize.X) / 2;
-            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - accessa, y), Color.Yellow * fade);
+            letteroffset = ((int)titleSize.X) / 2;
+            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - letteroffset, y), Color.Yellow * fade);
 
             y = y + 35;
 
             x = (int)((sprite_batch.GraphicsDevice.Viewport.Width) * 0.5);
             line = "Each fighter has 5 unique attributes that you can configure";
             titleSize = this.ScreenManager.SmallFont.MeasureString(line);
-            accessa = ((int)titleSize.X) / 2;
-            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - accessa, y), Color.Yellow * fade);
+            letteroffset = ((int)titleSize.X) / 2;
+            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - letteroffset, y), Color.Yellow * fade);
 
             y = y + 40;
             line = "..........";
             filler = this.ScreenManager.SmallFont.MeasureString(line);
-            accessa = ((int)filler.X) / 2;
+            letteroffset = ((int)filler.X) / 2;
             y = y + 40;
 
 
             x = (int)((sprite_batch.GraphicsDevice.Viewport.Width) * 0.5);
             line = "Use perk points to purchase new moves and abilities";
             titleSize = this.ScreenManager.SmallFont.MeasureString(line);
-            accessa = ((int)titleSize.X) / 2;
-            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - accessa, y), Color.Yellow * fade);
+            letteroffset = ((int)titleSize.X) / 2;
+            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - letteroffset, y), Color.Yellow * fade);
 
             y = y + 35;
 
             x = (int)((sprite_batch.GraphicsDevice.Viewport.Width) * 0.5);
             line = "Each perk point can purchase 1 perk and can only be used once";
             titleSize = this.ScreenManager.SmallFont.MeasureString(line);
-            accessa = ((int)titleSize.X) / 2;
-            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - accessa, y), Color.Yellow * fade);
+            letteroffset = ((int)titleSize.X) / 2;
+            sprite_batch.DrawString(this.ScreenManager.SmallFont, line, new Vector2(x - letteroffset, y), Color.Yellow * fade);
 
 
 

@@ -538,7 +538,7 @@ namespace ValtaRa
             spriteBatch.Draw(this.ScreenManager.titleFrameTexture, new Rectangle(headtrackerx, headtrackery, headtrackerwidth, headtrackerheight), Color.White * (0.7f * alpha));
 
             //Draw playername on frame
-            ValtaRaMember tfm = (ValtaRaMember)Global.playercharacter[(int)logicalGamerIndex];
+            ValtaRaMember character = (ValtaRaMember)Global.playercharacter[(int)logicalGamerIndex];
 
             string playerNameText;
 
@@ -552,12 +552,12 @@ namespace ValtaRa
 
             // Unspent perk points for the current character make the PERKS tab flash; a positive
             // third character attribute does the same for LEVELUP.
-            if (Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)tfm] > 0)
+            if (Global.playerglobals[(int)logicalGamerIndex].PerkPoints[(int)character] > 0)
             {
                 flashperklevels = true;
             }
 
-            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)tfm, (int)CharacterAttribute.caPointsToAssign] > 0)
+            if (Global.playerglobals[(int)logicalGamerIndex].CharacterAttributes[(int)character, (int)CharacterAttribute.caPointsToAssign] > 0)
             {
                 flashexplevels = true;
             }

@@ -827,8 +827,7 @@ namespace ValtaRa
             y1 += 120;
             x = 80;
 
-            int tilra = 540;
-            int tilrb = 180;
+            int panelwidth = 540;
 
             int maxlength;
             int longest;
@@ -857,14 +856,14 @@ namespace ValtaRa
             }
             
                 // This is the centre of the description text: 80 + 340 + (540 - 140) / 2 = 620 px.
-                int pcicstartloc = x + 340 + (tilra - 140) / 2;
+                int textcenterx = x + 340 + (panelwidth - 140) / 2;
             
-            spriteBatch.Draw(Global.ScreenManager.HUDHeadIcons, new Rectangle(pcicstartloc - maxlength - 150, y1 + 65 - 50, 138, 132), new Rectangle(84, 146, 46, 44), Color.White);
-            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[levelfailedoption * 3], new Vector2(pcicstartloc - ScreenManager.SmallFont.MeasureString(texts[levelfailedoption * 3]).X / 2, y1 + 40), Color.Yellow);
+            spriteBatch.Draw(Global.ScreenManager.HUDHeadIcons, new Rectangle(textcenterx - maxlength - 150, y1 + 65 - 50, 138, 132), new Rectangle(84, 146, 46, 44), Color.White);
+            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[levelfailedoption * 3], new Vector2(textcenterx - ScreenManager.SmallFont.MeasureString(texts[levelfailedoption * 3]).X / 2, y1 + 40), Color.Yellow);
 
-            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[1 + levelfailedoption * 3], new Vector2(pcicstartloc - ScreenManager.SmallFont.MeasureString(texts[1 + levelfailedoption * 3]).X / 2, y1 + 75), Color.Yellow);
+            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[1 + levelfailedoption * 3], new Vector2(textcenterx - ScreenManager.SmallFont.MeasureString(texts[1 + levelfailedoption * 3]).X / 2, y1 + 75), Color.Yellow);
 
-            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[2 + levelfailedoption * 3], new Vector2(pcicstartloc - ScreenManager.SmallFont.MeasureString(texts[2 + levelfailedoption * 3]).X / 2, y1 + 110), Color.Yellow);
+            spriteBatch.DrawString(Global.ScreenManager.SmallFont, texts[2 + levelfailedoption * 3], new Vector2(textcenterx - ScreenManager.SmallFont.MeasureString(texts[2 + levelfailedoption * 3]).X / 2, y1 + 110), Color.Yellow);
 
 
 

@@ -93,9 +93,9 @@ namespace ValtaRa
             if (!Global.NoStorageDeviceSelected && Global.SaveDevice.FileExists(Global.containerName, Global.fileName_options))
             {
 
-                // df runs synchronously here, so the statics it sets are in place before the
-                // globals and volumes below are pushed out.
-                Global.SaveDevice.Load(Global.containerName, Global.fileName_options, df);
+                // LoadOptions runs synchronously here, so the statics it sets are in place before
+                // the globals and volumes below are pushed out.
+                Global.SaveDevice.Load(Global.containerName, Global.fileName_options, LoadOptions);
 
             }
 
@@ -167,8 +167,8 @@ namespace ValtaRa
         {
             if (!Global.NoStorageDeviceSelected && Global.SaveDevice.IsReady)
             {
-                // The line order written here must match the order df reads back; moving or
-                // inserting a line shifts every later value.
+                // The line order written here must match the order LoadOptions reads back; moving
+                // or inserting a line shifts every later value.
                 Global.SaveDevice.SaveAsync(Global.containerName, Global.fileName_options, stream => { using (StreamWriter writer = new StreamWriter(stream)) { 
                 
                     writer.WriteLine(currentLanguage);
@@ -177,8 +177,8 @@ namespace ValtaRa
                     writer.WriteLine((int)currentMusicVolume);
                     writer.WriteLine((int)currentSoundEffectsVolume);
                     writer.WriteLine(vibrationon);
-                    // The lines after vibration are written but df never reads them, so a load
-                    // leaves fullscreen, the control style and the rest as they are.
+                    // The lines after vibration are written but LoadOptions never reads them, so a
+                    // load leaves fullscreen, the control style and the rest as they are.
                     writer.WriteLine(Global.FullScreenOn);
                     writer.WriteLine(Global.SIMPLEKEYBOARD);
                     writer.WriteLine(Global.Difficulty);
@@ -226,7 +226,7 @@ namespace ValtaRa
         /// or badly formed line, except vibration, which falls back to false when the stream ends
         /// first.
         /// </summary>
-        void df(Stream stream)
+        void LoadOptions(Stream stream)
         {
             using (StreamReader reader = new StreamReader(stream))
             {

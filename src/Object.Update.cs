@@ -240,14 +240,14 @@ namespace ValtaRa
 
                         PlayCowSound();
                         
-                        int jjj = fightscene.GetRandom();
+                        int frameroll = fightscene.GetRandom();
                         // Picks a new trigger frame from 0 to 2 and a new wait of 2000, 3000 or
                         // 4000 ms. This wait replaces the 2000 set just above.
-                        soundtriggerframe = jjj % 3;
+                        soundtriggerframe = frameroll % 3;
 
-                        int sadf = fightscene.GetRandom();
-                        sadf %= 3;
-                        timeUntilNextSound = 2000 + (sadf * 1000);
+                        int waitroll = fightscene.GetRandom();
+                        waitroll %= 3;
+                        timeUntilNextSound = 2000 + (waitroll * 1000);
                     }
                 }
             }

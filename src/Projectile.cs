@@ -888,8 +888,8 @@ namespace ValtaRa
                     {
                         // The scene type selects the smoke colour. Any unlisted scene also gets
                         // short-lived, fading smoke (1 s).
-                        int exception = this.fightscene.Type;
-                        switch (exception)
+                        int scenetype = this.fightscene.Type;
+                        switch (scenetype)
                         {
                             case 55:
                                 fadeout = 1f;

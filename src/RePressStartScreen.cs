@@ -71,11 +71,11 @@ namespace ValtaRa
         }
 
 
-        void PromptMe(PlayerIndex ee)
+        void PromptMe(PlayerIndex playerIndex)
         {
            
             // Whoever presses start becomes logical player one; later screens read that mapping.
-            LogicalGamer.SetPlayerIndex(LogicalGamerIndex.One, ee);
+            LogicalGamer.SetPlayerIndex(LogicalGamerIndex.One, playerIndex);
             GetGamers();
 
 

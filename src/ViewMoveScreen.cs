@@ -186,7 +186,7 @@ namespace ValtaRa
             // Left margin of the panel group, kept 10 pixels inside the forced safe-area X. The
             // same variable is reused later as a per-panel x offset.
             int grey_scale = Global.ForcedTitleSafeAreaX - 10;
-            Color broncos = Color.Yellow;
+            Color linecolor = Color.Yellow;
 
             // Each of the four player columns is a quarter of the safe-area width plus 5. For
             // example, a width of 1200 gives 305, and 1220 for the dark backdrop.
@@ -232,8 +232,8 @@ namespace ValtaRa
                 // A 60-pixel strip sits 200 pixels below the forced safe-area Y, with 4-pixel
                 // yellow rules on its top and bottom edges.
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + 170 + 30, boxwidth - 20, 60), new Rectangle(3, 0, 1, 6), Color.White);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + 170 + 30, boxwidth - 20, 4), new Rectangle(1, 0, 1, 1), broncos);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + 170 + 60 + 30, boxwidth - 20, 4), new Rectangle(1, 0, 1, 1), broncos);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + 170 + 30, boxwidth - 20, 4), new Rectangle(1, 0, 1, 1), linecolor);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + tempx + 10 + grey_scale, Global.ForcedTitleSafeAreaY + 170 + 60 + 30, boxwidth - 20, 4), new Rectangle(1, 0, 1, 1), linecolor);
 
             }
 
@@ -252,8 +252,8 @@ namespace ValtaRa
                 // The footer bar lies 94 pixels above the viewport bottom (44 plus
                 // controls_total_height), with yellow 4-pixel rules just above and just below it.
                 spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height), fifthsizetitlesafe * 4 - 4, 40), new Rectangle(3, 0, 1, 4), Color.White);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height) - 4, fifthsizetitlesafe * 4 - 4, 4), new Rectangle(1, 0, 1, 1), broncos);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height) + 40, fifthsizetitlesafe * 4 - 4, 4), new Rectangle(1, 0, 1, 1), broncos);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height) - 4, fifthsizetitlesafe * 4 - 4, 4), new Rectangle(1, 0, 1, 1), linecolor);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle(titlesafearea.Width - overlayxcoordinate + Global.ForcedTitleSafeAreaX - 6, (Int32)(viewport.Height - 44 - controls_total_height) + 40, fifthsizetitlesafe * 4 - 4, 4), new Rectangle(1, 0, 1, 1), linecolor);
 
                 //measure the width of the Exit and the View Moves
 
