@@ -14,9 +14,9 @@ namespace ValtaRa
         /// </summary>
         public bool TestReviveCollisions()
         {
-            bool foundA = false;
+            bool foundY = false;
+            bool foundX = false;
             bool foundB = false;
-            bool foundC = false;
             foreach (Player player in fightscene.Players)
             {
                 if (player != this)
@@ -49,7 +49,7 @@ namespace ValtaRa
                                             case revivebuttons.b:
                                                 if (player.grabbing)
                                                 {
-                                                    foundC = true;
+                                                    foundB = true;
                                                     // Progress only advances while the revive timer is
                                                     // below MaxDownTime; at or past it, no input changes
                                                     // anything.
@@ -83,7 +83,7 @@ namespace ValtaRa
                                             case revivebuttons.x:
                                                 if (player.punching)
                                                 {
-                                                    foundB = true;
+                                                    foundX = true;
                                                     if (ReviveButtonTimer < MaxDownTime)
                                                     {
                                                         if (!player.kicking && !player.grabbing)
@@ -105,7 +105,7 @@ namespace ValtaRa
                                             case revivebuttons.y:
                                                 if (player.kicking)
                                                 {
-                                                    foundA = true;
+                                                    foundY = true;
                                                     if (ReviveButtonTimer < MaxDownTime)
                                                     {
                                                         if (!player.punching && !player.grabbing)
@@ -139,9 +139,9 @@ namespace ValtaRa
                     }
                 }
             }
-            holdbrevive = foundC;
-            holdxrevive = foundB;
-            holdyrevive = foundA;
+            holdbrevive = foundB;
+            holdxrevive = foundX;
+            holdyrevive = foundY;
             return false;
         }
 
