@@ -764,9 +764,8 @@ namespace ValtaRa
                     currentPlayerColor = PlayerTint;
                 }
             }
-            Vector2 vector2 = this.Position;
-            Vector2 vector21 = new Vector2(vector2.X, this.Position.Y + this.PositionZ);
-            float single = 0f;
+            Vector2 drawposition = new Vector2(this.Position.X, this.Position.Y + this.PositionZ);
+            float layerdepth = 0f;
             // Moving faster than 0.02 on either axis with an animation flagged for leg replacement
             // turns legs on and restarts the 0.04 s grace timer, so brief stops don't make the
             // legs pop back.
@@ -793,19 +792,18 @@ namespace ValtaRa
             // -1.
             if (this.freezeframe > -1)
             {
-                Vector2 vector22 = this.heldby.Position;
-                single = vector22.Y + Global.AnimationManager.ObjectLayerOffsetArray[this.heldby.Sprite.Playing][this.heldby.Sprite.FrameIndex];
+                layerdepth = this.heldby.Position.Y + Global.AnimationManager.ObjectLayerOffsetArray[this.heldby.Sprite.Playing][this.heldby.Sprite.FrameIndex];
             }
             else
             {
-                single = this.Position.Y + this.falldepthoffset;
+                layerdepth = this.Position.Y + this.falldepthoffset;
             }
-            this.sprite.Draw(gameTime, spriteBatch, vector21, this.flip, this.currentPlayerColor, this.fightAnimation.AnimationQualities[1][this.sprite.Playing], single, this.freezeframe, this.replacelegs, this.leglevel);
+            this.sprite.Draw(gameTime, spriteBatch, drawposition, this.flip, this.currentPlayerColor, this.fightAnimation.AnimationQualities[1][this.sprite.Playing], layerdepth, this.freezeframe, this.replacelegs, this.leglevel);
             if (this.ShowPlayerIconTimer > 0f || this.showplayericon)
             {
                 // The icon depth is pushed 9999 past the player's layer so it draws above the
                 // fighter.
-                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], vector21 - new Vector2(0f, 50f), new Rectangle(404, 896, 7, 7), this.PlayerIconColors[(int)this.logicalgamerindex], 0f, new Vector2(3f, 7f), 1f, SpriteEffects.None, single + 9999f);
+                spriteBatch.Draw(Global.ScreenManager.ObjectSheet[2], drawposition - new Vector2(0f, 50f), new Rectangle(404, 896, 7, 7), this.PlayerIconColors[(int)this.logicalgamerindex], 0f, new Vector2(3f, 7f), 1f, SpriteEffects.None, layerdepth + 9999f);
             }
             if (this.Revivable)
             {
@@ -813,21 +811,21 @@ namespace ValtaRa
                 // from 2 down to 0. Example: timer 1 gives factor 0.5, so 22.5 pixels up at half
                 // opacity. The source x is the enum value times 20, so the button sheet must hold
                 // a, b, x, y in that order.
-                spriteBatch.Draw(Global.ScreenManager.ButtonSheet, vector21 - new Vector2(0f, (float)(45f * ((2f - this.ReviveButtonTimer) / 2f))), new Rectangle((int)this.CurrentReviveButton * 20, 0, 20, 20), Color.White * ((2f - this.ReviveButtonTimer) / 2f), 0f, new Vector2(10f, 20f), 1f, SpriteEffects.None, 9999f);
+                spriteBatch.Draw(Global.ScreenManager.ButtonSheet, drawposition - new Vector2(0f, (float)(45f * ((2f - this.ReviveButtonTimer) / 2f))), new Rectangle((int)this.CurrentReviveButton * 20, 0, 20, 20), Color.White * ((2f - this.ReviveButtonTimer) / 2f), 0f, new Vector2(10f, 20f), 1f, SpriteEffects.None, 9999f);
             }
             if (this.DownDefusing)
             {
-                Vector2 vector23 = new Vector2(this.position.X - 24f, this.position.Y - 70f);
+                Vector2 barposition = new Vector2(this.position.X - 24f, this.position.Y - 70f);
                 // The yellow frame, grey back and red fill use depths 9997, 9998 and 9999 so they
                 // stack in that order.
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)vector23.X - 1, (int)vector23.Y - 1, 50, 8), new Rectangle(1, 0, 1, 1), Color.Yellow, 0f, new Vector2(0f, 0f), SpriteEffects.None, 9997f);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)vector23.X, (int)vector23.Y, 48, 6), new Rectangle(1, 0, 1, 1), Color.LightSlateGray, 0f, new Vector2(0f, 0f), SpriteEffects.None, 9998f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)barposition.X - 1, (int)barposition.Y - 1, 50, 8), new Rectangle(1, 0, 1, 1), Color.Yellow, 0f, new Vector2(0f, 0f), SpriteEffects.None, 9997f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)barposition.X, (int)barposition.Y, 48, 6), new Rectangle(1, 0, 1, 1), Color.LightSlateGray, 0f, new Vector2(0f, 0f), SpriteEffects.None, 9998f);
                 // Bar fill is the share of DefuseButtonTimer already used up. Example: timer 30 of
                 // max 120 leaves 0.75, so 36 of the 48 pixels are red. DefuseButtonTimerMax must
                 // not be zero.
-                float defuseButtonTimer = 1f - (float)this.DefuseButtonTimer / (float)this.DefuseButtonTimerMax;
-                int num = (int)(48f * defuseButtonTimer);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)vector23.X, (int)vector23.Y, num, 6), new Rectangle(1, 0, 1, 1), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, 9999f);
+                float defusefraction = 1f - this.DefuseButtonTimer / this.DefuseButtonTimerMax;
+                int fillwidth = (int)(48f * defusefraction);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, new Rectangle((int)barposition.X, (int)barposition.Y, fillwidth, 6), new Rectangle(1, 0, 1, 1), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, 9999f);
             }
         }
     }
