@@ -982,52 +982,52 @@ namespace ValtaRa
                     // The flash cycle advances at 20/6 steps per second and wraps over four
                     // colours, so at 3 seconds of game time the step is 10 and colour index 10 % 4
                     // = 2 is used.
-                    float num = (float)gameTime.TotalGameTime.TotalSeconds / 6f * 20f;
-                    int num2 = (int)num % 4;
-                    int num3;
+                    float flashstep = (float)gameTime.TotalGameTime.TotalSeconds / 6f * 20f;
+                    int flashcolumn = (int)flashstep % 4;
+                    int flashrow;
                     if (IsHurt)
                     {
-                        num3 = 0;
+                        flashrow = 0;
                     }
                     else
                     {
-                        num3 = 1;
+                        flashrow = 1;
                     }
                     // Row 0 of flashColors is the hurt flash and row 1 the electrified flash; hurt
                     // wins when both flags are set.
-                    currentPersonColor = flashColors[num3, num2];
+                    currentPersonColor = flashColors[flashrow, flashcolumn];
                 }
                 else
                 {
                     currentPersonColor = tint;
                 }
             }
-            float num4;
+            float layer;
             // Draw depth comes from the feet position on the ground plane, ignoring PositionZ, so
             // jumping does not change layering.
-            num4 = Position.Y + (float)bodysizedrawoffset + falldepthoffset;
-            Vector2 position = new Vector2(Position.X, Position.Y + PositionZ + (float)bodysizedrawoffset);
+            layer = Position.Y + bodysizedrawoffset + falldepthoffset;
+            Vector2 drawposition = new Vector2(Position.X, Position.Y + PositionZ + bodysizedrawoffset);
             // A thrown person keeps the depth it had at the start of the throw, so it does not
             // pass in front of or behind others while airborne.
             if (thrownystart > 0f)
             {
-                num4 = thrownystart;
+                layer = thrownystart;
             }
             if (freezeframe > -1)
             {
                 // A person held with a frozen frame takes the holder's per-frame layer offset, so
                 // it sorts against the holder's sprite rather than its own feet.
-                num4 = heldby.Position.Y + (float)heldby.Sprite.Animation.ObjectLayerOffsetArray[heldby.Sprite.Playing][heldby.Sprite.FrameIndex] + falldepthoffset;
+                layer = heldby.Position.Y + heldby.Sprite.Animation.ObjectLayerOffsetArray[heldby.Sprite.Playing][heldby.Sprite.FrameIndex] + falldepthoffset;
             }
-            sprite.Draw(gameTime, spriteBatch, position, flip, currentPersonColor, 0f, num4, freezeframe);
+            sprite.Draw(gameTime, spriteBatch, drawposition, flip, currentPersonColor, 0f, layer, freezeframe);
             // Bosses, talking or waiting persons, and auto-scroll sections never show the small
             // life bar, even when life bars are switched on.
             if ((AlwaysShowLifeBar || Global.ShowEnemyLifeBars) && IsAlive && !isBoss && !NeverShowLifeBar && currentstate != PersonState.waitforrange && currentstate != PersonState.talk && !fightscene.IsAutoScroll)
             {
                 // The orange full-length bar is drawn one layer above the sprite and the red
                 // current-health bar a hair above that, so red always covers orange.
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, MaxLifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.DarkOrange, 0f, new Vector2(0f, 0f), SpriteEffects.None, num4 + 1f);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, LifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, num4 + 1.0001f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, MaxLifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.DarkOrange, 0f, new Vector2(0f, 0f), SpriteEffects.None, layer + 1f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, LifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, layer + 1.0001f);
             }
         }
 
@@ -1037,24 +1037,24 @@ namespace ValtaRa
             {
                 return;
             }
-            float num;
-            num = Position.Y + (float)bodysizedrawoffset + falldepthoffset;
-            Vector2 position = new Vector2(Position.X, Position.Y + PositionZ + (float)bodysizedrawoffset);
+            float layer;
+            layer = Position.Y + bodysizedrawoffset + falldepthoffset;
+            Vector2 drawposition = new Vector2(Position.X, Position.Y + PositionZ + bodysizedrawoffset);
             if (thrownystart > 0f)
             {
-                num = thrownystart;
+                layer = thrownystart;
             }
             if (freezeframe > -1)
             {
-                num = heldby.Position.Y + (float)heldby.Sprite.Animation.ObjectLayerOffsetArray[heldby.Sprite.Playing][heldby.Sprite.FrameIndex] + falldepthoffset;
+                layer = heldby.Position.Y + heldby.Sprite.Animation.ObjectLayerOffsetArray[heldby.Sprite.Playing][heldby.Sprite.FrameIndex] + falldepthoffset;
             }
             // This pass always draws in plain white, ignoring hurt or electrified flashing and the
             // tint.
-            sprite.Draw2(gameTime, spriteBatch, position, flip, Color.White, 0f, num, freezeframe);
+            sprite.Draw2(gameTime, spriteBatch, drawposition, flip, Color.White, 0f, layer, freezeframe);
             if ((AlwaysShowLifeBar || Global.ShowEnemyLifeBars) && IsAlive && !isBoss && !NeverShowLifeBar && currentstate != PersonState.waitforrange && currentstate != PersonState.talk && !fightscene.IsAutoScroll)
             {
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, MaxLifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.DarkOrange, 0f, new Vector2(0f, 0f), SpriteEffects.None, num + 1f);
-                spriteBatch.Draw(Global.ScreenManager.PixelSheet, LifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, num + 1.0001f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, MaxLifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.DarkOrange, 0f, new Vector2(0f, 0f), SpriteEffects.None, layer + 1f);
+                spriteBatch.Draw(Global.ScreenManager.PixelSheet, LifeBarRectangle, new Rectangle(0, 0, 1, 1), Color.Red, 0f, new Vector2(0f, 0f), SpriteEffects.None, layer + 1.0001f);
             }
         }
 
