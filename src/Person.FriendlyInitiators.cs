@@ -19,12 +19,12 @@ namespace ValtaRa
             // Folds the roll down in steps of 8 until it is at most 8. For example, 27 becomes 19,
             // then 11, then 3. Any positive roll ends in 1..8, so SkinheadLegColors must have an
             // entry at index 8.
-            int num = this.fightscene.GetRandom();
-            while (num > 8)
+            int legindex = this.fightscene.GetRandom();
+            while (legindex > 8)
             {
-                num -= 8;
+                legindex -= 8;
             }
-            Color color = this.SkinheadLegColors[num];
+            Color legcolor = this.SkinheadLegColors[legindex];
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int) randomFlesh.X, (int) randomFlesh.Y, Color.White, (int) randomBody.X, (int) randomBody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
@@ -55,15 +55,15 @@ namespace ValtaRa
         /// </summary>
         public void InitiateStripperOnMotorcycle()
         {
-            int num = this.fightscene.GetRandom();
-            while (num > 18)
+            int legindex = this.fightscene.GetRandom();
+            while (legindex > 18)
             {
-                num -= 18;
+                legindex -= 18;
             }
-            Color color = this.luchadorlegcolors[num];
+            Color legcolor = this.luchadorlegcolors[legindex];
             if (this.fightscene.GetRandom() > 50)
             {
-                color = Color.White;
+                legcolor = Color.White;
             }
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
@@ -104,17 +104,17 @@ namespace ValtaRa
             // health.
             if (!this.isBoss)
             {
-                int maxValue = this.fightscene.GetRandom();
+                int objectroll = this.fightscene.GetRandom();
                 // A first roll under 25 gives a held object. A second roll picks which one:
                 // under 33 gives 9, under 66 gives 10, and anything else gives 11.
-                if (maxValue < 25)
+                if (objectroll < 25)
                 {
-                    int num2 = this.fightscene.GetRandom();
-                    if (num2 < 33)
+                    int objectpick = this.fightscene.GetRandom();
+                    if (objectpick < 33)
                     {
                         this.fightscene.AddObject(this.position, 9, null, this);
                     }
-                    else if (num2 < 66)
+                    else if (objectpick < 66)
                     {
                         this.fightscene.AddObject(this.position, 10, null, this);
                     }
@@ -135,12 +135,12 @@ namespace ValtaRa
                     this.maxhealth = 33;
                 }
             }
-            int num4 = this.fightscene.GetRandom();
-            while (num4 > 8)
+            int legindex = this.fightscene.GetRandom();
+            while (legindex > 8)
             {
-                num4 -= 8;
+                legindex -= 8;
             }
-            Color color = this.SkinheadLegColors[num4];
+            Color legcolor = this.SkinheadLegColors[legindex];
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), Color.White, (int) randomFlesh.X, (int) randomFlesh.Y, Color.White, (int) randomBody.X, (int) randomBody.Y, Color.White, 0, Global.AnimationManager.GetRandomLegs(this.Type), Color.White, this.shadow, this);
@@ -162,28 +162,28 @@ namespace ValtaRa
         private void InitiateConstructionWorker()
         {
             Color white = Color.White;
-            int index = this.fightscene.GetRandom();
+            int legindex = this.fightscene.GetRandom();
             // Subtracts 10 while the value is above 9. For example, 47 goes to 37, 27, 17 and then
             // 7. Any non-negative roll lands in 0..9, matching the ten legColors entries that the
-            // index can reach.
-            while (index > 9)
+            // legindex can reach.
+            while (legindex > 9)
             {
-                index -= 10;
+                legindex -= 10;
             }
-            Color color2 = this.legColors[index];
-            int num2 = this.fightscene.GetRandom();
+            Color legcolor = this.legColors[legindex];
+            int bodyindex = this.fightscene.GetRandom();
             // Same fold in steps of 20. For example, 53 goes to 33 and then 13. Non-negative rolls
             // land in 0..19.
-            while (num2 > 19)
+            while (bodyindex > 19)
             {
-                num2 -= 20;
+                bodyindex -= 20;
             }
-            Color color3 = this.bodyColors[num2];
+            Color bodycolor = this.bodyColors[bodyindex];
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             // Head and flesh stay white. The body takes the bodyColors pick and the legs take the
             // legColors pick.
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), white, (int) randomFlesh.X, (int) randomFlesh.Y, white, (int) randomBody.X, (int) randomBody.Y, color3, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), white, (int) randomFlesh.X, (int) randomFlesh.Y, white, (int) randomBody.X, (int) randomBody.Y, bodycolor, 0, Global.AnimationManager.GetRandomLegs(this.Type), legcolor, this.shadow, this);
             this.loottype = this.fightscene.GetRandom();
             while (this.loottype > 5)
             {
@@ -194,17 +194,17 @@ namespace ValtaRa
             // Base health must be set before the held-object roll below, because that roll
             // overwrites it with 53 when an object is given.
             this.maxhealth = 45;
-            int num3 = this.fightscene.GetRandom();
+            int objectroll = this.fightscene.GetRandom();
             // Uses the same thresholds and object ids as the held-object roll in
             // InitiateLeatherDaddy.
-            if (num3 < 25)
+            if (objectroll < 25)
             {
-                int num4 = this.fightscene.GetRandom();
-                if (num4 < 33)
+                int objectpick = this.fightscene.GetRandom();
+                if (objectpick < 33)
                 {
                     this.fightscene.AddObject(this.position, 9, null, this);
                 }
-                else if (num4 < 66)
+                else if (objectpick < 66)
                 {
                     this.fightscene.AddObject(this.position, 10, null, this);
                 }
@@ -432,30 +432,30 @@ namespace ValtaRa
         public void InitiateCivilian()
         {
             this.name = "Bystander";
-            int index = this.fightscene.GetRandom();
-            while (index > 9)
+            int fleshindex = this.fightscene.GetRandom();
+            while (fleshindex > 9)
             {
-                index -= 10;
+                fleshindex -= 10;
             }
             // Flesh colour index is in 0..9 after the fold, for non-negative rolls.
-            Color color = this.fleshColors[index];
-            int num2 = this.fightscene.GetRandom();
-            while (num2 > 9)
+            Color fleshcolor = this.fleshColors[fleshindex];
+            int legindex = this.fightscene.GetRandom();
+            while (legindex > 9)
             {
-                num2 -= 10;
+                legindex -= 10;
             }
-            Color color2 = this.legColors[num2];
-            int num3 = this.fightscene.GetRandom();
-            while (num3 > 19)
+            Color legcolor = this.legColors[legindex];
+            int bodyindex = this.fightscene.GetRandom();
+            while (bodyindex > 19)
             {
-                num3 -= 20;
+                bodyindex -= 20;
             }
-            Color color3 = this.bodyColors[num3];
+            Color bodycolor = this.bodyColors[bodyindex];
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
             // The flesh colour tints both the head slot and the flesh slot. Body and legs get
             // their own picks.
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), color, (int) randomFlesh.X, (int) randomFlesh.Y, color, (int) randomBody.X, (int) randomBody.Y, color3, 0, Global.AnimationManager.GetRandomLegs(this.Type), color2, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), fleshcolor, (int) randomFlesh.X, (int) randomFlesh.Y, fleshcolor, (int) randomBody.X, (int) randomBody.Y, bodycolor, 0, Global.AnimationManager.GetRandomLegs(this.Type), legcolor, this.shadow, this);
             this.loottype = this.fightscene.GetRandom();
             while (this.loottype > 5)
             {
@@ -487,21 +487,21 @@ namespace ValtaRa
         {
             this.name = "Worker";
             Color turquoise = Color.Turquoise;
-            int index = this.fightscene.GetRandom();
-            while (index > 9)
+            int legindex = this.fightscene.GetRandom();
+            while (legindex > 9)
             {
-                index -= 10;
+                legindex -= 10;
             }
-            Color color = this.legColors[index];
-            int num2 = this.fightscene.GetRandom();
-            while (num2 > 19)
+            Color legcolor = this.legColors[legindex];
+            int bodyindex = this.fightscene.GetRandom();
+            while (bodyindex > 19)
             {
-                num2 -= 20;
+                bodyindex -= 20;
             }
-            Color color2 = this.bodyColors[num2];
+            Color bodycolor = this.bodyColors[bodyindex];
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), turquoise, (int) randomFlesh.X, (int) randomFlesh.Y, turquoise, (int) randomBody.X, (int) randomBody.Y, color2, 0, Global.AnimationManager.GetRandomLegs(this.Type), color, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), turquoise, (int) randomFlesh.X, (int) randomFlesh.Y, turquoise, (int) randomBody.X, (int) randomBody.Y, bodycolor, 0, Global.AnimationManager.GetRandomLegs(this.Type), legcolor, this.shadow, this);
             this.loottype = this.fightscene.GetRandom();
             while (this.loottype > 5)
             {
@@ -669,15 +669,15 @@ namespace ValtaRa
         /// </summary>
         public void InitiateNakedCivilian()
         {
-            int index = this.fightscene.GetRandom();
-            while (index > 9)
+            int fleshindex = this.fightscene.GetRandom();
+            while (fleshindex > 9)
             {
-                index -= 10;
+                fleshindex -= 10;
             }
-            Color color = this.fleshColors[index];
+            Color fleshcolor = this.fleshColors[fleshindex];
             Vector2 randomBody = Global.AnimationManager.GetRandomBody(this.Type);
             Vector2 randomFlesh = Global.AnimationManager.GetRandomFlesh(this.Type);
-            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), color, (int) randomFlesh.X, (int) randomFlesh.Y, color, (int) randomBody.X, (int) randomBody.Y, color, 0, Global.AnimationManager.GetRandomLegs(this.Type), color, this.shadow, this);
+            this.fightAnimation = new PersonAnimation(this.bodysize, 0, Global.AnimationManager.GetRandomHead(this.Type), fleshcolor, (int) randomFlesh.X, (int) randomFlesh.Y, fleshcolor, (int) randomBody.X, (int) randomBody.Y, fleshcolor, 0, Global.AnimationManager.GetRandomLegs(this.Type), fleshcolor, this.shadow, this);
             this.name = "Some Naked Guy";
             this.isEnemy = false;
             this.NeverShowLifeBar = true;
