@@ -323,12 +323,11 @@ namespace ValtaRa
 
         public void TriggerAutoEscape()
         {
-            float halfwidth;
+            float screenmidx;
             Rectangle r = fightscene.VisibleScreen;
-            // halfwidth is actually the screen's horizontal midpoint in world coordinates,
-            // including r.X.
-            halfwidth = r.X + fightscene.VisibleScreen.Width / 2;
-            if (position.X > halfwidth)
+            // The screen's horizontal midpoint in world coordinates, including r.X.
+            screenmidx = r.X + fightscene.VisibleScreen.Width / 2;
+            if (position.X > screenmidx)
             {
                 // autoescape points toward the nearer screen edge's opposite side: a person right
                 // of centre escapes left.
