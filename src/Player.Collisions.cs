@@ -14,9 +14,6 @@ namespace ValtaRa
         /// </summary>
         public bool TestReviveCollisions()
         {
-            bool foundY = false;
-            bool foundX = false;
-            bool foundB = false;
             foreach (Player player in fightscene.Players)
             {
                 if (player != this)
@@ -49,7 +46,6 @@ namespace ValtaRa
                                             case revivebuttons.b:
                                                 if (player.grabbing)
                                                 {
-                                                    foundB = true;
                                                     // Progress only advances while the revive timer is
                                                     // below MaxDownTime; at or past it, no input changes
                                                     // anything.
@@ -83,7 +79,6 @@ namespace ValtaRa
                                             case revivebuttons.x:
                                                 if (player.punching)
                                                 {
-                                                    foundX = true;
                                                     if (ReviveButtonTimer < MaxDownTime)
                                                     {
                                                         if (!player.kicking && !player.grabbing)
@@ -105,7 +100,6 @@ namespace ValtaRa
                                             case revivebuttons.y:
                                                 if (player.kicking)
                                                 {
-                                                    foundY = true;
                                                     if (ReviveButtonTimer < MaxDownTime)
                                                     {
                                                         if (!player.punching && !player.grabbing)
@@ -139,9 +133,10 @@ namespace ValtaRa
                     }
                 }
             }
-            holdbrevive = foundB;
-            holdxrevive = foundX;
-            holdyrevive = foundY;
+            // No teammate is reviving, so no button is held over to the next call.
+            holdbrevive = false;
+            holdxrevive = false;
+            holdyrevive = false;
             return false;
         }
 
