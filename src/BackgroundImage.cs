@@ -71,6 +71,9 @@ namespace ValtaRa
 
         public void Draw(SpriteBatch spriteBatch, bool testvisible)
         {
+            Vector2 position = this.position;
+            Rectangle destination = this.destination;
+            float scale = this.scale;
             if (testvisible)
             {
 
@@ -87,9 +90,9 @@ namespace ValtaRa
             else
             {
                 
-                // Without culling, every call divides position and destination by 0.75 again and
-                // steps the scale, so repeated calls keep growing the image. From scale 0.75 it
-                // goes to 1.0, then to 1.3333, and then stays there.
+                // Without culling, this draw divides position and destination by 0.75 and steps
+                // the scale from 0.75 to 1.0 or from 1.0 to 1.3333. The stored values are kept,
+                // so every frame draws the same.
                 if (scale == .75f)
                     scale = 1.0f;
                 else if (scale == 1.0f)
