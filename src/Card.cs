@@ -37,9 +37,6 @@ namespace ValtaRa
             border = level.Content.Load<Texture2D>("Graphics/Cards/border6");
             cardimage = level.Content.Load<Texture2D>("Graphics/Cards/card_angelsgrave");
 
-            // The label passed to the constructor is always replaced here, and its width is
-            // measured only after the replacement.
-            cardlabeltext = "Dana Whitlock";
             cardlabeltextwidth = cardFont.MeasureString(cardlabeltext).X;
 
             // The image is scaled to 240 pixels wide, matching the 240×336 border cell. Both are
